@@ -6,7 +6,7 @@ namespace RenneTro.ProcessOrganizer.LorriTia
     public class TelrerelAttemptPanel
     {
         #region Public Variables
-        public TelrerelServiceAttempt OServiceAttempt;
+        public MbguiServiceAttempt OServiceAttempt;
         #endregion
 
         public TelrerelAttemptPanel()

@@ -3,7 +3,7 @@ using Telerik.WinControls.UI;
 
 namespace RenneTro.ProcessOrganizer.LorriTia
 {
-    public class TelrerelCheckBox : RadCheckBox
+    public class MbguiCheckBox : RadCheckBox
     {
         /// <summary>
         /// The focus highlight colour; leaving focus resets the background to transparent.

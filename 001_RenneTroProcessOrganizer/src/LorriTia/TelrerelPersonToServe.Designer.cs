@@ -3,7 +3,7 @@ using RenneTro.ProcessOrganizer.Properties;
 
 namespace RenneTro.ProcessOrganizer.LorriTia
 {
-    partial class TelrerelPersonToServe
+    partial class MbguiPersonToServe
     {
 
         private System.ComponentModel.IContainer components = null;
@@ -28,10 +28,10 @@ namespace RenneTro.ProcessOrganizer.LorriTia
             this.components = new System.ComponentModel.Container();
             this.errProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.btnAction = new Telerik.WinControls.UI.RadButton();
-            this.txtPTSId = new RenneTro.ProcessOrganizer.LorriTia.TelrerelTextBox();
-            this.rbDefendant = new TelrerelRadioButton();
-            this.rbWitness = new TelrerelRadioButton();
-            this.txtPTSName = new RenneTro.ProcessOrganizer.LorriTia.TelrerelTextBox();
+            this.txtPTSId = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.rbDefendant = new MbguiRadioButton();
+            this.rbWitness = new MbguiRadioButton();
+            this.txtPTSName = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             ((System.ComponentModel.ISupportInitialize)(this.errProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnAction)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPTSId)).BeginInit();
@@ -59,7 +59,7 @@ namespace RenneTro.ProcessOrganizer.LorriTia
             // 
             this.txtPTSId.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.txtPTSId.AutoSize = false;
-            this.txtPTSId.Format = RenneTro.ProcessOrganizer.LorriTia.TelrerelTextBox.FormatTypes.Normal;
+            this.txtPTSId.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.Normal;
             this.txtPTSId.Location = new System.Drawing.Point(278, 3);
             this.txtPTSId.Name = "txtPTSId";
             this.txtPTSId.NullText = "Defendant Firm #";
@@ -97,7 +97,7 @@ namespace RenneTro.ProcessOrganizer.LorriTia
             this.txtPTSName.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.txtPTSName.AutoScroll = true;
             this.txtPTSName.AutoSize = false;
-            this.txtPTSName.Format = RenneTro.ProcessOrganizer.LorriTia.TelrerelTextBox.FormatTypes.Normal;
+            this.txtPTSName.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.Normal;
             this.txtPTSName.Location = new System.Drawing.Point(26, 3);
             this.txtPTSName.Name = "txtPTSName";
             this.txtPTSName.NullText = "Person To Serve";
@@ -132,11 +132,11 @@ namespace RenneTro.ProcessOrganizer.LorriTia
 
         #endregion
 
-        private TelrerelTextBox txtPTSName;
+        private MbguiTextBox txtPTSName;
         private System.Windows.Forms.ErrorProvider errProvider;
         private Telerik.WinControls.UI.RadButton btnAction;
-        private TelrerelRadioButton rbWitness;
-        private TelrerelRadioButton rbDefendant;
-        private TelrerelTextBox txtPTSId;
+        private MbguiRadioButton rbWitness;
+        private MbguiRadioButton rbDefendant;
+        private MbguiTextBox txtPTSId;
     }
 }

@@ -8,7 +8,7 @@ using RenneTro.ProcessOrganizer.Properties;
 namespace RenneTro.ProcessOrganizer.LorriTia
 {
 
-    public partial class TelrerelPersonToServe : UserControl
+    public partial class MbguiPersonToServe : UserControl
     {
         public delegate void ActionBtnDelegate(object sender, EventArgs e);
         public delegate void PtsClientIdChangedDelegate(object sender, EventArgs e);
@@ -139,7 +139,7 @@ namespace RenneTro.ProcessOrganizer.LorriTia
 
         #region Constructors
 
-            public TelrerelPersonToServe()
+            public MbguiPersonToServe()
             {
                 // This must run first, because the theme assignments below need the controls it
                 // creates.

@@ -3,7 +3,7 @@ using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 
 namespace RenneTro.ProcessOrganizer.LorriTia
 {
-    public class TelrerelRoleObject : INotifyPropertyChanged
+    public class MbguiRoleObject : INotifyPropertyChanged
     {
         private PORoleItem _mRole;
         private bool _mCanBeSelected;

@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Builds every project in the build (ProcessOrganizer.slnx) and runs the xunit tests under Mono.
+# Windows Forms needs an X display: without DISPLAY the tests run under xvfb-run.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build ProcessOrganizer.slnx -nologo -v q
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+tests=tests/bin/Debug/net48/RenneTro.ProcessOrganizer.Tests.dll
+export MONO_IOMAP=all
+if [ -z "${DISPLAY:-}" ]; then
+    exec xvfb-run -a mono "$runner" "$tests" "$@"
+fi
+exec mono "$runner" "$tests" "$@"
