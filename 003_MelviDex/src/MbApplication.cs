@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Deployment.Application;
 using System.Windows.Forms;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using Telerik.WinControls;
 using Telerik.WinControls.Themes;
 using log4net;

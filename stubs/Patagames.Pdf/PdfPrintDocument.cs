@@ -33,3 +33,14 @@ namespace Patagames.Pdf.Net.Controls.Wpf
         }
     }
 }
+
+namespace Patagames.Pdf.Net.Controls.WinForms
+{
+    /// <summary>The same print document under the WinForms controls' namespace, as POPdfToolbar.cs names it.</summary>
+    public class PdfPrintDocument : Wpf.PdfPrintDocument
+    {
+        public PdfPrintDocument(PdfDocument document, int mode = 0) : base(document, mode)
+        {
+        }
+    }
+}

@@ -28,6 +28,16 @@ namespace RenneTro.ProcessOrganizer.LorriTia {
         public enum FormatTypes {
             Normal,
             Datetime,
+            None = Normal,
+            Default = Normal,
+            Nospecial = Normal,
+            Any = Normal,
+            Text,
+            String = Text,
+            IsString = Text,
+            AlphaNumeric,
+            AlphaNumericText = AlphaNumeric,
+            MbImage,
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.Properties;
 

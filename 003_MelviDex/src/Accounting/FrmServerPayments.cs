@@ -16,6 +16,7 @@ using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PDFReportViewer;
 using MelviDex.Properties;
 using Telerik.WinControls;
+using Enumerations = Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;

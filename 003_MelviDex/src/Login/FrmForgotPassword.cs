@@ -74,6 +74,16 @@ namespace MelviDex.Login
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
+        private void txtEmailAddress_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // Blanks around the address are dropped. The box never keeps the focus, so Cancel and
+            // Esc still close the form; BtnSendEmailClick reports a missing address.
+            if (txtEmailAddress.Text != null && txtEmailAddress.Text != txtEmailAddress.Text.Trim())
+            {
+                txtEmailAddress.Text = txtEmailAddress.Text.Trim();
+            }
+        }
+
         private void FrmPasswordResetLoad(object sender, System.EventArgs e)
         {
         }

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using log4net;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using Telerik.WinControls;

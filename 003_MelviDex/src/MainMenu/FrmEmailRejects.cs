@@ -1,10 +1,7 @@
 using log4net;
-using MBGUIControls;
-using RenneTro.MBFrameWorkLibrary;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using MBModel.Entity;
 using MelviDex.PSClasses;
 using System;
 using System.Collections.Generic;

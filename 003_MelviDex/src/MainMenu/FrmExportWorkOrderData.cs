@@ -14,6 +14,7 @@ using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using Telerik.WinControls;
+using Enumerations = Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;

@@ -439,7 +439,7 @@ namespace MelviDex.MainMenu
       {
         Cursor.Current = Cursors.WaitCursor;
 
-        using (var frm = new FrmExportMain())
+        using (var frm = new FrmExportWorkOrderData())
         {
           Hide();
 

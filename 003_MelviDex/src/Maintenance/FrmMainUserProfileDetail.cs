@@ -931,6 +931,21 @@ namespace MelviDex.Maintenance {
             RequiredMarkUpOff(lblOperatingState);
         }
         /// <summary>
+        /// The fields SetRequiredFields marks: the names for a person or a company, the signature
+        /// line, server type, affidavit and e-mail not blank, a default operating state chosen and
+        /// at least one role.
+        /// </summary>
+        private bool ValidateForSave() {
+            bool bNames = rbPerson.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On
+                ? txtFirstName.Text.Trim().Length > 0 && txtLastName.Text.Trim().Length > 0
+                : txtCompanyName.Text.Trim().Length > 0;
+            return bNames && txtSignatureLine.Text.Trim().Length > 0 && txtServerType.Text.Trim().Length > 0 &&
+                   txtAffidavit.Text.Trim().Length > 0 && !string.IsNullOrWhiteSpace(txtEmail.Text) &&
+                   ddlOperatingStateDefault.SelectedItem != null &&
+                   lbRole.Items.Any(s => (s.DataBoundItem as MbguiRoleObject)?.IsAvailable == true);
+        }
+
+        /// <summary>
         /// A person requires first and last names, and a company requires a company name. The other
         /// required fields apply to both.
         /// </summary>
@@ -966,6 +981,17 @@ namespace MelviDex.Maintenance {
         /// </summary>
         private void RequiredMarkUpOn(MbguiTextBox pTextToCheck, RadLabel pLabelToMark) {
             if (pTextToCheck.Text.Trim().Length == 0) {
+                if (!pLabelToMark.Text.EndsWith("*")) {
+                    pLabelToMark.Text = pLabelToMark.Text + "*";
+                }
+                pLabelToMark.ForeColor = Color.Red;
+            } else {
+                RequiredMarkUpOff(pLabelToMark);
+            }
+        }
+
+        private void RequiredMarkUpOn(MbguiMaskedEditBox pTextToCheck, RadLabel pLabelToMark) {
+            if (string.IsNullOrWhiteSpace(pTextToCheck.Text)) {
                 if (!pLabelToMark.Text.EndsWith("*")) {
                     pLabelToMark.Text = pLabelToMark.Text + "*";
                 }

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using MelviDex.Home;
-using MelviDex.Licensing;
 using MelviDex.PSClasses;
 using System.Collections.Generic;
 using Telerik.WinControls.UI;

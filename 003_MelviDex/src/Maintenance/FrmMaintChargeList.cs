@@ -1,7 +1,6 @@
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
-using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.Inbound;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using System;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using MelviDex.Properties;
@@ -12,7 +12,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using RalsaRex = RenneTro.ProcessOrganizerApi.DRARIRIX.RalsaRex;
+using RalsaRex = RenneTro.ProcessOrganizerApi.MBWCFAPI.RalsaRex;
 using ToggleState = Telerik.WinControls.Enumerations.ToggleState;
 
 namespace MelviDex.Maintenance
@@ -24,7 +24,7 @@ namespace MelviDex.Maintenance
         private ChargeGroupItem _mInstanceChargeGroup;
         private List<ChargeGroupItem> _mLstChargeGroup;
         private readonly RalsaRex _mbLookup;
-        private readonly RenneTro.ProcessOrganizerApi.DRARIRIX.MbMaintenance _mbMaintenance;
+        private readonly RenneTro.ProcessOrganizerApi.MBWCFAPI.MbMaintenance _mbMaintenance;
         private bool _mFormIsDirty;
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace MelviDex.Maintenance
                                     MbApplication.MUser.SecurityClientId,
                                     MbGlobals.Mbserveruri);
 
-            _mbMaintenance = new RenneTro.ProcessOrganizerApi.DRARIRIX.MbMaintenance(MbApplication.MUser.UserName,
+            _mbMaintenance = new RenneTro.ProcessOrganizerApi.MBWCFAPI.MbMaintenance(MbApplication.MUser.UserName,
                                     MbApplication.MUser.UserPassword,
                                     MbApplication.MUser.SecurityClientId,
                                     MbGlobals.Mbserveruri);

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using log4net;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using MelviDex.Scanning;
@@ -1387,6 +1387,29 @@ namespace MelviDex.Maintenance
             }
 
             errorProvider1.SetError(txtPenaltyPercent, "");
+        }
+
+        /// <summary>
+        /// The client's e-mail may be left blank; an address that is entered must be well formed.
+        /// </summary>
+        private void txtClientEmail_Validating(object sender, CancelEventArgs e)
+        {
+            string emailText = txtClientEmail.Text?.Trim();
+            if (!string.IsNullOrEmpty(emailText))
+            {
+                try
+                {
+                    new System.Net.Mail.MailAddress(emailText);
+                }
+                catch (FormatException)
+                {
+                    errorProvider1.SetError(txtClientEmail, "Value must be a valid e-mail address");
+                    e.Cancel = true;
+                    return;
+                }
+            }
+
+            errorProvider1.SetError(txtClientEmail, "");
         }
 
         #endregion

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+using Telerik.WinControls;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;
 

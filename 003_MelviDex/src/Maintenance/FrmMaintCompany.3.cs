@@ -11,12 +11,10 @@ using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizerApi;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using MelviDex.Windows;
 using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using MelviDex.PSClasses;
-using MelviDex.MbLogging;
 namespace MelviDex.Maintenance
 {
     public partial class FrmMaintCompany : QuataVo

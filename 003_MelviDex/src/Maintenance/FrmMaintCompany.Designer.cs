@@ -2,7 +2,7 @@
 
 using System.Drawing;
 using System.Windows.Forms;
-using RenneTro.ProcessOrganizer.TELRERELControls;
+using RenneTro.ProcessOrganizer.LorriTia;
 using Telerik.WinControls.UI;
 
 #endregion
@@ -52,100 +52,100 @@ namespace MelviDex.Maintenance
             this.radPanel7 = new Telerik.WinControls.UI.RadPanel();
             this.btnTestSMTP = new Telerik.WinControls.UI.RadButton();
             this.radLabel9 = new Telerik.WinControls.UI.RadLabel();
-            this.ddlSMTPOptions = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelDropDownList();
-            this.txtSMTPPassword = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtSMTPUserName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtSMTPPort = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelMaskedEditBox();
-            this.txtSMTPHost = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.chkSMTPEnableSSL = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelCheckBox();
+            this.ddlSMTPOptions = new RenneTro.ProcessOrganizer.LorriTia.MbguiDropDownList();
+            this.txtSMTPPassword = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtSMTPUserName = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtSMTPPort = new RenneTro.ProcessOrganizer.LorriTia.MbguiMaskedEditBox();
+            this.txtSMTPHost = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.chkSMTPEnableSSL = new RenneTro.ProcessOrganizer.LorriTia.MbguiCheckBox();
             this.radLabel21 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel20 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel19 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel18 = new Telerik.WinControls.UI.RadLabel();
-            this.chkDefaultSMTP = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelCheckBox();
+            this.chkDefaultSMTP = new RenneTro.ProcessOrganizer.LorriTia.MbguiCheckBox();
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
-            this.txtEmailBCC = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtPreJobEmail = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelMaskedEditBox();
+            this.txtEmailBCC = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtPreJobEmail = new RenneTro.ProcessOrganizer.LorriTia.MbguiMaskedEditBox();
             this.radLabel5 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel23 = new Telerik.WinControls.UI.RadLabel();
-            this.txtEmailReply = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtEmailReply = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.pageGPS = new Telerik.WinControls.UI.RadPageViewPage();
             this.radPanel6 = new Telerik.WinControls.UI.RadPanel();
-            this.txtGPSTimeDifference = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtGPSAccuracyLimit = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtGPSTimeDifference = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtGPSAccuracyLimit = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel16 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel15 = new Telerik.WinControls.UI.RadLabel();
-            this.txtGPSLimit = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtGPSLimit = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel14 = new Telerik.WinControls.UI.RadLabel();
             this.pagePreference = new Telerik.WinControls.UI.RadPageViewPage();
             this.radPanel8 = new Telerik.WinControls.UI.RadPanel();
             this.radLabel22 = new Telerik.WinControls.UI.RadLabel();
-            this.ddlTimezone = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelDropDownList();
+            this.ddlTimezone = new RenneTro.ProcessOrganizer.LorriTia.MbguiDropDownList();
             this.btnSetDefaultCharges = new Telerik.WinControls.UI.RadButton();
             this.radPanel5 = new Telerik.WinControls.UI.RadPanel();
             this.lblCourtFilter = new Telerik.WinControls.UI.RadLabel();
             this.radLabel27 = new Telerik.WinControls.UI.RadLabel();
-            this.rbCourtByName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.rbCourtByCode = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
+            this.rbCourtByName = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.rbCourtByCode = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
             this.radLabel13 = new Telerik.WinControls.UI.RadLabel();
             this.radPanel4 = new Telerik.WinControls.UI.RadPanel();
             this.btnOperatingStates = new Telerik.WinControls.UI.RadButton();
             this.lblOperatingState = new Telerik.WinControls.UI.RadLabel();
             this.radLabel24 = new Telerik.WinControls.UI.RadLabel();
-            this.rbCertification = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.rbCertificationAndNotary = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.rbNotary = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.chkAffidavitIncludeTotals = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelCheckBox();
-            this.chkDefaultAffidavitUpperCase = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelCheckBox();
+            this.rbCertification = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.rbCertificationAndNotary = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.rbNotary = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.chkAffidavitIncludeTotals = new RenneTro.ProcessOrganizer.LorriTia.MbguiCheckBox();
+            this.chkDefaultAffidavitUpperCase = new RenneTro.ProcessOrganizer.LorriTia.MbguiCheckBox();
             this.radPanel3 = new Telerik.WinControls.UI.RadPanel();
-            this.txtMileageRate = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtMileageRate = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel17 = new Telerik.WinControls.UI.RadLabel();
-            this.txtPenaltyPercent = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtDefaultTerms = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtPenaltyPercent = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtDefaultTerms = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel6 = new Telerik.WinControls.UI.RadLabel();
-            this.txtAutoInvoiceTime = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTimeBox();
+            this.txtAutoInvoiceTime = new RenneTro.ProcessOrganizer.LorriTia.MbguiTimeBox();
             this.lblTerms = new Telerik.WinControls.UI.RadLabel();
             this.lblPenaltyPercent = new Telerik.WinControls.UI.RadLabel();
             this.pnlClientSearch = new Telerik.WinControls.UI.RadPanel();
-            this.rbClientNameSearch = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.rbClientCodeSearch = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
+            this.rbClientNameSearch = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.rbClientCodeSearch = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
             this.radLabel2 = new Telerik.WinControls.UI.RadLabel();
             this.radPanel2 = new Telerik.WinControls.UI.RadPanel();
             this.lblDateOffset = new Telerik.WinControls.UI.RadLabel();
-            this.txtOffset = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtOffset = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel4 = new Telerik.WinControls.UI.RadLabel();
-            this.rbCurrentDate = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.rbReturnDate = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
+            this.rbCurrentDate = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.rbReturnDate = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
             this.radPanel1 = new Telerik.WinControls.UI.RadPanel();
             this.radLabel3 = new Telerik.WinControls.UI.RadLabel();
-            this.rbNoOverride = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.rbOverride = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
+            this.rbNoOverride = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.rbOverride = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
             this.pageCompanyInformation = new Telerik.WinControls.UI.RadPageViewPage();
             this.lblCountryName = new Telerik.WinControls.UI.RadLabel();
-            this.txtMemoNotes = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtMemoNotes = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel7 = new Telerik.WinControls.UI.RadLabel();
-            this.ddlMemoType = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelDropDownList();
+            this.ddlMemoType = new RenneTro.ProcessOrganizer.LorriTia.MbguiDropDownList();
             this.btnClearLogo = new Telerik.WinControls.UI.RadButton();
             this.btnLogo = new Telerik.WinControls.UI.RadButton();
             this.picLogo = new System.Windows.Forms.PictureBox();
             this.radLabel12 = new Telerik.WinControls.UI.RadLabel();
-            this.txtPICEmail = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtPICTitle = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtPICEmail = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtPICTitle = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel11 = new Telerik.WinControls.UI.RadLabel();
-            this.txtPIC = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtPIC = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel10 = new Telerik.WinControls.UI.RadLabel();
-            this.txtCompanyType = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtCompanyType = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.radLabel8 = new Telerik.WinControls.UI.RadLabel();
-            this.txtTaxId = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtTaxId = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.lblTaxId = new Telerik.WinControls.UI.RadLabel();
-            this.txtFax = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelMaskedEditBox();
-            this.txtPhone = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelMaskedEditBox();
-            this.txtZipCode = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.ddlState = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelDropDownList();
-            this.txtCity = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtAddressLine2 = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtAddressLine1 = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
-            this.txtCompanyName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtFax = new RenneTro.ProcessOrganizer.LorriTia.MbguiMaskedEditBox();
+            this.txtPhone = new RenneTro.ProcessOrganizer.LorriTia.MbguiMaskedEditBox();
+            this.txtZipCode = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.ddlState = new RenneTro.ProcessOrganizer.LorriTia.MbguiDropDownList();
+            this.txtCity = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtAddressLine2 = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtAddressLine1 = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
+            this.txtCompanyName = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.lblFax = new Telerik.WinControls.UI.RadLabel();
             this.lblPhone = new Telerik.WinControls.UI.RadLabel();
             this.lblZipCode = new Telerik.WinControls.UI.RadLabel();
@@ -403,7 +403,7 @@ namespace MelviDex.Maintenance
             this.pageEmail.Controls.Add(this.radLabel5);
             this.pageEmail.Controls.Add(this.radLabel23);
             this.pageEmail.Controls.Add(this.txtEmailReply);
-            this.pageEmail.ItemSize = new System.SizeF(127F, 28F);
+            this.pageEmail.ItemSize = new System.Drawing.SizeF(127F, 28F);
             this.pageEmail.Location = new System.Drawing.Point(11, 37);
             this.pageEmail.Name = "pageEmail";
             this.pageEmail.Size = new System.Drawing.Size(782, 554);
@@ -463,7 +463,7 @@ namespace MelviDex.Maintenance
             // 
             // txtSMTPPassword
             // 
-            this.txtSMTPPassword.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtSMTPPassword.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtSMTPPassword.Location = new System.Drawing.Point(16, 264);
             this.txtSMTPPassword.MaxLength = 256;
             this.txtSMTPPassword.Name = "txtSMTPPassword";
@@ -479,7 +479,7 @@ namespace MelviDex.Maintenance
             // 
             // txtSMTPUserName
             // 
-            this.txtSMTPUserName.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtSMTPUserName.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtSMTPUserName.Location = new System.Drawing.Point(16, 220);
             this.txtSMTPUserName.MaxLength = 256;
             this.txtSMTPUserName.Name = "txtSMTPUserName";
@@ -510,7 +510,7 @@ namespace MelviDex.Maintenance
             // 
             // txtSMTPHost
             // 
-            this.txtSMTPHost.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtSMTPHost.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtSMTPHost.Location = new System.Drawing.Point(17, 137);
             this.txtSMTPHost.Name = "txtSMTPHost";
             // 
@@ -603,7 +603,7 @@ namespace MelviDex.Maintenance
             // 
             // txtEmailBCC
             // 
-            this.txtEmailBCC.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtEmailBCC.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtEmailBCC.Location = new System.Drawing.Point(14, 79);
             this.txtEmailBCC.MaxLength = 256;
             this.txtEmailBCC.Name = "txtEmailBCC";
@@ -653,7 +653,7 @@ namespace MelviDex.Maintenance
             // 
             // txtEmailReply
             // 
-            this.txtEmailReply.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtEmailReply.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtEmailReply.Location = new System.Drawing.Point(15, 36);
             this.txtEmailReply.MaxLength = 256;
             this.txtEmailReply.Name = "txtEmailReply";
@@ -669,7 +669,7 @@ namespace MelviDex.Maintenance
             // pageGPS
             // 
             this.pageGPS.Controls.Add(this.radPanel6);
-            this.pageGPS.ItemSize = new System.SizeF(123F, 28F);
+            this.pageGPS.ItemSize = new System.Drawing.SizeF(123F, 28F);
             this.pageGPS.Location = new System.Drawing.Point(11, 37);
             this.pageGPS.Name = "pageGPS";
             this.pageGPS.Size = new System.Drawing.Size(782, 554);
@@ -691,7 +691,7 @@ namespace MelviDex.Maintenance
             // 
             // txtGPSTimeDifference
             // 
-            this.txtGPSTimeDifference.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtGPSTimeDifference.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtGPSTimeDifference.Location = new System.Drawing.Point(170, 52);
             this.txtGPSTimeDifference.MaxLength = 10;
             this.txtGPSTimeDifference.Name = "txtGPSTimeDifference";
@@ -706,7 +706,7 @@ namespace MelviDex.Maintenance
             // 
             // txtGPSAccuracyLimit
             // 
-            this.txtGPSAccuracyLimit.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtGPSAccuracyLimit.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtGPSAccuracyLimit.Location = new System.Drawing.Point(170, 28);
             this.txtGPSAccuracyLimit.MaxLength = 10;
             this.txtGPSAccuracyLimit.Name = "txtGPSAccuracyLimit";
@@ -739,7 +739,7 @@ namespace MelviDex.Maintenance
             // 
             // txtGPSLimit
             // 
-            this.txtGPSLimit.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtGPSLimit.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtGPSLimit.Location = new System.Drawing.Point(170, 4);
             this.txtGPSLimit.MaxLength = 10;
             this.txtGPSLimit.Name = "txtGPSLimit";
@@ -771,7 +771,7 @@ namespace MelviDex.Maintenance
             this.pagePreference.Controls.Add(this.pnlClientSearch);
             this.pagePreference.Controls.Add(this.radPanel2);
             this.pagePreference.Controls.Add(this.radPanel1);
-            this.pagePreference.ItemSize = new System.SizeF(89F, 28F);
+            this.pagePreference.ItemSize = new System.Drawing.SizeF(89F, 28F);
             this.pagePreference.Location = new System.Drawing.Point(11, 37);
             this.pagePreference.Name = "pagePreference";
             this.pagePreference.Size = new System.Drawing.Size(782, 554);
@@ -1036,7 +1036,7 @@ namespace MelviDex.Maintenance
             // 
             // txtMileageRate
             // 
-            this.txtMileageRate.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtMileageRate.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtMileageRate.Location = new System.Drawing.Point(141, 56);
             this.txtMileageRate.MaxLength = 11;
             this.txtMileageRate.Name = "txtMileageRate";
@@ -1060,7 +1060,7 @@ namespace MelviDex.Maintenance
             // 
             // txtPenaltyPercent
             // 
-            this.txtPenaltyPercent.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtPenaltyPercent.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtPenaltyPercent.Location = new System.Drawing.Point(140, 6);
             this.txtPenaltyPercent.MaxLength = 10;
             this.txtPenaltyPercent.Name = "txtPenaltyPercent";
@@ -1075,7 +1075,7 @@ namespace MelviDex.Maintenance
             // 
             // txtDefaultTerms
             // 
-            this.txtDefaultTerms.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtDefaultTerms.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtDefaultTerms.Location = new System.Drawing.Point(140, 31);
             this.txtDefaultTerms.MaxLength = 10;
             this.txtDefaultTerms.Name = "txtDefaultTerms";
@@ -1204,7 +1204,7 @@ namespace MelviDex.Maintenance
             // 
             // txtOffset
             // 
-            this.txtOffset.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtOffset.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtOffset.Location = new System.Drawing.Point(148, 21);
             this.txtOffset.Name = "txtOffset";
             // 
@@ -1338,7 +1338,7 @@ namespace MelviDex.Maintenance
             this.pageCompanyInformation.Controls.Add(this.lblCompanyName);
             this.pageCompanyInformation.Controls.Add(this.txtMemoNotes);
             this.pageCompanyInformation.Description = null;
-            this.pageCompanyInformation.ItemSize = new System.SizeF(136F, 28F);
+            this.pageCompanyInformation.ItemSize = new System.Drawing.SizeF(136F, 28F);
             this.pageCompanyInformation.Location = new System.Drawing.Point(11, 37);
             this.pageCompanyInformation.Name = "pageCompanyInformation";
             this.pageCompanyInformation.Size = new System.Drawing.Size(790, 554);
@@ -1359,7 +1359,7 @@ namespace MelviDex.Maintenance
             this.txtMemoNotes.AcceptsReturn = true;
             this.txtMemoNotes.AcceptsTab = true;
             this.txtMemoNotes.AutoScroll = true;
-            this.txtMemoNotes.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtMemoNotes.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtMemoNotes.Location = new System.Drawing.Point(13, 335);
             this.txtMemoNotes.Multiline = true;
             this.txtMemoNotes.Name = "txtMemoNotes";
@@ -1460,7 +1460,7 @@ namespace MelviDex.Maintenance
             // 
             // txtPICEmail
             // 
-            this.txtPICEmail.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtPICEmail.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtPICEmail.Location = new System.Drawing.Point(9, 141);
             this.txtPICEmail.MaxLength = 255;
             this.txtPICEmail.Name = "txtPICEmail";
@@ -1475,7 +1475,7 @@ namespace MelviDex.Maintenance
             // 
             // txtPICTitle
             // 
-            this.txtPICTitle.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtPICTitle.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtPICTitle.Location = new System.Drawing.Point(269, 99);
             this.txtPICTitle.MaxLength = 100;
             this.txtPICTitle.Name = "txtPICTitle";
@@ -1500,7 +1500,7 @@ namespace MelviDex.Maintenance
             // 
             // txtPIC
             // 
-            this.txtPIC.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtPIC.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtPIC.Location = new System.Drawing.Point(9, 99);
             this.txtPIC.MaxLength = 100;
             this.txtPIC.Name = "txtPIC";
@@ -1525,7 +1525,7 @@ namespace MelviDex.Maintenance
             // 
             // txtCompanyType
             // 
-            this.txtCompanyType.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtCompanyType.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtCompanyType.Location = new System.Drawing.Point(9, 59);
             this.txtCompanyType.MaxLength = 150;
             this.txtCompanyType.Name = "txtCompanyType";
@@ -1550,7 +1550,7 @@ namespace MelviDex.Maintenance
             // 
             // txtTaxId
             // 
-            this.txtTaxId.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtTaxId.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtTaxId.Location = new System.Drawing.Point(401, 20);
             this.txtTaxId.MaxLength = 10;
             this.txtTaxId.Name = "txtTaxId";
@@ -1612,7 +1612,7 @@ namespace MelviDex.Maintenance
             // 
             // txtZipCode
             // 
-            this.txtZipCode.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtZipCode.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtZipCode.Location = new System.Drawing.Point(7, 283);
             this.txtZipCode.MaxLength = 10;
             this.txtZipCode.Name = "txtZipCode";
@@ -1644,7 +1644,7 @@ namespace MelviDex.Maintenance
             // 
             // txtCity
             // 
-            this.txtCity.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtCity.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtCity.Location = new System.Drawing.Point(7, 244);
             this.txtCity.MaxLength = 40;
             this.txtCity.Name = "txtCity";
@@ -1659,7 +1659,7 @@ namespace MelviDex.Maintenance
             // 
             // txtAddressLine2
             // 
-            this.txtAddressLine2.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtAddressLine2.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtAddressLine2.Location = new System.Drawing.Point(7, 205);
             this.txtAddressLine2.MaxLength = 150;
             this.txtAddressLine2.Name = "txtAddressLine2";
@@ -1674,7 +1674,7 @@ namespace MelviDex.Maintenance
             // 
             // txtAddressLine1
             // 
-            this.txtAddressLine1.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtAddressLine1.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtAddressLine1.Location = new System.Drawing.Point(7, 181);
             this.txtAddressLine1.MaxLength = 150;
             this.txtAddressLine1.Name = "txtAddressLine1";
@@ -1689,7 +1689,7 @@ namespace MelviDex.Maintenance
             // 
             // txtCompanyName
             // 
-            this.txtCompanyName.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.None;
+            this.txtCompanyName.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.None;
             this.txtCompanyName.Location = new System.Drawing.Point(9, 20);
             this.txtCompanyName.MaxLength = 100;
             this.txtCompanyName.Name = "txtCompanyName";

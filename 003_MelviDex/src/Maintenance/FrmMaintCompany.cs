@@ -17,6 +17,7 @@ namespace MelviDex.Maintenance
     {
         #region Properties
 
+        private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(FrmMaintCompany));
         private SecurityClientProfileItem _mSecurityClientInstance;
         private readonly RalsaRex _mbLookup;
         private readonly MbMaintenance _mbMaintenance;
@@ -37,7 +38,6 @@ namespace MelviDex.Maintenance
 
         #region Controls
 
-        private System.ComponentModel.IContainer components;
         private Windows7Theme windows7Theme1;
         private RadCommandBar radCommandBar1;
         private CommandBarRowElement commandBarRowElement1;

@@ -9,7 +9,6 @@ using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using MelviDex.Forms;
 using MelviDex.Properties;
 using Telerik.WinControls;
 using Telerik.WinControls.Localization;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using Telerik.WinControls.Localization;

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CsvHelper;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using Telerik.WinControls;

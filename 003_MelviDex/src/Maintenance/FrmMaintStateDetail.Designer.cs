@@ -1,4 +1,4 @@
-using RenneTro.ProcessOrganizer.TELRERELControls;
+using RenneTro.ProcessOrganizer.LorriTia;
 using MelviDex.Properties;
 using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
@@ -12,22 +12,22 @@ namespace MelviDex.Maintenance
         private System.ComponentModel.IContainer components;
         private Windows7Theme windows7Theme1;
         private RadGroupBox radGroupBox2;
-        private TelrerelTextBox txtName;
-        private TelrerelTextBox txtStateAbbreviation;
+        private MbguiTextBox txtName;
+        private MbguiTextBox txtStateAbbreviation;
         private RadLabel lblName;
         private RadLabel lblCode;
         private RadStatusStrip radStatusStrip1;
         private RadCommandBar radCommandBar1;
         private CommandBarRowElement commandBarRowElement1;
         private CommandBarStripElement commandBarStripElement1;
-        private TelrerelCheckBox chkIsActive;
+        private MbguiCheckBox chkIsActive;
         private RadLabelElement lblEditStatus;
         private CommandBarButton cmdSave;
         private CommandBarButton cmdSaveAndClose;
         private CommandBarButton cmdClose;
         private CommandBarButton cmdEdit;
         private RadLabel lblCountry;
-        private TelrerelDropDownList ddlCountry;
+        private MbguiDropDownList ddlCountry;
 
         protected override void Dispose(bool disposing)
         {
@@ -44,11 +44,11 @@ namespace MelviDex.Maintenance
             RadListDataItem radListDataItem2 = new RadListDataItem();
             this.windows7Theme1 = new Windows7Theme();
             this.radGroupBox2 = new RadGroupBox();
-            this.ddlCountry = new TelrerelDropDownList();
+            this.ddlCountry = new MbguiDropDownList();
             this.lblCountry = new RadLabel();
-            this.chkIsActive = new TelrerelCheckBox();
-            this.txtName = new TelrerelTextBox();
-            this.txtStateAbbreviation = new TelrerelTextBox();
+            this.chkIsActive = new MbguiCheckBox();
+            this.txtName = new MbguiTextBox();
+            this.txtStateAbbreviation = new MbguiTextBox();
             this.lblName = new RadLabel();
             this.lblCode = new RadLabel();
             this.radStatusStrip1 = new RadStatusStrip();
@@ -135,7 +135,7 @@ namespace MelviDex.Maintenance
             // 
             // txtName
             // 
-            this.txtName.Format = TelrerelTextBox.FormatTypes.None;
+            this.txtName.Format = MbguiTextBox.FormatTypes.None;
             this.txtName.Location = new System.Drawing.Point(12, 79);
             this.txtName.MaxLength = 50;
             this.txtName.Name = "txtName";
@@ -147,7 +147,7 @@ namespace MelviDex.Maintenance
             // 
             // txtStateAbbreviation
             // 
-            this.txtStateAbbreviation.Format = TelrerelTextBox.FormatTypes.None;
+            this.txtStateAbbreviation.Format = MbguiTextBox.FormatTypes.None;
             this.txtStateAbbreviation.Location = new System.Drawing.Point(12, 36);
             this.txtStateAbbreviation.MaxLength = 2;
             this.txtStateAbbreviation.Name = "txtStateAbbreviation";

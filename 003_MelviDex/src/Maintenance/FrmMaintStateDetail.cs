@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizer.TELRERELControls;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizer.LorriTia;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PSClasses;
 using Telerik.WinControls;
@@ -269,7 +269,7 @@ namespace MelviDex.Maintenance
             RequiredMarkUpOn(txtName, lblName);
         }
 
-        private void RequiredMarkUpOn(TelrerelTextBox pTextToCheck, RadLabel pLabelToMark)
+        private void RequiredMarkUpOn(MbguiTextBox pTextToCheck, RadLabel pLabelToMark)
         {
             if (pTextToCheck.Text.Trim().Length == 0)
             {
@@ -286,7 +286,7 @@ namespace MelviDex.Maintenance
             }
         }
 
-        private void RequiredMarkUpOn(TelrerelDropDownList pddlToCheck, RadLabel pLabelToMark)
+        private void RequiredMarkUpOn(MbguiDropDownList pddlToCheck, RadLabel pLabelToMark)
         {
             if (pddlToCheck.SelectedIndex == -1)
             {

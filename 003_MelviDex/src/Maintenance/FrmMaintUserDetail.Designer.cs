@@ -5,7 +5,7 @@ namespace MelviDex.Maintenance
         private System.ComponentModel.IContainer components;
         private Telerik.WinControls.Themes.Windows7Theme windows7Theme1;
         private Telerik.WinControls.UI.RadGroupBox radGroupBox2;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox txtFirstName;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox txtFirstName;
         private Telerik.WinControls.UI.RadLabel lblFName;
         private Telerik.WinControls.UI.RadStatusStrip radStatusStrip1;
         private Telerik.WinControls.UI.RadCommandBar radCommandBar1;
@@ -17,24 +17,24 @@ namespace MelviDex.Maintenance
         private Telerik.WinControls.UI.CommandBarButton cmdClose;
         private Telerik.WinControls.UI.CommandBarButton cmdEdit;
         private Telerik.WinControls.UI.RadLabel lblUserName;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelCheckBox chkIsActive;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiCheckBox chkIsActive;
         private Telerik.WinControls.UI.RadLabel lblLastName;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox txtLastName;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox txtLastName;
         private Telerik.WinControls.UI.RadLabel lblRole;
         private Telerik.WinControls.UI.RadLabel lblLanguage;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelDropDownList ddlLanguage;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiDropDownList ddlLanguage;
         private Telerik.WinControls.UI.RadLabel lblClientSearch;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton rbClientByCode;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton rbClientByName;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton rbClientByCode;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton rbClientByName;
         private Telerik.WinControls.UI.RadLabel lblComments;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox txtComments;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox txtComments;
         private Telerik.WinControls.UI.RadListControl lbRole;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelMaskedEditBox txtUserName;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiMaskedEditBox txtUserName;
         private System.Windows.Forms.ErrorProvider errorProvider1;
         private Telerik.WinControls.UI.RadPanel pnlCourtPref;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton rbCourtByName;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton rbCourtByName;
         private Telerik.WinControls.UI.RadLabel radLabel1;
-        private RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton rbCourtByCode;
+        private RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton rbCourtByCode;
         private Telerik.WinControls.UI.RadPanel pnlClientPref;
 
         /// <summary>
@@ -63,25 +63,25 @@ namespace MelviDex.Maintenance
             this.windows7Theme1 = new Telerik.WinControls.Themes.Windows7Theme();
             this.radGroupBox2 = new Telerik.WinControls.UI.RadGroupBox();
             this.pnlCourtPref = new Telerik.WinControls.UI.RadPanel();
-            this.rbCourtByName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
+            this.rbCourtByName = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
-            this.rbCourtByCode = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
+            this.rbCourtByCode = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
             this.pnlClientPref = new Telerik.WinControls.UI.RadPanel();
-            this.rbClientByName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
+            this.rbClientByName = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
             this.lblClientSearch = new Telerik.WinControls.UI.RadLabel();
-            this.rbClientByCode = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelRadioButton();
-            this.txtUserName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelMaskedEditBox();
+            this.rbClientByCode = new RenneTro.ProcessOrganizer.LorriTia.MbguiRadioButton();
+            this.txtUserName = new RenneTro.ProcessOrganizer.LorriTia.MbguiMaskedEditBox();
             this.lbRole = new Telerik.WinControls.UI.RadListControl();
-            this.txtComments = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtComments = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.lblComments = new Telerik.WinControls.UI.RadLabel();
-            this.ddlLanguage = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelDropDownList();
+            this.ddlLanguage = new RenneTro.ProcessOrganizer.LorriTia.MbguiDropDownList();
             this.lblLanguage = new Telerik.WinControls.UI.RadLabel();
             this.lblRole = new Telerik.WinControls.UI.RadLabel();
-            this.txtLastName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtLastName = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.lblLastName = new Telerik.WinControls.UI.RadLabel();
-            this.chkIsActive = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelCheckBox();
+            this.chkIsActive = new RenneTro.ProcessOrganizer.LorriTia.MbguiCheckBox();
             this.lblUserName = new Telerik.WinControls.UI.RadLabel();
-            this.txtFirstName = new RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox();
+            this.txtFirstName = new RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox();
             this.lblFName = new Telerik.WinControls.UI.RadLabel();
             this.radStatusStrip1 = new Telerik.WinControls.UI.RadStatusStrip();
             this.lblEditStatus = new Telerik.WinControls.UI.RadLabelElement();
@@ -263,7 +263,7 @@ namespace MelviDex.Maintenance
             // txtComments
             // 
             this.txtComments.AutoSize = false;
-            this.txtComments.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.Any;
+            this.txtComments.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.Any;
             this.txtComments.Location = new System.Drawing.Point(9, 343);
             this.txtComments.MaxLength = 4000;
             this.txtComments.Multiline = true;
@@ -322,7 +322,7 @@ namespace MelviDex.Maintenance
             // 
             // txtLastName
             // 
-            this.txtLastName.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.Any;
+            this.txtLastName.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.Any;
             this.txtLastName.Location = new System.Drawing.Point(270, 83);
             this.txtLastName.MaxLength = 255;
             this.txtLastName.Name = "txtLastName";
@@ -366,7 +366,7 @@ namespace MelviDex.Maintenance
             // 
             // txtFirstName
             // 
-            this.txtFirstName.Format = RenneTro.ProcessOrganizer.TELRERELControls.TelrerelTextBox.FormatTypes.Any;
+            this.txtFirstName.Format = RenneTro.ProcessOrganizer.LorriTia.MbguiTextBox.FormatTypes.Any;
             this.txtFirstName.Location = new System.Drawing.Point(12, 83);
             this.txtFirstName.MaxLength = 255;
             this.txtFirstName.Name = "txtFirstName";

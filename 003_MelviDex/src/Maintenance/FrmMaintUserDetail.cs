@@ -8,7 +8,7 @@ using MelviDex.PSClasses;
 using Telerik.WinControls;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;
-using RenneTro.ProcessOrganizer.TELRERELControls;
+using RenneTro.ProcessOrganizer.LorriTia;
 using Telerik.WinControls.Data;
 
 namespace MelviDex.Maintenance
@@ -97,13 +97,13 @@ namespace MelviDex.Maintenance
         }
 
         /// <summary>
-        /// The cast relies on ItemDataBinding having supplied a TelrerelRoleDataItem and on the
-        /// data source holding TelrerelRoleObject items.
+        /// The cast relies on ItemDataBinding having supplied a MbguiRoleDataItem and on the
+        /// data source holding MbguiRoleObject items.
         /// </summary>
         private void ItemDataBound(object sender, ListItemDataBoundEventArgs args)
         {
-            var visualItem = (TelrerelRoleDataItem)args.NewItem;
-            var mRole = (TelrerelRoleObject)visualItem.DataBoundItem;
+            var visualItem = (MbguiRoleDataItem)args.NewItem;
+            var mRole = (MbguiRoleObject)visualItem.DataBoundItem;
             visualItem.Role = mRole.Role;
             visualItem.IsAvailable = mRole.IsAvailable;
             visualItem.CanBeSelected = mRole.CanBeSelected;
@@ -111,7 +111,7 @@ namespace MelviDex.Maintenance
 
         private void ItemDataBinding(object sender, ListItemDataBindingEventArgs args)
         {
-            args.NewItem = new TelrerelRoleDataItem();
+            args.NewItem = new MbguiRoleDataItem();
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace MelviDex.Maintenance
         /// </summary>
         private void CreatingVisualListItem(object sender, CreatingVisualListItemEventArgs args)
         {
-            args.VisualItem = new TelrerelRoleVisualItem();
+            args.VisualItem = new MbguiRoleVisualItem();
         }
 
         private void FrmMaintUserDetailLoad(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace MelviDex.Maintenance
                         {
                             foreach (var vLbi in lbRole.Items)
                             {
-                                var mRole = vLbi.DataBoundItem as TelrerelRoleObject;
+                                var mRole = vLbi.DataBoundItem as MbguiRoleObject;
                                 if (mRole != null)
                                 {
                                     // The match is case-insensitive, and only the first matching
@@ -203,7 +203,7 @@ namespace MelviDex.Maintenance
                         {
                             foreach (var vLbi in lbRole.Items)
                             {
-                                var mRole = vLbi.DataBoundItem as TelrerelRoleObject;
+                                var mRole = vLbi.DataBoundItem as MbguiRoleObject;
                                 if (mRole != null)
                                 {
                                     if (mRole.Role.RoleName.Equals("Client User", StringComparison.CurrentCultureIgnoreCase))
@@ -289,7 +289,7 @@ namespace MelviDex.Maintenance
             if (lbRole.DataSource == null)
             {
                 var vLr = MbApplication.MUser.GetPoRoles();
-                var mNewlistItems = new List<TelrerelRoleObject>();
+                var mNewlistItems = new List<MbguiRoleObject>();
                 foreach (var vRole in vLr)
                 {
                     //This puts in client user roles only if we are creating a client.
@@ -312,7 +312,7 @@ namespace MelviDex.Maintenance
                         }
                     }
                     //most cases load up all of the roles.
-                    var mMoTemp = new TelrerelRoleObject
+                    var mMoTemp = new MbguiRoleObject
                     {
                         CanBeSelected = true, IsAvailable = false, Role = vRole
                     };
@@ -348,7 +348,7 @@ namespace MelviDex.Maintenance
                         var vRole = _mInstance.Roles.FirstOrDefault(s => s.RoleId == vTmp.Value);
                         if (vRole != null)
                         {
-                            var mRole = vLbi.DataBoundItem as TelrerelRoleObject;
+                            var mRole = vLbi.DataBoundItem as MbguiRoleObject;
                             if (mRole != null)
                             {
                                 mRole.IsAvailable = true;
@@ -356,7 +356,7 @@ namespace MelviDex.Maintenance
                         }
                         else
                         {
-                            var mRole = vLbi.DataBoundItem as TelrerelRoleObject;
+                            var mRole = vLbi.DataBoundItem as MbguiRoleObject;
                             if (mRole != null)
                             {
                                 mRole.IsAvailable = false;
@@ -436,7 +436,7 @@ namespace MelviDex.Maintenance
             var mNrole = new List<ProcessOrganizerUserRole>();
             foreach (var vLbi in lbRole.Items)
             {
-                var itm = vLbi.DataBoundItem as TelrerelRoleObject;
+                var itm = vLbi.DataBoundItem as MbguiRoleObject;
                 if (itm != null)
                 {
                     var mNewItem = new ProcessOrganizerUserRole
@@ -534,6 +534,17 @@ namespace MelviDex.Maintenance
             RequiredMarkUpOff(lblRole);
             RequiredMarkUpOff(lblLanguage);
         }
+        /// <summary>
+        /// The fields SetRequiredFields marks: names and user name not blank, a language chosen
+        /// and at least one role switched on.
+        /// </summary>
+        private bool ValidateForSave()
+        {
+            return txtUserName.Text.Trim().Length > 0 && txtFirstName.Text.Trim().Length > 0 &&
+                   txtLastName.Text.Trim().Length > 0 && ddlLanguage.SelectedItem != null &&
+                   lbRole.Items.Any(s => (s.DataBoundItem as MbguiRoleObject)?.IsAvailable == true);
+        }
+
         private void SetRequiredFields()
         {
             RequiredMarkUpOn(txtUserName, lblUserName);
@@ -551,7 +562,7 @@ namespace MelviDex.Maintenance
             var mAtLeastOneItem = false;
             foreach (var vLbi in lbBox.Items)
             {
-                var itm = vLbi.DataBoundItem as TelrerelRoleObject;
+                var itm = vLbi.DataBoundItem as MbguiRoleObject;
                 if (itm != null)
                 {
                     if (itm.IsAvailable)
@@ -577,7 +588,7 @@ namespace MelviDex.Maintenance
             }
         }
 
-        private void RequiredMarkUpOn(TelrerelMaskedEditBox pTextToCheck, RadLabel pLabelToMark)
+        private void RequiredMarkUpOn(MbguiMaskedEditBox pTextToCheck, RadLabel pLabelToMark)
         {
             // The masked box is checked for null, while the plain text box below is not.
             if (pTextToCheck.Text == null || pTextToCheck.Text.Trim().Length == 0)
@@ -595,7 +606,7 @@ namespace MelviDex.Maintenance
 
         }
 
-        private void RequiredMarkUpOn(TelrerelTextBox pTextToCheck, RadLabel pLabelToMark)
+        private void RequiredMarkUpOn(MbguiTextBox pTextToCheck, RadLabel pLabelToMark)
         {
             if (pTextToCheck.Text.Trim().Length == 0)
             {
@@ -612,7 +623,7 @@ namespace MelviDex.Maintenance
 
         }
 
-        private void RequiredMarkUpOn(TelrerelDropDownList pddlToCheck, RadLabel pLabelToMark)
+        private void RequiredMarkUpOn(MbguiDropDownList pddlToCheck, RadLabel pLabelToMark)
         {
             if (pddlToCheck.SelectedIndex == -1)
             {

@@ -4,11 +4,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using RenneTro.ProcessOrganizer;
-using MelviDex.Maintenance.Account;
 using MelviDex.Scanning;
 using Telerik.WinControls.Themes;
-using MelviDex.Maintenance.Client;
-using MelviDex.Maintenance.ProcessServer;
 
 #endregion
 

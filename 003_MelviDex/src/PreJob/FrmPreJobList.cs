@@ -380,9 +380,9 @@ namespace MelviDex.PreJob
                         // PrimaryUniqueId from the save result is the new work order's id. The
                         // form opens in the MakeGood state so staff can finish the order. It is
                         // shown only if PreLoadWorkOrder returns true.
-                        using (var frm = new FrmWorkOrder((long)result.PrimaryUniqueId))
+                        using (var frm = new FrmWorkOrder((int)result.PrimaryUniqueId))
                         {
-                            if (frm.PreLoadWorkOrder((long)result.PrimaryUniqueId, MbWorkOrderProcessState.ProcessState.MakeGood))
+                            if (frm.PreLoadWorkOrder((int)result.PrimaryUniqueId, MbWorkOrderProcessState.ProcessState.MakeGood))
                             {
                                 frm.ShowDialog();
                             }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using log4net;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PDFReportViewer;
 using MelviDex.PSClasses;

@@ -52,7 +52,7 @@ namespace MelviDex.Reports
             // of -1.
             if (ddlProcessServer.SelectedIndex == -1)
             {
-                Telerik.WinControls.RadMessageBox.SetThemeName(PSClasses.MbApplication.AppTheme);
+                Telerik.WinControls.RadMessageBox.SetThemeName(MbApplication.AppTheme);
                 Telerik.WinControls.RadMessageBox.Show("A process server must be selected for the unpaid server report.", "PROCESS SERVER REQUIRED", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.None);
                 return;
             }
@@ -65,7 +65,7 @@ namespace MelviDex.Reports
             }
             catch (Exception e1)
             {
-                Telerik.WinControls.RadMessageBox.SetThemeName(PSClasses.MbApplication.AppTheme);
+                Telerik.WinControls.RadMessageBox.SetThemeName(MbApplication.AppTheme);
                 Telerik.WinControls.RadMessageBox.Show("The Unpaid Process Server report is not configured on the server.  Please contact your administrator.", "REPORT NOT CONFIGURED", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
                 Logger.Error(MbUtility.Logit("FORMLOAD", this.GetType().FullName + ": Unpaid Process Server report is not configured on the server. [" + e1.Message + "]", MbApplication.MUser.UserName, MbApplication.MUser.SecurityClientId));
                 DialogResult = DialogResult.Cancel;
@@ -152,7 +152,7 @@ namespace MelviDex.Reports
             }
             catch (Exception e1)
             {
-                Telerik.WinControls.RadMessageBox.SetThemeName(PSClasses.MbApplication.AppTheme);
+                Telerik.WinControls.RadMessageBox.SetThemeName(MbApplication.AppTheme);
                 Telerik.WinControls.RadMessageBox.Show("The Unpaid Process Server report encountered a server error.  Please try again or contact your administrator.", "REPORT ERROR", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
                 Logger.Error(MbUtility.Logit("UNPAIDINVOICE", this.GetType().FullName + ": Unpaid Process Server report error on the server. [" + e1.Message + "]", MbApplication.MUser.UserName, MbApplication.MUser.SecurityClientId));
             }
@@ -199,7 +199,7 @@ namespace MelviDex.Reports
             catch (Exception e1)
             {
                 Logger.Error(MbUtility.Logit("FORMLOAD", this.GetType().FullName + ": " + e1.Message, MbApplication.MUser.UserName, MbApplication.MUser.SecurityClientId));
-                Telerik.WinControls.RadMessageBox.SetThemeName(PSClasses.MbApplication.AppTheme);
+                Telerik.WinControls.RadMessageBox.SetThemeName(MbApplication.AppTheme);
                 Telerik.WinControls.RadMessageBox.Show("Error loading report.  Please contact your administrator.", "FORM ERROR", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
                 Close();
             }

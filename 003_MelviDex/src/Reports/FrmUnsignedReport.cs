@@ -10,12 +10,13 @@ using System.Text;
 using System.Windows.Forms;
 using log4net;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizer.TELRERELControls;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizer.LorriTia;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.PDFReportViewer;
 using MelviDex.PSClasses;
 using Telerik.WinControls;
+using Enumerations = Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
@@ -48,7 +49,7 @@ namespace MelviDex.Reports
         /// </summary>
         private void ReportToggleChanged(object sender, StateChangedEventArgs args)
         {
-            var r = sender as TelrerelRadioButton;
+            var r = sender as MbguiRadioButton;
             if (r == null) return;
             if (r == rbFieldAll && args.ToggleState == Enumerations.ToggleState.On)
             {

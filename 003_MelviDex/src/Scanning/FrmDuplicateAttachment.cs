@@ -130,8 +130,8 @@ namespace MelviDex.Scanning
         private void ItemDataBound(Object sender, Telerik.WinControls.UI.ListItemDataBoundEventArgs args)
         {
             // This cast holds only because ItemDataBinding always supplies an
-            // MbguiCustomListDataItem.
-            var dataItem = (MbguiCustomListDataItem)args.NewItem;
+            // TelrerelCustomListDataItem.
+            var dataItem = (TelrerelCustomListDataItem)args.NewItem;
             // use the business object value from the data bound item and assign it to the property
             var obj = (MbAttachmentObject)dataItem.DataBoundItem;
             dataItem.AttachmentName = obj.AttachmentName;
@@ -144,7 +144,7 @@ namespace MelviDex.Scanning
         private void ItemDataBinding(object sender, Telerik.WinControls.UI.ListItemDataBindingEventArgs args)
         {
             // Must stay paired with CreatingVisualListItem so data and visual items match.
-            args.NewItem = new MbguiCustomListDataItem();
+            args.NewItem = new TelrerelCustomListDataItem();
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace MelviDex.Scanning
         /// </summary>
         private void CreatingVisualListItem(object sender, CreatingVisualListItemEventArgs args)
         {
-            args.VisualItem = new MbguiCustomListVisualItem();
+            args.VisualItem = new TelrerelCustomListVisualItem();
         }
 
         /// <summary>

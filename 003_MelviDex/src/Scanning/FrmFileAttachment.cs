@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RenneTro.ProcessOrganizer.LorriTia;
-using MelviDex.Attachments;
-using MelviDex.ClaimsClasses;
 using MelviDex.PSClasses;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -12,7 +10,7 @@ using Vintasoft.Barcode;
 using Vintasoft.Twain;
 using log4net;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using Image = ImageMagick.MagickImage;
 using System.IO;
@@ -173,7 +171,7 @@ namespace MelviDex.Scanning
                 {
                     using (var image = new Image(ms))
                     {
-                        mimeType = image.FormatInfo.MimeType;
+                        mimeType = ImageMagick.MagickFormatInfo.Create(image.Format).MimeType;
                     }
                 }
                 catch

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using MelviDex.PSClasses;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.DRARIRIX;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using log4net;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
@@ -519,7 +519,7 @@ namespace MelviDex.Scanning
                                         var xStream = new MemoryStream();
                                         lRes200.Save(xStream, System.Drawing.Imaging.ImageFormat.Bmp);
 
-                                        var x2Image = XImage.FromGdiPlusImage(lRes200);
+                                        var x2Image = XImage.FromStream(xStream);
                                         // Image size in inches is pixels divided by dpi. For
                                         // example, 1700 x 2400 pixels at 200 dpi gives 8.5 x 12
                                         // in.

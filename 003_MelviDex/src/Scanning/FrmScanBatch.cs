@@ -317,7 +317,7 @@ namespace MelviDex.Scanning
                                         System.IO.MemoryStream ms = new System.IO.MemoryStream();
                                         bm.Save(ms, ImageFormat.Bmp);
 
-                                        XImage wImage = XImage.FromGdiPlusImage(bm);
+                                        XImage wImage = XImage.FromStream(ms);
                                         // These give the image size in inches: pixels divided by
                                         // dots per inch, so 1700 px at 200 dpi is 8.5 in.
                                         var horizonalWidth = wImage.PixelWidth / wImage.HorizontalResolution;

@@ -445,7 +445,7 @@ namespace MelviDex.Scanning
                                     // draw image
                                     var gdibmp = new MemoryStream();
                                     bitonal.Save(gdibmp, System.Drawing.Imaging.ImageFormat.Bmp);
-                                    var img = XImage.FromGdiPlusImage(bitonal);
+                                    var img = XImage.FromStream(gdibmp);
 
                                     // get source image size in Inch
                                     var horzInch = img.PixelWidth / img.HorizontalResolution;

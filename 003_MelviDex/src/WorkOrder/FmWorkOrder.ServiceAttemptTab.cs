@@ -8,12 +8,9 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.UI.Data;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
-using RenneTro.ProcessOrganizerApi.JSON.ProcessOrganizer;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using MelviDex.DbProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using MelviDex.JSON;
 using System.Windows.Automation;
 using MelviDex.PSClasses;
 
@@ -359,7 +356,7 @@ namespace MelviDex.WorkOrder
             }
         }
 
-        private MbFormState SA_TabConfigure(MbFormState pWoState, MbWorkOrderProcessState.ProcessState pProcessState, bool bForceRefresh)
+        private MbFormState SA_TabConfigure(MbFormState pWoState, MbWorkOrderProcessState.ProcessState pProcessState, bool bForceRefresh = false)
         {
             // Orders InPreparation or InOffice are not in flight. Neither the read nor the edit
             // branch accepts them, so they reach the final error clause.

@@ -1,6 +1,5 @@
 using RenneTro.ProcessOrganizer.LorriTia;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
-using RenneTro.ProcessOrganizerApi.DomainModels;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using System;
 using System.Collections;

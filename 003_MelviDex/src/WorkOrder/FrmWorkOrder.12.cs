@@ -7,17 +7,15 @@ using System.Linq;
 using System.Windows.Forms;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizerApi.DeviceOfflineService;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
-using RenneTro.ProcessOrganizerApi.Res;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer;
+using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using MessageBox = System.Windows.Forms.MessageBox;
 using System.Reflection;
 using Vintasoft.Barcode;
-using RenneTro.ProcessOrganizerApi.Classes;
 using log4net;
 namespace MelviDex.WorkOrder
 {

@@ -5,18 +5,14 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls;
+using Enumerations = Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using MelviDex.Factories;
-using MelviDex.Objects;
 using MelviDex.Properties;
 using MelviDex.PSClasses;
-using MelviDex.Validators;
 using Telerik.WinControls.Primitives;
-using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.PushData;
-using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.Serverview;
 
 namespace MelviDex.WorkOrder
 {
@@ -309,7 +305,7 @@ namespace MelviDex.WorkOrder
 
         private void SaTabPopulateBillingGrid(MbFormState pWoState)
         {
-            gridSABilling.GridBehavior = new MbguiBillingGridBehavior();
+            gridSABilling.GridBehavior = new TelrerelBillingGridBehavior();
             gridSABilling.AutoGenerateColumns = false;
 
             gridSABilling.Columns.Clear();

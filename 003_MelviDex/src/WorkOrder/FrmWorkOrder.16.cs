@@ -15,17 +15,14 @@ using Telerik.WinControls.UI;
 using log4net;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizer.MBGenUtility;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.WCFAccountInfo.AccountInfo;
 using MelviDex.ImageViewer;
 using MelviDex.PSClasses;
 using Patagames.Pdf.Net;
 using Patagames.Pdf.Net.Controls.Wpf;
 using Patagames.Pdf.Net.Controls.WinForms;
 using Patagames.Pdf.Net.EventArguments;
-using Patagames.Pdf.Net.Controls.WinForms.EventArguments;
 using RadGroupBox = Telerik.WinControls.UI.RadGroupBox;
 using RadTextBox = Telerik.WinControls.UI.RadTextBox;
 
@@ -432,7 +429,7 @@ namespace MelviDex.WorkOrder
         /// as no access.
         /// </summary>
         private MbFormState AT_TabConfigure(MbFormState pWoState, MbWorkOrderProcessState.ProcessState pProcessState,
-            bool bForceRefresh)
+            bool bForceRefresh = false)
         {
             // Set while fields are filled so change handlers don't mark the tab dirty.
             _mAttabIsDrawing = true;

@@ -9,7 +9,7 @@ using ImageMagick;
 using log4net;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizer.LorriTia.MbWorkOrderProcessState;
+using static RenneTro.ProcessOrganizer.LorriTia.MbWorkOrderProcessState;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using MelviDex.ImageViewer;
@@ -17,7 +17,6 @@ using MelviDex.PDFReportViewer;
 using MelviDex.PSClasses;
 using MelviDex.Reports;
 using MelviDex.Scanning;
-using MelviDex.Signature;
 using Microsoft.Win32;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
@@ -27,7 +26,7 @@ using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 
-using static MelviDex.PSClasses.MbApplication;
+using static MelviDex.MbApplication;
 using Image = System.Drawing.Image;
 using PageSize = PdfSharp.PageSize;
 
@@ -274,9 +273,9 @@ namespace MelviDex.WorkOrder
 								_msImage = new MemoryStream(attachment.RawData);
 								using (MagickImage img = new MagickImage(_msImage))
 								{
-									if (attachment.MimeType.Contains("heic") || img.FormatInfo.MimeType.Contains("heic"))
+									if (attachment.MimeType.Contains("heic") || MagickFormatInfo.Create(img.Format).MimeType.Contains("heic"))
 									{
-										picImageViewer.Image = img.ToBitmap(ImageFormat.Jpeg);
+										picImageViewer.Image = new Bitmap(new MemoryStream(img.ToByteArray(MagickFormat.Jpeg)));
 									}
 									else
 									{
@@ -426,7 +425,7 @@ namespace MelviDex.WorkOrder
 			using (MagickImage image = new MagickImage(ms))
 			{
 				image.Format = MagickFormat.Jpeg;
-				return image.ToBitmap(ImageFormat.Jpeg);
+				return new Bitmap(new MemoryStream(image.ToByteArray(MagickFormat.Jpeg)));
 			}
 		}
 
@@ -532,7 +531,7 @@ namespace MelviDex.WorkOrder
 		{
 			var rect = new XRect(new XPoint(), gfx.PageSize);
 			rect.Inflate(-10, -15);
-			var font = new XFont("Verdana", 14, XFontStyle.Bold);
+			var font = new XFont("Verdana", 14, XFontStyleEx.Bold);
 			var size = gfx.MeasureString(title, font);
 			var height = (int) size.Height;
 			gfx.DrawString(title, font, XBrushes.Black, rect, XStringFormats.TopCenter);
@@ -542,7 +541,7 @@ namespace MelviDex.WorkOrder
 		private int DrawText(XGraphics gfx, string infoToShow, int x, int y)
 		{
 			XPdfFontOptions options = new XPdfFontOptions(PdfFontEncoding.WinAnsi, PdfFontEmbedding.Always);
-			XFont font = new XFont("Times New Roman", 16, XFontStyle.Regular, options);
+			XFont font = new XFont("Times New Roman", 16, XFontStyleEx.Regular, options);
 			var size = gfx.MeasureString(infoToShow, font);
 			var height = size.Height;
 			if (size.Width > 500)

@@ -15,10 +15,8 @@ using System.Windows.Forms;
 using log4net;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizer.Printing;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using MelviDex.ContactMaintenance;
 using MelviDex.PDFReportViewer;
 using MelviDex.PSClasses;
 using MelviDex.ServedByAffidavit;
@@ -38,7 +36,6 @@ using Image = System.Drawing.Image;
 using Patagames.Pdf;
 using Patagames.Pdf.Net;
 using Patagames.Pdf.Net.Controls.WinForms;
-using Patagames.Pdf.Net.Wrappers;
 using Vintasoft.Barcode;
 using RadMessageBox = Telerik.WinControls.RadMessageBox;
 using PdfPage = PdfSharp.Pdf.PdfPage;
@@ -319,7 +316,9 @@ namespace MelviDex.WorkOrder
                     yvalue = DrawText(gfx, _mInstanceWorkOrder.City + ", " + state +
                                            " " +
                                            _mInstanceWorkOrder.ZipCode, 35, yvalue);
-                    gfx.DrawImage(tmpImage, 25, yvalue, newWidth, newHeight);
+                    var tmpImageStream = new System.IO.MemoryStream();
+                    tmpImage.Save(tmpImageStream, System.Drawing.Imaging.ImageFormat.Png);
+                    gfx.DrawImage(XImage.FromStream(tmpImageStream), 25, yvalue, newWidth, newHeight);
                     // The time goes 50 units below the bottom of the image. It is only drawn when
                     // a timestamp was asked for and parsed.
                     if (doecr && timeTaken != null) DrawText(gfx, timeTaken ?? "", 25, 50 + yvalue + newHeight);

@@ -6,7 +6,6 @@ using RenneTro.ProcessOrganizer.LorriTia;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using MelviDex.ExportReports;
 using MelviDex.PSClasses;
 using MelviDex.Scanning;
 using Patagames.Pdf;

@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using log4net;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizerApi.DRARIRIX;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using DataItemsEnumerateKeyTypes = RenneTro.ProcessOrganizer.DataItemsEnumerateKeyTypes;
 using ThemeResolutionService = Telerik.WinControls.ThemeResolutionService;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 

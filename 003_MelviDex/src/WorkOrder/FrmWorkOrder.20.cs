@@ -10,11 +10,8 @@ using Telerik.WinControls.UI;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
-using MBCOrderNumberSearch;
 using MelviDex.PDFReportViewer;
 using MelviDex.PSClasses;
-using MelviDex.PublicWorkOrder;
-using MelviDex.WorkOrderSearchSaveLoad;
 
 namespace MelviDex.WorkOrder
 {

@@ -11,14 +11,8 @@ using MelviDex;
 using System.Linq.Expressions;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizer;
-using RenneTro.ProcessOrganizer.Report;
-using MelviDex.Classes;
 using MelviDex.ImageViewer;
 using MelviDex.PSClasses;
-using MelviDex.PSReports;
-using MelviDex.Registration;
-using MelviDex.SearchAddress;
-using MelviDex.SearchJobSaver;
 using Telerik.WinControls.Data;
 
 

@@ -27,17 +27,13 @@ using static MelviDex.Model.ProcGPSLoggingItem.GPGLoggingItem.ActivityAtEndItem;
 using static MelviDex.Model.ProcGPSLoggingItem.GPGLoggingItem.ActivityAtEndItem.AttachmentItem;
 
 using RenneTro.ProcessOrganizer;
-using RenneTro.AppGlobals;
-using DRARIRIX;
 
 using RenneTro.ProcessOrganizerApi;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 
-using MelviDex.Model.OutOfOffice;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Layouts;
-using MelviDex.Model.WebPayments;
 
 namespace MelviDex.WorkOrder
 {

@@ -11,7 +11,7 @@ using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
 using Telerik.WinControls.UI;
 using ProcessOrganizerApi = RenneTro.ProcessOrganizerApi;
-using DRARIRIX = RenneTro.ProcessOrganizerApi.DRARIRIX;
+using DRARIRIX = RenneTro.ProcessOrganizerApi.MBWCFAPI;
 
 namespace MelviDex.WorkOrder
 {

@@ -15,66 +15,8 @@ namespace MelviDex.WorkOrder
     /// <summary>
     /// A work order editor that fills its fields and lookup selections from a stored order.
     /// </summary>
-    public class FrmWorkOrder : RenneTro.ProcessOrganizer.QuataVo
+    public partial class FrmWorkOrder : RenneTro.ProcessOrganizer.QuataVo
     {
-        /// <summary>
-        /// Web Service client
-        /// </summary>
-        private RalsaRex _mbLookup;
-        #region Work Order Tab Form Objects
-        /// WORK ORDER -- TAB FORM OBJECTS
-        private MbWorkOrderProcessState.ProcessState _mWorkOrderProcessState;
-
-        /// <summary>
-        /// Instance Work Order (used in Update Form from Work Order methods)
-        /// </summary>
-        private WorkOrderItem _mInstanceWorkOrder;
-
-        /// <summary>
-        /// Cached lookup lists. They are searched when an id is missing from its dropdown and
-        /// refreshed through the forced load calls.
-        /// </summary>
-        private List<LawFirmItem> _mWotabLkupLstFirms;
-        private List<UserProfileItem> _mWotabLkupLstProcessserver;
-        private List<ProcessTypeItem> _mWotabLkupLstProcesstype;
-        private List<CourtItem> _mWotabLkupLstCourts;
-        private List<StateItem> _mWotabLkupLstStates;
-        private List<LawFirmContactItem> _mWotabLawFirmContactInfo;
-        /// <summary>
-        /// Operating states are derived from the client profile and the states lookup, and are null
-        /// until first built in the update method.
-        /// </summary>
-        private List<StateItem> _mWotabLkupOperatingStates;
-        #endregion
-
-        #region Form Controls
-        private MbguiDropDownList ddlProcessServer;
-        private MbguiDropDownList ddlProcessType;
-        private MbguiTextBox txtPTSAddress;
-        private MbguiTextBox txtCity;
-        private MbguiTextBox txtZipCode;
-        private MbguiDropDownList ddlState;
-        private MbguiDropDownList ddlLawFirm;
-        private MbguiDropDownList ddlContact;
-        private MbguiTextBox txtFirmNumber;
-        private MbguiMaskedEditBox txtPhoneNumber;
-        private MbguiDateTimeUc dtpFilingDate;
-        private MbguiDateTimeUc dtpReceivedDate;
-        private MbguiDateTimeUc dtpServiceDate;
-        private RadLabel lblWorkOrderNumber;
-        private MbguiTextBox txtDefendant;
-        private MbguiTextBox txtCaseNumber;
-        private MbguiDropDownList ddlCourt;
-        private MbguiDateTimeUc dtpReturnDate;
-        private MbguiTextBox txtPlaintiff;
-        private RadLabel lblGeocodeStatus;
-        private MbguiTextBox txtAddressAdditional;
-        private MbguiCheckBox chkDoNotGeocode;
-        private MbguiDropDownList ddlTimezone;
-        private MbguiTextBox txtSpecialInvoiceMemo;
-        private MbguiTextBox txtAdditionalInfo;
-        private RadLabel lblOperatingStateValue;
-        #endregion
         /// <summary>
         /// Update the Work Order - Work Order Tab Form From the Instance Work Order Object
         /// </summary>

@@ -7,25 +7,18 @@ using System.Net.Security;
 using System.Runtime.Remoting.Messaging;
 using System.ServiceModel;
 using System.Windows.Forms;
-using MbwcfApi;
 using RenneTro.ProcessOrganizer;
 
 using RenneTro.ProcessOrganizer.LorriTia;
-using RenneTro.ProcessOrganizer.MBWCFControls;
 
-using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.AccountSetup;
-using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessServer.Setup;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 
-using MelneVia.CommonToolkit;
 using RenneTro.ProcessOrganizerApi;
 using Patagames.Pdf;
 using SizeF = System.Drawing.SizeF;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Export;
-using JsonFieldParsing;
-using RenneTro.ReportingApi.WcfReportingWebService;
 
 
 namespace MelviDex.WorkOrder

@@ -9,12 +9,9 @@ using System.Windows.Forms;
 using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.WCFProcessOrganizerClient;
-using RenneTro.UploadService.WCFUploadClient;
 using MelviDex.PSClasses;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Constants = RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.Constants;
 
 namespace MelviDex.WorkOrder
 {

@@ -12,7 +12,6 @@ using System.IO;
 using System.Threading;
 using RenneTro.ProcessOrganizerApi;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
-using RenneTro.ProcessOrganizerApi.Result;
 using Telerik.WinControls.UI;
 using Patagames.Pdf.Net.Controls.WinForms;
 

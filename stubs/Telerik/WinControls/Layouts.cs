@@ -6,5 +6,8 @@ namespace Telerik.WinControls.Layouts
     public class StackLayoutPanel : RadElement
     {
         public Orientation Orientation { get; set; } = Orientation.Horizontal;
+        public bool EqualChildrenWidth { get; set; }
+        public bool EqualChildrenHeight { get; set; }
+        public int ElementSpacing { get; set; }
     }
 }

@@ -50,6 +50,16 @@ namespace Telerik.WinControls
             return _values.TryGetValue(property, out var value) ? value : property.Metadata?.DefaultValue;
         }
 
+        public virtual void ResetValue(RadProperty property)
+        {
+            var old = GetValue(property);
+            _values.Remove(property);
+            if (!Equals(old, GetValue(property)))
+            {
+                ValueChanged?.Invoke(this, property);
+            }
+        }
+
         public void SetValue(RadProperty property, object value)
         {
             var old = GetValue(property);

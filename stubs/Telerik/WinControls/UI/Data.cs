@@ -12,4 +12,17 @@ namespace Telerik.WinControls.UI.Data
     }
 
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
+
+    /// <summary>Raised before the position moves; setting Cancel keeps the old position.</summary>
+    public class PositionChangingCancelEventArgs : System.ComponentModel.CancelEventArgs
+    {
+        public PositionChangingCancelEventArgs(int position)
+        {
+            Position = position;
+        }
+
+        public int Position { get; }
+    }
+
+    public delegate void PositionChangingEventHandler(object sender, PositionChangingCancelEventArgs e);
 }

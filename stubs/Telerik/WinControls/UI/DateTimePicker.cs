@@ -1,0 +1,68 @@
+// Stand-in for Telerik UI for WinForms: RadDateTimePicker on DateTimePicker. NullableValue is the
+// value or null: null shows the picker unchecked (its check box), and Value then gives NullDate.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadDateTimePicker : DateTimePicker, RadControl, ISupportInitialize
+    {
+        public bool AllowShowFocusCues { get; set; }
+        private RootRadElement _root;
+        private DateTime _nullDate = new DateTime(1980, 1, 1);
+
+        public string ThemeName { get; set; }
+        public RootRadElement RootElement => _root ?? (_root = new RootRadElement(this));
+        public RadElement GetChildAt(int index) => RootElement.GetChildAt(index);
+
+        public string NullText { get; set; }
+
+        /// <summary>The date Value gives while no date is chosen.</summary>
+        public DateTime NullDate
+        {
+            get => _nullDate;
+            set => _nullDate = value;
+        }
+
+        public new DateTime Value
+        {
+            get => ShowCheckBox && !Checked ? _nullDate : base.Value;
+            set
+            {
+                if (value == _nullDate && ShowCheckBox)
+                {
+                    Checked = false;
+                    return;
+                }
+                if (value < MinDate) value = MinDate;
+                if (value > MaxDate) value = MaxDate;
+                base.Value = value;
+                if (ShowCheckBox) Checked = true;
+            }
+        }
+
+        /// <summary>The chosen date, or null (which shows the picker's check box unchecked).</summary>
+        public DateTime? NullableValue
+        {
+            get => ShowCheckBox && !Checked ? (DateTime?)null : base.Value;
+            set
+            {
+                if (value == null)
+                {
+                    ShowCheckBox = true;
+                    Checked = false;
+                }
+                else
+                {
+                    Value = value.Value;
+                }
+            }
+        }
+
+        public void SetToNullValue() => NullableValue = null;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+}
