@@ -4,10 +4,11 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build ProcessOrganizer.slnx -nologo -v q
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The build puts the xunit runner beside the tests with their configuration (see the tests' csproj).
+runner=tests/bin/Debug/net48/xunit.console.exe
 tests=tests/bin/Debug/net48/RenneTro.ProcessOrganizer.Tests.dll
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
-    exec xvfb-run -a mono "$runner" "$tests" "$@"
+    exec xvfb-run -a mono "$runner" "$tests" -noappdomain "$@"
 fi
-exec mono "$runner" "$tests" "$@"
+exec mono "$runner" "$tests" -noappdomain "$@"

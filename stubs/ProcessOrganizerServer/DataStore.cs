@@ -166,7 +166,7 @@ namespace ProcessOrganizerServer
         /// that id); otherwise the stored one
         /// is updated by merging the given properties over it (properties the caller does not send are kept). A record
         /// with a data version is refused with the concurrency code when the version sent differs from the stored one;
-        /// a record sent without one is not checked. Each stored record gets a new data version.
+        /// a record stored without one (seed data) is not checked. Each stored record gets a new data version.
         /// </summary>
         public SaveOutcome Save(RecordType type, JObject record)
         {
@@ -275,10 +275,11 @@ namespace ProcessOrganizerServer
             return counter;
         }
 
-        /// <summary>True when the version sent matches the stored one, or either is missing.</summary>
+        /// <summary>True when the version sent matches the stored one, or the stored record has none yet.</summary>
         public static bool SameVersion(JToken sent, JToken stored)
         {
-            if (IsNull(sent) || IsNull(stored)) return true;
+            if (IsNull(stored)) return true;
+            if (IsNull(sent)) return false;
             return VersionKey(sent) == VersionKey(stored);
         }
 

@@ -152,7 +152,7 @@ namespace ProcessOrganizerServer
         {
             var stored = FindRecord(type, id);
             if (stored == null) return ErrorCodes.Fail;
-            if (type.VersionProperty != null && !DataStore.SameVersion(dataVersion, stored[type.VersionProperty])) return ErrorCodes.Concurrency;
+            if (type.VersionProperty != null && !DataStore.IsNull(dataVersion) && !DataStore.SameVersion(dataVersion, stored[type.VersionProperty])) return ErrorCodes.Concurrency;
             change(stored);
             Store.Touch(type, stored);
             return ErrorCodes.Success;
@@ -163,7 +163,7 @@ namespace ProcessOrganizerServer
         {
             var stored = FindRecord(type, id);
             if (stored == null) return ErrorCodes.Fail;
-            if (type.VersionProperty != null && !DataStore.SameVersion(dataVersion, stored[type.VersionProperty])) return ErrorCodes.Concurrency;
+            if (type.VersionProperty != null && !DataStore.IsNull(dataVersion) && !DataStore.SameVersion(dataVersion, stored[type.VersionProperty])) return ErrorCodes.Concurrency;
             Store.Remove(type, stored[type.IdProperty]);
             return ErrorCodes.Success;
         }

@@ -7,18 +7,20 @@ using System.Threading;
 namespace RenneTro.ProcessOrganizer.Tests.Support
 {
     /// <summary>
-    /// Runs the server stand-in (stubs/ProcessOrganizerServer) under Mono on a free loopback port,
-    /// with a fresh data folder made from its seed, until disposed.
+    /// Runs the server stand-in (stubs/ProcessOrganizerServer) under Mono on a loopback port, with a
+    /// fresh data folder made from its seed, until disposed. Every test server of a run takes the
+    /// same port (free when the run began), so the configuration is pointed at it once.
     /// </summary>
     public sealed class TestServer : IDisposable
     {
+        private static readonly int Port = FreePort();
         private readonly Process _process;
 
         public TestServer()
         {
             DataFolder = Path.Combine(Path.GetTempPath(), "po-test-" + Guid.NewGuid().ToString("N"));
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProcessOrganizerServer.exe");
-            _process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --data \"{DataFolder}\"")
+            _process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {Port} --data \"{DataFolder}\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -42,6 +44,15 @@ namespace RenneTro.ProcessOrganizer.Tests.Support
         }
 
         public string BaseUri { get; private set; }
+
+        private static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
 
         /// <summary>The operations' address, as MbGlobals.Mbserveruri gives it.</summary>
         public string ApiUri => BaseUri + "api";
