@@ -5,8 +5,10 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build ProcessOrganizer.slnx -nologo -v q
 # The build puts the xunit runner beside the tests with their configuration (see the tests' csproj).
-runner=tests/bin/Debug/net48/xunit.console.exe
-tests=tests/bin/Debug/net48/RenneTro.ProcessOrganizer.Tests.dll
+out=tests/bin/Debug/net48
+[ -n "${PO_BUILD_DIR:-}" ] && out=$PO_BUILD_DIR/bin/RenneTro.ProcessOrganizer.Tests/Debug/net48
+runner=$out/xunit.console.exe
+tests=$out/RenneTro.ProcessOrganizer.Tests.dll
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
     exec xvfb-run -a mono "$runner" "$tests" -noappdomain "$@"
