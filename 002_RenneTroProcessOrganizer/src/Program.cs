@@ -76,7 +76,19 @@ namespace RenneTro.ProcessOrganizer
                 // version URL. It is 0 when the assembly version could not be read.
                 var versionCheck = new VersionHelper(MbGlobals.Mbversionurl, publishedBuild);
 
-                if (versionCheck.CheckForNewVersion())
+                // An unreachable version URL is no newer version: the server check below tells the user.
+                bool isNewer;
+                try
+                {
+                    isNewer = versionCheck.CheckForNewVersion();
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(MbUtility.Logit("APPLICATION BEGIN", "Version check failed: " + ex.Message, "PreLogin", -1));
+                    isNewer = false;
+                }
+
+                if (isNewer)
                 {
                     var message =
                         MessageBox.Show(

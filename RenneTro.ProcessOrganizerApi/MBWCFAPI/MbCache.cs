@@ -57,13 +57,14 @@ namespace RenneTro.ProcessOrganizerApi.MBWCFAPI
                 Entry entry;
                 if (cache._lists.TryGetValue(key, out entry) && entry.ChangeCount == changes && entry.Value is T)
                 {
-                    return (T)entry.Value;
+                    // A copy, as each read of the local tables gives: screens change the items they bind.
+                    return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(entry.Value));
                 }
             }
             var value = load();
             lock (cache._sync)
             {
-                cache._lists[key] = new Entry { Value = value, ChangeCount = changes };
+                cache._lists[key] = new Entry { Value = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(value)), ChangeCount = changes };
             }
             return value;
         }

@@ -32,7 +32,7 @@ namespace RenneTro.ProcessOrganizerApi.MBWCFAPI
 
         public ProcessOrganizerErrorCode SaveChargeTypeCharges(ref ChargeTypeCharge[] charges)
         {
-            var reply = CallOut<ProcessOrganizerErrorCode>(nameof(SaveChargeTypeCharges), charges);
+            var reply = CallOut<ProcessOrganizerErrorCode>(nameof(SaveChargeTypeCharges), (object)charges);
             charges = reply.Out(0, charges);
             return reply.Value;
         }

@@ -330,7 +330,7 @@ namespace RenneTro.ProcessOrganizerApi.MBWCFAPI
 
         public ProcessOrganizerErrorCode SaveAttachments(ref AttachmentBatch[] attachments)
         {
-            var reply = CallOut<ProcessOrganizerErrorCode>(nameof(SaveAttachments), attachments);
+            var reply = CallOut<ProcessOrganizerErrorCode>(nameof(SaveAttachments), (object)attachments);
             attachments = reply.Out(0, attachments);
             return reply.Value;
         }

@@ -1,5 +1,5 @@
 // A stand-in for the company's Process Organizer server (not the real server): the MbUser operations of signing
-// in: the user with their companies, licence agreement, activities and roles, preferences and passwords.
+// in: the user with their companies, own profile, licence agreement, activities and roles, preferences and passwords.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -34,12 +34,16 @@ namespace ProcessOrganizerServer
             return complete;
         }
 
-        /// <summary>ProcessOrganizerUser of the user named, seen from the caller's company (null when unknown).</summary>
+        /// <summary>
+        /// ProcessOrganizerUser of the user named, seen from the caller's company. An unknown name answers an Error, as
+        /// the user screens expect (FrmMaintUserDetail takes the error to mean the name is free).
+        /// </summary>
         [Operation]
         public JObject GetUserByName(string userName)
         {
             var member = FindMember(userName);
-            return member == null ? null : UserView(member);
+            if (member == null) throw new OperationException("There is no user named " + userName + ".");
+            return UserView(member);
         }
 
         [Operation]
@@ -56,7 +60,7 @@ namespace ProcessOrganizerServer
         protected JObject UserView(JObject member)
         {
             var userId = member.Value<string>("UserId");
-            var view = Project(member, "UserId", "UserName", "Email", "FirstName", "LastName", "Culture", "Language", "Comment", "Preferences");
+            var view = Project(member, "UserId", "UserName", "Email", "FirstName", "LastName", "Culture", "Language", "Comment", "Preferences", "DataVersion");
             var link = CompanyId > 0 ? FindUserCompany(userId, CompanyId) : null;
             var company = CompanyId > 0 ? Store.Find(Tables.SecurityClients, CompanyId) : null;
             view["IsActive"] = (link?.Value<bool?>("IsActive") ?? false) && (member.Value<bool?>("IsActive") ?? true);
@@ -87,6 +91,24 @@ namespace ProcessOrganizerServer
             var view = (JObject)profile.DeepClone();
             view["Roles"] = Project(RolesOfUser(userId, CompanyId), "RoleId", "RoleName", "Description");
             return view;
+        }
+
+        /// <summary>
+        /// Saves the personal fields of a user (FirstName, LastName, Email, Culture, Language, Comment, Preferences):
+        /// the caller's own record, or another's when the caller holds ACCESS-MT-USERS. A DataVersion other than the
+        /// stored one answers ConcurrencyError; an unknown user or one the caller may not change answers Fail.
+        /// {"Value": error code, "Out": [the user as stored, seen as GetUserByName]}.
+        /// </summary>
+        [Operation]
+        public JObject UpdateUserProfile(JObject user)
+        {
+            var member = user == null ? null : FindMemberById(user["UserId"]?.ToString()) ?? FindMember(user.Value<string>("UserName"));
+            if (member == null || (member != Member && !CallerHasActivity("ACCESS-MT-USERS"))) return OutReply(ErrorCodes.Fail, user);
+            var values = Project(user, "FirstName", "LastName", "Email", "Culture", "Language", "Comment", "Preferences");
+            values["UserId"] = member["UserId"];
+            values["DataVersion"] = user["DataVersion"]?.DeepClone() ?? JValue.CreateNull();
+            var saved = Store.Save(Tables.Members, values);
+            return OutReply(saved.Code, saved.IsSuccess ? UserView(saved.Record) : user);
         }
 
         #region Licence agreement

@@ -74,5 +74,52 @@ namespace ProcessOrganizerServer
         // Shared lists.
         public static readonly RecordType States = new RecordType("States", "StateId", versionProperty: "DataVersion");
         public static readonly RecordType Lookups = new RecordType("Lookups", "LookupId", perCompany: true, versionProperty: "DataVersion");
+
+        // The company's lists kept in maintenance: courts (Code, Name, StateId, ShowInList).
+        public static readonly RecordType Courts = new RecordType("Courts", "CourtId", perCompany: true, versionProperty: "DataVersion");
+        // The company's e-mail templates (EmailType, Description, EmailSubject, EmailBody), edited in maintenance.
+        public static readonly RecordType EmailMessages = new RecordType("EmailMessages", "EmailMessageId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+        // Process server mapping: the profiles (ProfileName, IsDefault: one per company) and their rows, each naming the
+        // process server (ProcessServerId, a UserProfileId) for a zip code or a city in a state.
+        public static readonly RecordType ProcessServerProfiles = new RecordType("ProcessServerProfiles", "ProcessServerProfileId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType ProcessServerMappings = new RecordType("ProcessServerMappings", "MappingId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+        // A charge type's amounts for one client (ClientId) or one process server (ProcessServerId), over the type's defaults.
+        public static readonly RecordType ChargeTypeCharges = new RecordType("ChargeTypeCharges", "PrimaryId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+
+        // Clients (law firms), their contacts, payment types, work orders and their charges (ChargeGroup "WORKORDER":
+        // billed to the client; "PROCESSSERVER": paid to the server, ServerPaymentHeaderId set once paid), attachments.
+        public static readonly RecordType LawFirms = new RecordType("LawFirms", "ClientId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType LawFirmContacts = new RecordType("LawFirmContacts", "ContactId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType PaymentTypes = new RecordType("PaymentTypes", "PaymentTypeId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType DocumentTypes = new RecordType("DocumentTypes", "DocumentTypeId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType WorkOrders = new RecordType("WorkOrders", "WorkOrderId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+        public static readonly RecordType WorkOrderCharges = new RecordType("WorkOrderCharges", "WorkOrderChargeId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType Attachments = new RecordType("Attachments", "AttachmentId", perCompany: true, activeProperty: null, versionProperty: "Dataversion");
+        public static readonly RecordType AttachmentLoads = new RecordType("AttachmentLoads", "LoadId", perCompany: true, activeProperty: null);
+        public static readonly RecordType LawFirmSoas = new RecordType("LawFirmSoas", "ClientSOAId", perCompany: true, versionProperty: "DataVersion");
+
+        // Accounting: client payments (header, one detail per work order), process server payments (header, detail per work order).
+        public static readonly RecordType ClientPayments = new RecordType("ClientPayments", "PaymentHeaderId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+        public static readonly RecordType ClientPaymentDetails = new RecordType("ClientPaymentDetails", "PaymentDetailId", perCompany: true, activeProperty: null);
+        public static readonly RecordType ServerPayments = new RecordType("ServerPayments", "ServerPaymentHeaderId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+        public static readonly RecordType ServerPaymentDetails = new RecordType("ServerPaymentDetails", "ServerPaymentDetailId", perCompany: true, activeProperty: null);
+
+        // A work order's persons to serve, its attribute links and its persons served (each with its Attempts).
+        public static readonly RecordType PersonsToServe = new RecordType("PersonsToServe", "PersonToServeId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+        public static readonly RecordType WorkOrderAttributeLinks = new RecordType("WorkOrderAttributeLinks", "AttributeWOId", perCompany: true, activeProperty: null);
+        public static readonly RecordType PersonsServed = new RecordType("PersonsServed", "PersonServedId", perCompany: true, activeProperty: null, versionProperty: "DataVersion");
+        // The work order lists: process types, work-order attributes and serve attributes (the person served's flags).
+        public static readonly RecordType ProcessTypes = new RecordType("ProcessTypes", "ProcessTypeId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType WorkOrderAttributes = new RecordType("WorkOrderAttributes", "AttributeId", perCompany: true, versionProperty: "DataVersion");
+        public static readonly RecordType WorkOrderServeAttributes = new RecordType("WorkOrderServeAttributes", "ServeAttributeId", perCompany: true, versionProperty: "DataVersion");
+        // Geocoding answers from this table (Address, City, StateAbbr, ZipCode, Latitude, Longitude): no outside host.
+        public static readonly RecordType GeocodePlaces = new RecordType("GeocodePlaces", "GeocodePlaceId", activeProperty: null);
+        // Charge types (ChargeGroup {ChargeGroupCode "WORKORDER" billed to the client, "PROCESSSERVER" paid to the server},
+        // DefaultChargeAmount, DefaultMileageChargeAmount, SortOrder): the billing lines of a work order.
+        public static readonly RecordType ChargeTypes = new RecordType("ChargeTypes", "ChargeTypeId", perCompany: true, versionProperty: "DataVersion");
+        // The application's reports, the same for every company (ApplicationReportItem: ReportAppId, ReportCode, ReportGroup, DisplayName, SortOrder).
+        public static readonly RecordType ApplicationReports = new RecordType("ApplicationReports", "ReportAppId");
+        // Pre-jobs: orders sent in by clients, waiting for approval into a work order (PreJobItem's properties; WorkOrderId once approved).
+        public static readonly RecordType PreJobs = new RecordType("PreJobs", "PreJobId", perCompany: true, versionProperty: "DataVersion");
     }
 }

@@ -10,6 +10,7 @@ namespace RenneTro.ProcessOrganizer.Tests.Support
         public static void SignIn(TestServer server, string userName = "admin", string password = "admin123", int company = 1)
         {
             TestConfig.PointAt(server);
+            WindowsTimeZones.Use();
             MbApplication.MUser = new MbUser(userName, password, company, MbGlobals.Mbserveruri);
             if (!MbApplication.ConfigureUserBasedSettings())
             {

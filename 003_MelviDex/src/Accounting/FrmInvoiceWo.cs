@@ -603,11 +603,11 @@ namespace MelviDex.Accounting
                             var strTypeOfReport = "Short";
                             if (rbLongFormCaseNumber.ToggleState == ToggleState.On)
                             {
-                                strTypeOfReport = "FIRMNUMBER";
+                                strTypeOfReport = "CASENUMBER";
                             }
                             if (rbLongFormFirmNumber.ToggleState == ToggleState.On)
                             {
-                                strTypeOfReport = "CASENUMBER";
+                                strTypeOfReport = "FIRMNUMBER";
                             }
                             if (rbLongFormDefendantName.ToggleState == ToggleState.On)
                             {

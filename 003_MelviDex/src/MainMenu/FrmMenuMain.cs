@@ -328,7 +328,7 @@ namespace MelviDex.MainMenu
 
       System.Text.StringBuilder noticeInfo = new System.Text.StringBuilder();
 
-      if (notices == null || notices.Length != 0)
+      if (notices == null || notices.Length == 0)
       {
         foreach (MBApplicationNotification notice in MbApplication.MNotices)
         {

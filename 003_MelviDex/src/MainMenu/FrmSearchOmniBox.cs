@@ -58,7 +58,7 @@ namespace MelviDex.MainMenu
                     RadMessageIcon.Info);
             }
 
-            PopulateGrid();
+            PopulateGridPager();
         }
 
         /// <summary>

@@ -432,11 +432,10 @@ namespace MelviDex.Maintenance
         /// </summary>
         private void ClearForm()
         {
-            // This reads PaymentGroupCode, so SetPaymentType or LoadRecord must set
-            // _mInstancePaymentGroup before a new record is configured.
+            // A new record opened from the list has no group set (SetPaymentType is not called): none is preselected.
             _mInstancePayment = new PaymentTypeItem()
             {
-                PaymentGroup = _mInstancePaymentGroup.PaymentGroupCode
+                PaymentGroup = _mInstancePaymentGroup?.PaymentGroupCode
             };
             UpdateFormFieldsFromInstance();
         }

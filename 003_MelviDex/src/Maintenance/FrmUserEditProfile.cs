@@ -45,6 +45,7 @@ namespace MelviDex.Maintenance
                     // handlers mark the form dirty even while _mFormIsLoading is set, so filling
                     // the fields always leaves it dirty.
                     MarkFormClean(); 
+                    EnableFields();
                 }
             }
             catch
@@ -677,7 +678,7 @@ namespace MelviDex.Maintenance
                         // Map the user back in
                         MbApplication.MUser = new RenneTro.ProcessOrganizerApi.MBWCFAPI.MbUser(
                             MbApplication.MUser.UserName,
-                            sPasswordNew,
+                            MbApplication.MUser.UserPassword,
                             MbApplication.MUser.SecurityClientId,
                             MbGlobals.Mbserveruri);
                     }

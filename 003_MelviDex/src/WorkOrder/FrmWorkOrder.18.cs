@@ -296,6 +296,8 @@ namespace MelviDex.WorkOrder
                     }
 
                     // Create a new PDF document/page and draw the image.
+                    // PDFsharp finds no system fonts under Mono; its failsafe resolver gives the text below a font.
+                    if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null) PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
                     var doc = new PdfSharp.Pdf.PdfDocument();
                     var gfx = XGraphics.FromPdfPage(doc.AddPage());
                     // "??" is shown when the work order's StateId has no match in the state

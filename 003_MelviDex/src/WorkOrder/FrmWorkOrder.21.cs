@@ -81,7 +81,7 @@ namespace MelviDex.WorkOrder
             if (e.Page == radPageViewPageSA && _mbReloadSa)
             {
                 // A false return cancels the switch, so the user stays on the page being left. For
-                // example, a work order in the New or Field state never shows this tab.
+                // example, a work order in the New or InOffice state never shows this tab.
                 if (!LoadServiceAttempts(_mInstanceWorkOrder.WorkOrderId.Value, _mWorkOrderProcessState))
                 {
                     e.Cancel = true;
@@ -157,9 +157,9 @@ namespace MelviDex.WorkOrder
         {
             bool bRt = true;
 
-            // New and Field are rejected; every other process state may view service attempts.
+            // New and InOffice are rejected; every other process state may view service attempts.
             bool bCanViewSA = pWoProcessState != MbWorkOrderProcessState.ProcessState.New &&
-                          pWoProcessState != MbWorkOrderProcessState.ProcessState.Field;
+                          pWoProcessState != MbWorkOrderProcessState.ProcessState.InOffice;
 
             _mSatabIsLoading = true;
             _mSatabBillingIsLoading = true;

@@ -87,11 +87,19 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
     public class LawFirmSearchItem
     {
+        public string AllContacts { get; set; }
+
+        public string ClientCode { get; set; }
+
         public int ClientId { get; set; }
+
+        public string FullAddress { get; set; }
 
         public bool IsActive { get; set; }
 
         public string Name { get; set; }
+
+        public string Phone { get; set; }
     }
 
     public class LawFirmContact
@@ -153,9 +161,15 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
         public int ContactId { get; set; }
 
+        public string FirmName { get; set; }
+
+        public string FullAddress { get; set; }
+
         public string FullName { get; set; }
 
         public bool IsActive { get; set; }
+
+        public string Phone { get; set; }
     }
 
     public class LawFirmContactSearchResults

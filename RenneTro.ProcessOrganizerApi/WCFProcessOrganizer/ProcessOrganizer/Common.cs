@@ -202,6 +202,32 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
     public class EmailReject
     {
         public int EmailId { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public string EmailTo { get; set; }
+
+        public string EmailFrom { get; set; }
+
+        public string EmailCC { get; set; }
+
+        public string EmailBcc { get; set; }
+
+        public string Subject { get; set; }
+
+        public string Body { get; set; }
+
+        public string SentDate { get; set; }
+
+        public string FailureReason { get; set; }
+
+        public int DaysFailed { get; set; }
+
+        public int NumOfAttachments { get; set; }
+
+        public string ReportType { get; set; }
+
+        public int? AppReportId { get; set; }
     }
 
     public class EmailLinkItem

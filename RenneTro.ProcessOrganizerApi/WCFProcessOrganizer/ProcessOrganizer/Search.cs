@@ -89,6 +89,31 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int? WorkOrderId { get; set; }
 
         public string WorkOrderProcessState { get; set; }
+
+        // The columns FrmSearchWorkOrder's grid binds by name.
+        public int? WorkOrderNumber { get; set; }
+
+        public string ClientFirm { get; set; }
+
+        public string ContactName { get; set; }
+
+        public string CaseNumber { get; set; }
+
+        public string FirmNumber { get; set; }
+
+        public string Defendant { get; set; }
+
+        public string CityState { get; set; }
+
+        public string FieldValue1 { get; set; }
+
+        public string FieldValue2 { get; set; }
+
+        public string FieldValue3 { get; set; }
+
+        public string FieldValue4 { get; set; }
+
+        public string FieldDateRangeValue { get; set; }
     }
 
     public class WOSearchField
@@ -105,6 +130,18 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
     public class SearchOmniBoxItem
     {
         public int WorkOrderId { get; set; }
+
+        public int? WorkOrderNumber { get; set; }
+
+        public string CaseNumber { get; set; }
+
+        public string FirmNumber { get; set; }
+
+        public string Plaintiff { get; set; }
+
+        public string Defendant { get; set; }
+
+        public string WorkOrderProcessState { get; set; }
     }
 
     public class SearchOmniBoxResults

@@ -328,6 +328,9 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int AttributeId { get; set; }
 
         public bool IsActive { get; set; }
+
+        /// <summary>Shown in the work order's attribute list (its DisplayMember).</summary>
+        public string Name { get; set; }
     }
 
     public class WorkOrderAttributeSearchItem

@@ -205,9 +205,23 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
     public class UserProfileSearchItem
     {
+        public string City { get; set; }
+
+        public string CompanyName { get; set; }
+
         public bool IsActive { get; set; }
 
+        public bool IsCompany { get; set; }
+
+        public bool IsContractor { get; set; }
+
+        public string Mobile { get; set; }
+
         public string Name { get; set; }
+
+        public string Phone { get; set; }
+
+        public string RoleNames { get; set; }
 
         public int UserProfileId { get; set; }
     }
@@ -223,7 +237,13 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
     public class UserSearchItem
     {
+        public string Email { get; set; }
+
         public bool IsActive { get; set; }
+
+        public bool IsLockedOut { get; set; }
+
+        public bool IsOnline { get; set; }
 
         public string Name { get; set; }
 

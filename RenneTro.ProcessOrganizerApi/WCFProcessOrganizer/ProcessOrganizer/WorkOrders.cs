@@ -106,9 +106,24 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string WorkOrderProcessState { get; set; }
     }
 
-    public class WorkOrderChargeItem
+    /// <summary>A billing line; the billing grid's list hears the amounts change (PropertyChanged), as service-reference classes raise it.</summary>
+    public class WorkOrderChargeItem : System.ComponentModel.INotifyPropertyChanged
     {
-        public decimal? ChargeAmount { get; set; }
+        private decimal? _chargeAmount;
+        private decimal? _mileageChargeAmount;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public decimal? ChargeAmount
+        {
+            get { return _chargeAmount; }
+            set
+            {
+                if (_chargeAmount == value) return;
+                _chargeAmount = value;
+                PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(ChargeAmount)));
+            }
+        }
 
         public string ChargeGroup { get; set; }
 
@@ -127,7 +142,16 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
         public bool IsCurrent { get; set; }
 
-        public decimal? MileageChargeAmount { get; set; }
+        public decimal? MileageChargeAmount
+        {
+            get { return _mileageChargeAmount; }
+            set
+            {
+                if (_mileageChargeAmount == value) return;
+                _mileageChargeAmount = value;
+                PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(MileageChargeAmount)));
+            }
+        }
 
         public int SortOrder { get; set; }
     }

@@ -337,9 +337,28 @@ namespace Telerik.WinControls.UI
         protected override void OnCheckStateChanged(EventArgs e)
         {
             if (_reverting) return;
+            if (!ToggleChanging()) return;
+            base.OnCheckStateChanged(e);
+            ToggleChanged();
+        }
+
+        /// <summary>
+        /// Mono's CheckBox raises only CheckedChanged (not CheckStateChanged) when Checked is set, where Telerik's
+        /// Checked sets ToggleState: the toggle events are raised here too, once per change.
+        /// </summary>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (_reverting) return;
+            base.OnCheckedChanged(e);
+            if (CheckState != _lastState && ToggleChanging()) ToggleChanged();
+        }
+
+        /// <summary>Raises ToggleStateChanging for a new state; false (the old state put back) when cancelled.</summary>
+        private bool ToggleChanging()
+        {
             var old = _lastState;
             var now = CheckState;
-            if (ToggleStateChanging != null)
+            if (ToggleStateChanging != null && old != now)
             {
                 var changing = new StateChangingEventArgs(ToState(old), ToState(now), false);
                 ToggleStateChanging(this, changing);
@@ -348,11 +367,16 @@ namespace Telerik.WinControls.UI
                     _reverting = true;
                     try { CheckState = old; }
                     finally { _reverting = false; }
-                    return;
+                    return false;
                 }
             }
-            _lastState = now;
-            base.OnCheckStateChanged(e);
+            return true;
+        }
+
+        private void ToggleChanged()
+        {
+            if (_lastState == CheckState) return;
+            _lastState = CheckState;
             ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
         }
 

@@ -62,6 +62,26 @@ namespace Telerik.WinControls.UI
 
         public void SetToNullValue() => NullableValue = null;
 
+        /// <summary>
+        /// Setting the text sets the date it reads as, leniently as Windows Forms does (DateTime.Parse; Mono's picker
+        /// wants its exact display format, so a designer's "3/10/2011" would throw).
+        /// </summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (!string.IsNullOrEmpty(value)
+                    && (DateTime.TryParse(value, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out var date)
+                        || DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date)))
+                {
+                    Value = date;
+                    return;
+                }
+                base.Text = value;
+            }
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

@@ -23,6 +23,8 @@ namespace Telerik.WinControls.UI
         private int _lastIndex = -1;
         private bool _syncing;
         private bool _reverting;
+        // True while SelectedIndexChanging runs: as in Telerik, SelectedIndex still gives the old position then.
+        private bool _changing;
         private AutoCompleteMode _autoCompleteMode = AutoCompleteMode.None;
 
         public RadDropDownList()
@@ -113,7 +115,7 @@ namespace Telerik.WinControls.UI
 
         public new int SelectedIndex
         {
-            get => base.SelectedIndex;
+            get => _changing ? _lastIndex : base.SelectedIndex;
             set
             {
                 if (value < -1 || value >= Items.Count) return;
@@ -126,7 +128,7 @@ namespace Telerik.WinControls.UI
         {
             get
             {
-                var index = base.SelectedIndex;
+                var index = SelectedIndex;
                 return index >= 0 && index < Items.Count ? Items[index] : null;
             }
             set => SelectedIndex = value == null ? -1 : Items.IndexOf(value);
@@ -269,7 +271,9 @@ namespace Telerik.WinControls.UI
             var newIndex = base.SelectedIndex;
             if (newIndex == _lastIndex) return;
             var changing = new PositionChangingCancelEventArgs(newIndex);
-            SelectedIndexChanging?.Invoke(this, changing);
+            _changing = true;
+            try { SelectedIndexChanging?.Invoke(this, changing); }
+            finally { _changing = false; }
             if (changing.Cancel)
             {
                 _reverting = true;

@@ -162,7 +162,8 @@ namespace Telerik.WinControls.UI
 
         public RadPageViewPage SelectedPage
         {
-            get => SelectedTab as RadPageViewPage;
+            // Mono's SelectedTab throws once the pages are gone (a form closed while it loads); none is selected then.
+            get => SelectedIndex >= 0 && SelectedIndex < TabPages.Count ? SelectedTab as RadPageViewPage : null;
             set { if (value != null && TabPages.Contains(value)) SelectedTab = value; }
         }
 

@@ -1,0 +1,155 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using MelviDex.WorkOrder;
+using RenneTro.ProcessOrganizer.Tests.Support;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
+using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
+using Telerik.WinControls.Enumerations;
+using Telerik.WinControls.UI;
+using Xunit;
+using static RenneTro.ProcessOrganizer.Tests.WorkOrder.WorkOrderScreen;
+
+namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
+{
+    /// <summary>The attachments tab of FrmWorkOrder.</summary>
+    public class AttachmentTabTests
+    {
+        private static int AttachPhoto(TestServer server, int workOrderId)
+        {
+            byte[] png;
+            using (var bitmap = new Bitmap(40, 30))
+            using (var stream = new MemoryStream())
+            {
+                using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.SteelBlue);
+                bitmap.Save(stream, ImageFormat.Png);
+                png = stream.ToArray();
+            }
+            var attachment = new Attachment { WorkOrderId = workOrderId, Title = "Front door", MimeType = "image/png", FileExtension = ".png", RawData = png, FileSize = png.Length };
+            new RalsaRex("admin", "admin123", 1, server.ApiUri).SaveAttachment(ref attachment);
+            return attachment.AttachmentId;
+        }
+
+        private static int AttachPdf(TestServer server, int workOrderId, int pages)
+        {
+            byte[] pdf;
+            using (var document = new PdfSharp.Pdf.PdfDocument())
+            using (var stream = new MemoryStream())
+            {
+                for (var i = 0; i < pages; i++) document.AddPage();
+                document.Save(stream, false);
+                pdf = stream.ToArray();
+            }
+            var attachment = new Attachment { WorkOrderId = workOrderId, Title = "Summons", MimeType = "application/pdf", FileExtension = ".pdf", RawData = pdf, FileSize = pdf.Length };
+            new RalsaRex("admin", "admin123", 1, server.ApiUri).SaveAttachment(ref attachment);
+            return attachment.AttachmentId;
+        }
+
+        private static void ShowAttachmentsTab(Form form)
+        {
+            FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageAttachments");
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AnAttachedPdfIsViewedWithItsPages()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                AttachPdf(server, id, 3);
+                using (var form = Open(server, id))
+                {
+                    ShowAttachmentsTab(form);
+                    FormDriver.Field<RadListControl>(form, "lbATAttachments").SelectedIndex = 0;
+                    Click(form, "btnATView");
+
+                    var viewer = FormDriver.Field<Patagames.Pdf.Net.Controls.WinForms.PdfViewer>(form, "pdfViewer1");
+                    Assert.True(viewer.Visible);
+                    Assert.Equal(3, viewer.Document.Pages.Count);
+                }
+                Assert.Empty(answers.Messages);
+            }
+        }
+
+        [Fact]
+        public void ADeletedAttachmentLeavesTheServerAndTheList()
+        {
+            using (var server = new TestServer())
+            using (var answers = AnswerYesTo("Are you sure you want to delete the attachment"))
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                AttachPdf(server, id, 1);
+                var kept = AttachPdf(server, id, 2);
+                using (var form = Open(server, id))
+                {
+                    ShowAttachmentsTab(form);
+                    Click(form, "cmdEdit");
+                    var list = FormDriver.Field<RadListControl>(form, "lbATAttachments");
+                    list.SelectedIndex = list.Items.ToList().FindIndex(i => (int)i.Value != kept);
+                    Click(form, "btnATDelete");
+
+                    Assert.Equal(new[] { kept }, list.Items.Select(i => (int)i.Value));
+                }
+                Assert.Equal(new[] { kept }, new RalsaRex("admin", "admin123", 1, server.ApiUri).ListAttachmentsForWorkOrder(id).Select(a => a.AttachmentId));
+                Assert.Single(answers.Messages);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var grandChild in AllControls(child)) yield return grandChild;
+            }
+        }
+
+        [Fact]
+        public void APhotoIsSavedAsAPdfWithTheAddressWrittenByPdfSharp()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                AttachPhoto(server, id);
+                var target = Path.Combine(server.DataFolder, "front-door.pdf");
+                using (var answers = new ModalAnswers(dialog =>
+                {
+                    if (dialog is frmATSaveAs saveAs)
+                    {
+                        FormDriver.Field<RadRadioButton>(saveAs, "rbPDFOnly").ToggleState = ToggleState.On;
+                        return DialogResult.OK;
+                    }
+                    // The save dialog (titled "Save File") is given the file name typed and its Save button clicked.
+                    if (dialog.Text != "Save File") return null;
+                    var controls = AllControls(dialog).ToList();
+                    var name = controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    name.Text = target;
+                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    return null;
+                }))
+                using (var form = Open(server, id))
+                {
+                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageAttachments");
+                    Application.DoEvents();
+                    FormDriver.Field<RadListControl>(form, "lbATAttachments").SelectedIndex = 0;
+                    FormDriver.Field<SaveFileDialog>(form, "saveFileDialog1").FileName = target;
+                    Click(form, "btnSaveFile");
+                    Assert.Empty(answers.Messages);
+                }
+
+                var pdf = File.ReadAllBytes(target);
+                Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
+                using (var document = PdfSharp.Pdf.IO.PdfReader.Open(target, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+                {
+                    Assert.Equal(1, document.PageCount);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using RenneTro.ProcessOrganizer.Tests.Support;
+using RenneTro.ProcessOrganizerApi.MBWCFAPI;
+using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
+using Telerik.WinControls.UI;
+using Xunit;
+using static RenneTro.ProcessOrganizer.Tests.WorkOrder.WorkOrderScreen;
+
+namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
+{
+    /// <summary>The billing part of the service attempts tab: charges from the charge types, the total, the save.</summary>
+    public class BillingTests
+    {
+        [Fact]
+        public void ChargesEnteredInTheGridAreTotalledAndSaved()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                using (var form = Open(server, id))
+                {
+                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+                    Click(form, "cmdEdit");
+                    var grid = FormDriver.Field<RadGridView>(form, "gridSABilling");
+                    Assert.Equal(new[] { 1, 2, 3 }, grid.Rows.Select(r => ((WorkOrderChargeItem)r.DataBoundItem).ChargeTypeId));
+                    grid.Rows[0].Cells["ChargeAmount"].Value = 75m;
+                    grid.Rows[2].Cells["ChargeAmount"].Value = 40m;
+                    Application.DoEvents();
+
+                    Assert.Equal(115m, Convert.ToDecimal(FormDriver.Field<RadMaskedEditBox>(form, "txtSAFinalAmount").Value));
+                    Click(form, "cmdSave");
+                }
+
+                Assert.Empty(answers.Messages);
+                WorkOrderPaymentStatus status;
+                var lines = new RalsaRex("admin", "admin123", 1, server.ApiUri).ListChargeTypesByWorkOrder(id, out status).Where(l => l.IsCurrent);
+                Assert.Equal(new[] { "1:75", "3:40" }, lines.Select(l => l.ChargeTypeId + ":" + l.ChargeAmount.Value.ToString("0")));
+                Assert.False(status.IsInvoiced);
+            }
+        }
+    }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using RenneTro.ProcessOrganizer.LorriTia;
+using RenneTro.ProcessOrganizer.Tests.Support;
+using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
+using Telerik.WinControls.UI;
+using Xunit;
+using static RenneTro.ProcessOrganizer.Tests.WorkOrder.WorkOrderScreen;
+
+namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
+{
+    /// <summary>The service attempts tab of FrmWorkOrder: attempts, the person served, copy and paste.</summary>
+    public class ServiceAttemptTests
+    {
+        private static PersonServedItem ServedOnServer(TestServer server, int workOrderId)
+        {
+            PersonServedList list = null;
+            Assert.True(WorkOrders(server).LoadPersonServed(ref list, 1, workOrderId));
+            return list.PersonServed.Single();
+        }
+
+        [Fact]
+        public void AttemptsAndThePersonServedAreSavedAndTheOrderIsComplete()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                using (var form = Open(server, id))
+                {
+                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+                    Click(form, "cmdEdit");
+                    var first = FormDriver.Field<MbguiServiceAttempt>(form, "ucServiceAttempt1");
+                    first.CalendarDate = DateTime.Today.AddDays(-2);
+                    first.TimeValue = "09:15 AM";
+                    first.ServiceAttemptNotes = "No answer at the door.";
+                    Click(form, "btnSAAddAttempt");
+                    var second = LastAttempt(form);
+                    second.CalendarDate = DateTime.Today.AddDays(-1);
+                    second.TimeValue = "06:30 PM";
+                    second.ServiceAttemptNotes = "Served at the front door.";
+                    Pick(form, "ddlSAServiceType", "Personal");
+                    Type(form, "txtSAPersonServed", "Jane Doe");
+                    Pick(form, "ddlSASex", "Female");
+                    Type(form, "txtSAAge", "40");
+                    FormDriver.Field<MbguiDateTimeUc>(form, "dtpSADateServed").CalendarDate = DateTime.Today.AddDays(-1);
+                    Type(form, "txtSADateServedTime", "06:30 PM");
+                    Type(form, "txtSAServiceNotes", "Subject confirmed her name.");
+                    Click(form, "cmdSave");
+                }
+
+                Assert.Empty(answers.Messages);
+                var served = ServedOnServer(server, id);
+                Assert.Equal(new[] { "No answer at the door.", "Served at the front door." }, served.Attempts.OrderBy(a => a.AttemptDate).Select(a => a.AttemptNotes));
+                Assert.All(served.Attempts, a => Assert.NotNull(a.AttemptId));
+                Assert.Equal("Jane Doe", served.Name);
+                Assert.Equal("Subject confirmed her name.", served.ServedMemo);
+                Assert.Equal("40", served.Age);
+                Assert.Equal("COMPLETE", LoadFromServer(server, id).WorkOrderProcessState);
+            }
+        }
+
+        [Fact]
+        public void AServiceCopiedFromOnePersonIsPastedOnTheOther()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, defendant: "John Roe", state: "FIELD", secondPerson: "Mary Roe");
+                using (var form = Open(server, id))
+                {
+                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+                    Click(form, "cmdEdit");
+                    var first = FormDriver.Field<MbguiServiceAttempt>(form, "ucServiceAttempt1");
+                    first.CalendarDate = DateTime.Today.AddDays(-1);
+                    first.TimeValue = "07:45 PM";
+                    first.ServiceAttemptNotes = "Both served at home.";
+                    Pick(form, "ddlSAServiceType", "Substitute");
+                    Type(form, "txtSAPersonServed", "John Roe");
+                    FormDriver.Field<MbguiDateTimeUc>(form, "dtpSADateServed").CalendarDate = DateTime.Today.AddDays(-1);
+                    Type(form, "txtSADateServedTime", "07:45 PM");
+                    Click(form, "btnSACopyService");
+                    FormDriver.Field<RadListControl>(form, "lcSAPersonToServe").SelectedIndex = 1;
+                    Application.DoEvents();
+                    Click(form, "btnSAPasteService");
+                    Click(form, "cmdSave");
+                }
+
+                Assert.Empty(answers.Messages);
+                PersonServedList list = null;
+                Assert.True(WorkOrders(server).LoadPersonServed(ref list, 1, id));
+                Assert.Equal(2, list.PersonServed.Length);
+                Assert.All(list.PersonServed, p =>
+                {
+                    Assert.Equal("John Roe", p.Name);
+                    Assert.Equal("Both served at home.", p.Attempts.Single().AttemptNotes);
+                });
+                Assert.Equal(list.PersonServed[0].ServiceTypeId, list.PersonServed[1].ServiceTypeId);
+                Assert.Equal("COMPLETE", LoadFromServer(server, id).WorkOrderProcessState);
+            }
+        }
+
+        [Fact]
+        public void AStandardTextIsInsertedIntoTheAttemptNotes()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers(dialog =>
+            {
+                if (!(dialog is MelviDex.WorkOrder.FrmStandardText text)) return null;
+                var phrases = FormDriver.Field<RadListControl>(text, "lbCommonPhrases");
+                phrases.SelectedIndex = phrases.Items.ToList().FindIndex(i => i.Text == "Gated community; no access.");
+                FormDriver.Field<MbguiTextBox>(text, "txtNotes").SelectionStart = 0;
+                FormDriver.Field<RadButton>(text, "btnInsert").PerformClick();
+                FormDriver.Field<CommandBarButton>(text, "cmdSaveAndReturn").PerformClick();
+                return null;
+            }))
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                using (var form = Open(server, id))
+                {
+                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+                    Click(form, "cmdEdit");
+                    var first = FormDriver.Field<MbguiServiceAttempt>(form, "ucServiceAttempt1");
+                    first.ServiceAttemptNotes = " Will return.";
+                    FormDriver.Field<RadButton>(first, "btnStandardText").PerformClick();
+
+                    Assert.Equal("Gated community; no access. Will return.", first.ServiceAttemptNotes);
+                }
+                Assert.Empty(answers.Messages);
+            }
+        }
+
+        private static MbguiServiceAttempt LastAttempt(Form form)
+        {
+            return FormDriver.Field<TableLayoutPanel>(form, "tlpAttempts").Controls.OfType<Control>()
+                .SelectMany(c => c is MbguiServiceAttempt a ? new[] { a } : c.Controls.OfType<MbguiServiceAttempt>())
+                .Last();
+        }
+    }
+}
