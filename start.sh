@@ -13,6 +13,15 @@ if [ -n "${PO_BUILD_DIR:-}" ]; then
     server_dir=$PO_BUILD_DIR/bin/ProcessOrganizerServer/Debug/net48
     program_dir=$PO_BUILD_DIR/bin/ProcessOrganizer/Debug/net48
 fi
+# The screens name US time zones by their Windows ids ("Pacific Standard Time"); Mono on Linux finds a zone by
+# its file under TZDIR, so data/zoneinfo holds the IANA zone files under those names.
+mkdir -p data/zoneinfo
+for zone in "Pacific Standard Time=America/Los_Angeles" "Mountain Standard Time=America/Denver" \
+    "Central Standard Time=America/Chicago" "Eastern Standard Time=America/New_York" \
+    "Hawaiian Standard Time=Pacific/Honolulu" "Alaskan Standard Time=America/Anchorage" "UTC=UTC"; do
+    [ -f "data/zoneinfo/${zone%%=*}" ] || cp "/usr/share/zoneinfo/${zone#*=}" "data/zoneinfo/${zone%%=*}" 2>/dev/null || true
+done
+export TZDIR=$PWD/data/zoneinfo
 mono "$server_dir/ProcessOrganizerServer.exe" --port 8731 --data data &
 server=$!
 trap 'kill $server 2>/dev/null || true' EXIT

@@ -20,7 +20,7 @@ namespace ProcessOrganizerServer
     {
         /// <summary>The process states of open work by report: in the field, before it, served but unsigned.</summary>
         private static readonly string[] FieldStates = { "FIELD" };
-        private static readonly string[] PreFieldStates = { "NEW", "PENDING", "INPREPARATION", "OFFICE", "INOFFICE" };
+        private static readonly string[] PreFieldStates = { "NEW", "PENDING", "INPREPARATION", "OFFICE" };
         private static readonly string[] ServedStates = { "PROCESSED", "COMPLETE", "INVOICING", "POSTEDINVOICING", "INVOICED" };
 
         /// <summary>The company's reports (ApplicationReportItem) of a group, active ones, in sort order; all groups for an empty group.</summary>

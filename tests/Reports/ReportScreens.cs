@@ -46,7 +46,7 @@ namespace RenneTro.ProcessOrganizer.Tests.Reports
 
     /// <summary>
     /// Shared steps of the report screen tests. The seed (company 1): process server Sam Server (profile 3), clients
-    /// 1 and 2, work orders 10045 and 10046 (INOFFICE, received 2026-12-01/02, no client), 10101 (client 1, COMPLETE),
+    /// 1 and 2, work orders 10045 and 10046 (OFFICE, received 2026-12-01/02, no client), 10101 (client 1, COMPLETE),
     /// 10102, 10103 (client 1) and 10104 (client 2) invoiced; the tests add the work orders a report needs.
     /// </summary>
     internal static class ReportScreens
