@@ -78,6 +78,38 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
         }
 
         [Fact]
+        public void AnImportedFileIsAttachedListedAndSaved()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                var file = Path.Combine(server.DataFolder, "summons.txt");
+                File.WriteAllText(file, "Summons served on Jane Doe");
+                using (var answers = new ModalAnswers(dialog =>
+                {
+                    if (!(dialog is MelviDex.Scanning.FrmFileAttachment attach)) return null;
+                    FormDriver.Field<Control>(attach, "txtFilename").Text = file;
+                    Pick(attach, "ddlDocumentTypes", "Complaint");
+                    FormDriver.Field<Control>(attach, "txtTitle").Text = "Served summons";
+                    FormDriver.Field<RadButton>(attach, "btnFileImport").PerformClick();
+                    return null;
+                }))
+                using (var form = Open(server, id))
+                {
+                    ShowAttachmentsTab(form);
+                    Click(form, "cmdEdit");
+                    Click(form, "btnATImport");
+
+                    Assert.Equal(new[] { "Served summons (" + DateTime.Today.ToShortDateString() + ")" }, FormDriver.Field<RadListControl>(form, "lbATAttachments").Items.Select(i => i.Text));
+                    Assert.Empty(answers.Messages);
+                }
+                var saved = new RalsaRex("admin", "admin123", 1, server.ApiUri).ListAttachmentsForWorkOrder(id).Single();
+                Assert.Equal("Served summons", saved.Title);
+                Assert.Equal("Complaint", new RalsaRex("admin", "admin123", 1, server.ApiUri).ListDocumentTypes().Single(t => t.DocumentTypeId == saved.DocumentTypeId).DocType);
+            }
+        }
+
+        [Fact]
         public void ADeletedAttachmentLeavesTheServerAndTheList()
         {
             using (var server = new TestServer())

@@ -42,5 +42,54 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 Assert.False(status.IsInvoiced);
             }
         }
+
+        /// <summary>Opens the invoice dialog with the button given and hands it to the answer; the dialog's order and e-mail mode.</summary>
+        private static Tuple<int?, bool> OpenInvoice(TestServer server, int id, string button, Action<MelviDex.Accounting.FrmInvoiceWo> answer)
+        {
+            Tuple<int?, bool> seen = null;
+            using (var answers = new ModalAnswers(dialog =>
+            {
+                if (!(dialog is MelviDex.Accounting.FrmInvoiceWo invoice)) return null;
+                seen = Tuple.Create(FormDriver.Field<WorkOrderItem>(invoice, "_mWorkOrderInstance").WorkOrderId, FormDriver.Field<bool>(invoice, "_mEmailInvoice"));
+                answer(invoice);
+                return null;
+            }))
+            using (var form = Open(server, id))
+            {
+                Click(form, button);
+                Assert.Empty(answers.Messages);
+            }
+            return seen;
+        }
+
+        [Fact]
+        public void ThePrintInvoiceButtonOpensTheInvoiceDialogForTheOrder()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                var seen = OpenInvoice(server, id, "cmdPrintInvoice", invoice => FormDriver.Field<CommandBarButton>(invoice, "cmdClose").PerformClick());
+                Assert.Equal(Tuple.Create((int?)id, false), seen);
+            }
+        }
+
+        [Fact]
+        public void TheEmailInvoiceButtonInvoicesTheOrderOnTheServer()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                var seen = OpenInvoice(server, id, "cmdEmailInvoice", invoice =>
+                {
+                    FormDriver.Field<Control>(invoice, "txtEmailInvoice").Text = "billing@baker-lowe.test";
+                    FormDriver.Field<CommandBarButton>(invoice, "cmdProcessInvoice").PerformClick();
+                });
+                Assert.Equal(Tuple.Create((int?)id, true), seen);
+                WorkOrderPaymentStatus status;
+                new RalsaRex("admin", "admin123", 1, server.ApiUri).ListChargeTypesByWorkOrder(id, out status);
+                Assert.True(status.IsInvoiced);
+                Assert.Equal("INVOICED", LoadFromServer(server, id).WorkOrderProcessState);
+            }
+        }
     }
 }
