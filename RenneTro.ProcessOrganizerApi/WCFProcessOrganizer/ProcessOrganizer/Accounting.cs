@@ -1,24 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 {
-    public class AccountingOpenWorkOrderItem : INotifyPropertyChanged
+    public class AccountingOpenWorkOrderItem : PropertyChangedItem
     {
         private string _affidavitDate;
 
         public string AffidavitDate
         {
             get { return _affidavitDate; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_affidavitDate, value)) return;
-                _affidavitDate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _affidavitDate, value); }
         }
 
         private decimal _balance;
@@ -26,12 +20,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal Balance
         {
             get { return _balance; }
-            set
-            {
-                if (EqualityComparer<decimal>.Default.Equals(_balance, value)) return;
-                _balance = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _balance, value); }
         }
 
         private string _caseNumber;
@@ -39,12 +28,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string CaseNumber
         {
             get { return _caseNumber; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_caseNumber, value)) return;
-                _caseNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _caseNumber, value); }
         }
 
         private byte[] _dataVersion;
@@ -53,12 +37,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public byte[] DataVersion
         {
             get { return _dataVersion; }
-            set
-            {
-                if (EqualityComparer<byte[]>.Default.Equals(_dataVersion, value)) return;
-                _dataVersion = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _dataVersion, value); }
         }
 
         private string _defendant;
@@ -66,12 +45,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Defendant
         {
             get { return _defendant; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_defendant, value)) return;
-                _defendant = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _defendant, value); }
         }
 
         private string _firm;
@@ -79,12 +53,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Firm
         {
             get { return _firm; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_firm, value)) return;
-                _firm = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _firm, value); }
         }
 
         private string _firmNumber;
@@ -92,12 +61,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string FirmNumber
         {
             get { return _firmNumber; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_firmNumber, value)) return;
-                _firmNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _firmNumber, value); }
         }
 
         private string _invoiceDate;
@@ -105,12 +69,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string InvoiceDate
         {
             get { return _invoiceDate; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_invoiceDate, value)) return;
-                _invoiceDate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _invoiceDate, value); }
         }
 
         private decimal _penaltyAmount;
@@ -118,12 +77,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal PenaltyAmount
         {
             get { return _penaltyAmount; }
-            set
-            {
-                if (EqualityComparer<decimal>.Default.Equals(_penaltyAmount, value)) return;
-                _penaltyAmount = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _penaltyAmount, value); }
         }
 
         private decimal? _penaltyPercent;
@@ -131,12 +85,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal? PenaltyPercent
         {
             get { return _penaltyPercent; }
-            set
-            {
-                if (EqualityComparer<decimal?>.Default.Equals(_penaltyPercent, value)) return;
-                _penaltyPercent = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _penaltyPercent, value); }
         }
 
         private string _plaintiff;
@@ -144,12 +93,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Plaintiff
         {
             get { return _plaintiff; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_plaintiff, value)) return;
-                _plaintiff = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _plaintiff, value); }
         }
 
         private int _terms;
@@ -157,12 +101,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int Terms
         {
             get { return _terms; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_terms, value)) return;
-                _terms = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _terms, value); }
         }
 
         private decimal _totalAmount;
@@ -170,12 +109,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal TotalAmount
         {
             get { return _totalAmount; }
-            set
-            {
-                if (EqualityComparer<decimal>.Default.Equals(_totalAmount, value)) return;
-                _totalAmount = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _totalAmount, value); }
         }
 
         private decimal _totalPaid;
@@ -183,12 +117,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal TotalPaid
         {
             get { return _totalPaid; }
-            set
-            {
-                if (EqualityComparer<decimal>.Default.Equals(_totalPaid, value)) return;
-                _totalPaid = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _totalPaid, value); }
         }
 
         private int? _workOrderId;
@@ -196,12 +125,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int? WorkOrderId
         {
             get { return _workOrderId; }
-            set
-            {
-                if (EqualityComparer<int?>.Default.Equals(_workOrderId, value)) return;
-                _workOrderId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _workOrderId, value); }
         }
 
         private int _workOrderNumber;
@@ -209,23 +133,11 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int WorkOrderNumber
         {
             get { return _workOrderNumber; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_workOrderNumber, value)) return;
-                _workOrderNumber = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _workOrderNumber, value); }
         }
     }
 
-    public class AccountingPaymentListItem : INotifyPropertyChanged
+    public class AccountingPaymentListItem : PropertyChangedItem
     {
         private byte[] _dataVersion;
 
@@ -233,12 +145,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public byte[] DataVersion
         {
             get { return _dataVersion; }
-            set
-            {
-                if (EqualityComparer<byte[]>.Default.Equals(_dataVersion, value)) return;
-                _dataVersion = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _dataVersion, value); }
         }
 
         private bool _isVoided;
@@ -246,12 +153,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public bool IsVoided
         {
             get { return _isVoided; }
-            set
-            {
-                if (EqualityComparer<bool>.Default.Equals(_isVoided, value)) return;
-                _isVoided = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _isVoided, value); }
         }
 
         private string _memo;
@@ -259,12 +161,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Memo
         {
             get { return _memo; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_memo, value)) return;
-                _memo = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _memo, value); }
         }
 
         private string _paymentDate;
@@ -272,12 +169,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string PaymentDate
         {
             get { return _paymentDate; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_paymentDate, value)) return;
-                _paymentDate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _paymentDate, value); }
         }
 
         private int _paymentHeaderId;
@@ -285,12 +177,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int PaymentHeaderId
         {
             get { return _paymentHeaderId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_paymentHeaderId, value)) return;
-                _paymentHeaderId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _paymentHeaderId, value); }
         }
 
         private string _paymentType;
@@ -298,12 +185,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string PaymentType
         {
             get { return _paymentType; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_paymentType, value)) return;
-                _paymentType = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _paymentType, value); }
         }
 
         private string _reference;
@@ -311,12 +193,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Reference
         {
             get { return _reference; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_reference, value)) return;
-                _reference = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _reference, value); }
         }
 
         private decimal _totalPaymentAmount;
@@ -324,12 +201,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal TotalPaymentAmount
         {
             get { return _totalPaymentAmount; }
-            set
-            {
-                if (EqualityComparer<decimal>.Default.Equals(_totalPaymentAmount, value)) return;
-                _totalPaymentAmount = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _totalPaymentAmount, value); }
         }
 
         private int _workOrderNumber;
@@ -337,19 +209,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int WorkOrderNumber
         {
             get { return _workOrderNumber; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_workOrderNumber, value)) return;
-                _workOrderNumber = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _workOrderNumber, value); }
         }
     }
 
@@ -421,19 +281,14 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int[] WorkOrderId { get; set; }
     }
 
-    public class AccountingOpenServerPaymentItem : INotifyPropertyChanged
+    public class AccountingOpenServerPaymentItem : PropertyChangedItem
     {
         private string _affidavitDate;
 
         public string AffidavitDate
         {
             get { return _affidavitDate; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_affidavitDate, value)) return;
-                _affidavitDate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _affidavitDate, value); }
         }
 
         private string _caseNumber;
@@ -441,12 +296,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string CaseNumber
         {
             get { return _caseNumber; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_caseNumber, value)) return;
-                _caseNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _caseNumber, value); }
         }
 
         private decimal _chargeAmount;
@@ -454,12 +304,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal ChargeAmount
         {
             get { return _chargeAmount; }
-            set
-            {
-                if (EqualityComparer<decimal>.Default.Equals(_chargeAmount, value)) return;
-                _chargeAmount = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _chargeAmount, value); }
         }
 
         private string _chargeDescription;
@@ -467,12 +312,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ChargeDescription
         {
             get { return _chargeDescription; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_chargeDescription, value)) return;
-                _chargeDescription = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _chargeDescription, value); }
         }
 
         private byte[] _dataVersion;
@@ -481,12 +321,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public byte[] DataVersion
         {
             get { return _dataVersion; }
-            set
-            {
-                if (EqualityComparer<byte[]>.Default.Equals(_dataVersion, value)) return;
-                _dataVersion = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _dataVersion, value); }
         }
 
         private string _firmNumber;
@@ -494,12 +329,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string FirmNumber
         {
             get { return _firmNumber; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_firmNumber, value)) return;
-                _firmNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _firmNumber, value); }
         }
 
         private string _invoiceDate;
@@ -507,12 +337,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string InvoiceDate
         {
             get { return _invoiceDate; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_invoiceDate, value)) return;
-                _invoiceDate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _invoiceDate, value); }
         }
 
         private decimal? _invoiceTotalAmount;
@@ -520,12 +345,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal? InvoiceTotalAmount
         {
             get { return _invoiceTotalAmount; }
-            set
-            {
-                if (EqualityComparer<decimal?>.Default.Equals(_invoiceTotalAmount, value)) return;
-                _invoiceTotalAmount = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _invoiceTotalAmount, value); }
         }
 
         private decimal _mileageAmount;
@@ -533,12 +353,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal MileageAmount
         {
             get { return _mileageAmount; }
-            set
-            {
-                if (EqualityComparer<decimal>.Default.Equals(_mileageAmount, value)) return;
-                _mileageAmount = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _mileageAmount, value); }
         }
 
         private string _processServer;
@@ -546,12 +361,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ProcessServer
         {
             get { return _processServer; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_processServer, value)) return;
-                _processServer = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _processServer, value); }
         }
 
         private int _processServerId;
@@ -559,12 +369,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int ProcessServerId
         {
             get { return _processServerId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_processServerId, value)) return;
-                _processServerId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _processServerId, value); }
         }
 
         private int? _workOrderId;
@@ -572,12 +377,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int? WorkOrderId
         {
             get { return _workOrderId; }
-            set
-            {
-                if (EqualityComparer<int?>.Default.Equals(_workOrderId, value)) return;
-                _workOrderId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _workOrderId, value); }
         }
 
         private int _workOrderNumber;
@@ -585,12 +385,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int WorkOrderNumber
         {
             get { return _workOrderNumber; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_workOrderNumber, value)) return;
-                _workOrderNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _workOrderNumber, value); }
         }
 
         private string _workOrderProcessState;
@@ -598,23 +393,11 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string WorkOrderProcessState
         {
             get { return _workOrderProcessState; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_workOrderProcessState, value)) return;
-                _workOrderProcessState = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _workOrderProcessState, value); }
         }
     }
 
-    public class AccountingServerPaymentItem : INotifyPropertyChanged
+    public class AccountingServerPaymentItem : PropertyChangedItem
     {
         private byte[] _dataVersion;
 
@@ -622,12 +405,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public byte[] DataVersion
         {
             get { return _dataVersion; }
-            set
-            {
-                if (EqualityComparer<byte[]>.Default.Equals(_dataVersion, value)) return;
-                _dataVersion = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _dataVersion, value); }
         }
 
         private string _memo;
@@ -635,12 +413,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Memo
         {
             get { return _memo; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_memo, value)) return;
-                _memo = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _memo, value); }
         }
 
         private decimal? _mileageForPeriod;
@@ -648,12 +421,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal? MileageForPeriod
         {
             get { return _mileageForPeriod; }
-            set
-            {
-                if (EqualityComparer<decimal?>.Default.Equals(_mileageForPeriod, value)) return;
-                _mileageForPeriod = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _mileageForPeriod, value); }
         }
 
         private decimal? _mileageRate;
@@ -661,12 +429,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal? MileageRate
         {
             get { return _mileageRate; }
-            set
-            {
-                if (EqualityComparer<decimal?>.Default.Equals(_mileageRate, value)) return;
-                _mileageRate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _mileageRate, value); }
         }
 
         private string _paymentDate;
@@ -674,12 +437,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string PaymentDate
         {
             get { return _paymentDate; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_paymentDate, value)) return;
-                _paymentDate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _paymentDate, value); }
         }
 
         private string _paymentName;
@@ -687,12 +445,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string PaymentName
         {
             get { return _paymentName; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_paymentName, value)) return;
-                _paymentName = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _paymentName, value); }
         }
 
         private string _processServer;
@@ -700,12 +453,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ProcessServer
         {
             get { return _processServer; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_processServer, value)) return;
-                _processServer = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _processServer, value); }
         }
 
         private int _processServerId;
@@ -713,12 +461,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int ProcessServerId
         {
             get { return _processServerId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_processServerId, value)) return;
-                _processServerId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _processServerId, value); }
         }
 
         private string _referenceNumber;
@@ -726,12 +469,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ReferenceNumber
         {
             get { return _referenceNumber; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_referenceNumber, value)) return;
-                _referenceNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _referenceNumber, value); }
         }
 
         private int _serverPaymentHeaderId;
@@ -739,12 +477,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int ServerPaymentHeaderId
         {
             get { return _serverPaymentHeaderId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_serverPaymentHeaderId, value)) return;
-                _serverPaymentHeaderId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _serverPaymentHeaderId, value); }
         }
 
         private decimal? _totalAmount;
@@ -752,19 +485,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public decimal? TotalAmount
         {
             get { return _totalAmount; }
-            set
-            {
-                if (EqualityComparer<decimal?>.Default.Equals(_totalAmount, value)) return;
-                _totalAmount = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _totalAmount, value); }
         }
     }
 

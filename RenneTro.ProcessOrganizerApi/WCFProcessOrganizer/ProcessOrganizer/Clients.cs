@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
@@ -181,19 +180,14 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int TotalRecords { get; set; }
     }
 
-    public class LawFirmSOA : INotifyPropertyChanged
+    public class LawFirmSOA : PropertyChangedItem
     {
         private int _clientId;
 
         public int ClientId
         {
             get { return _clientId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_clientId, value)) return;
-                _clientId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _clientId, value); }
         }
 
         private int? _clientSOAId;
@@ -201,12 +195,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int? ClientSOAId
         {
             get { return _clientSOAId; }
-            set
-            {
-                if (EqualityComparer<int?>.Default.Equals(_clientSOAId, value)) return;
-                _clientSOAId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _clientSOAId, value); }
         }
 
         private int _courtId;
@@ -214,12 +203,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int CourtId
         {
             get { return _courtId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_courtId, value)) return;
-                _courtId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _courtId, value); }
         }
 
         private byte[] _data;
@@ -227,12 +211,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public byte[] Data
         {
             get { return _data; }
-            set
-            {
-                if (EqualityComparer<byte[]>.Default.Equals(_data, value)) return;
-                _data = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _data, value); }
         }
 
         private byte[] _dataVersion;
@@ -241,12 +220,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public byte[] DataVersion
         {
             get { return _dataVersion; }
-            set
-            {
-                if (EqualityComparer<byte[]>.Default.Equals(_dataVersion, value)) return;
-                _dataVersion = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _dataVersion, value); }
         }
 
         private string _fileExtension;
@@ -254,12 +228,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string FileExtension
         {
             get { return _fileExtension; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_fileExtension, value)) return;
-                _fileExtension = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _fileExtension, value); }
         }
 
         private bool _isActive;
@@ -267,12 +236,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public bool IsActive
         {
             get { return _isActive; }
-            set
-            {
-                if (EqualityComparer<bool>.Default.Equals(_isActive, value)) return;
-                _isActive = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _isActive, value); }
         }
 
         private string _mimeType;
@@ -280,12 +244,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string MimeType
         {
             get { return _mimeType; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_mimeType, value)) return;
-                _mimeType = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _mimeType, value); }
         }
 
         private string _title;
@@ -293,19 +252,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Title
         {
             get { return _title; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_title, value)) return;
-                _title = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _title, value); }
         }
     }
 }

@@ -1,9 +1,27 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 {
+    /// <summary>
+    /// The base of the contracts that raise PropertyChanged from their setters, as service-reference
+    /// classes do.
+    /// </summary>
+    public abstract class PropertyChangedItem : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+
     /// <summary>
     /// The answer of a save or flag change. Names that mean the same share one value: 0 done, 1 another
     /// user changed the record first (stale DataVersion), 2 the work order changed and must be searched

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 {
@@ -83,19 +82,14 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int? StateId { get; set; }
     }
 
-    public class ServerFieldItem : INotifyPropertyChanged
+    public class ServerFieldItem : PropertyChangedItem
     {
         private string _additionalInfo;
 
         public string AdditionalInfo
         {
             get { return _additionalInfo; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_additionalInfo, value)) return;
-                _additionalInfo = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _additionalInfo, value); }
         }
 
         private string _address;
@@ -103,12 +97,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Address
         {
             get { return _address; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_address, value)) return;
-                _address = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _address, value); }
         }
 
         private string _attemptList;
@@ -116,12 +105,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string AttemptList
         {
             get { return _attemptList; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_attemptList, value)) return;
-                _attemptList = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _attemptList, value); }
         }
 
         private string _attemptListHTML;
@@ -129,12 +113,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string AttemptListHTML
         {
             get { return _attemptListHTML; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_attemptListHTML, value)) return;
-                _attemptListHTML = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _attemptListHTML, value); }
         }
 
         private string _daysHold;
@@ -142,12 +121,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string DaysHold
         {
             get { return _daysHold; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_daysHold, value)) return;
-                _daysHold = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _daysHold, value); }
         }
 
         private string _firm;
@@ -155,12 +129,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Firm
         {
             get { return _firm; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_firm, value)) return;
-                _firm = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _firm, value); }
         }
 
         private string _lastServiceDate;
@@ -168,12 +137,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string LastServiceDate
         {
             get { return _lastServiceDate; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_lastServiceDate, value)) return;
-                _lastServiceDate = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _lastServiceDate, value); }
         }
 
         private string _personToServe;
@@ -181,12 +145,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string PersonToServe
         {
             get { return _personToServe; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_personToServe, value)) return;
-                _personToServe = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _personToServe, value); }
         }
 
         private string _processServer;
@@ -194,12 +153,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ProcessServer
         {
             get { return _processServer; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_processServer, value)) return;
-                _processServer = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _processServer, value); }
         }
 
         private string _readyFlag;
@@ -207,12 +161,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ReadyFlag
         {
             get { return _readyFlag; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_readyFlag, value)) return;
-                _readyFlag = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _readyFlag, value); }
         }
 
         private string _serviceType;
@@ -220,12 +169,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ServiceType
         {
             get { return _serviceType; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_serviceType, value)) return;
-                _serviceType = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _serviceType, value); }
         }
 
         private int _workOrderId;
@@ -233,12 +177,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int WorkOrderId
         {
             get { return _workOrderId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_workOrderId, value)) return;
-                _workOrderId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _workOrderId, value); }
         }
 
         private int _workOrderNumber;
@@ -246,12 +185,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int WorkOrderNumber
         {
             get { return _workOrderNumber; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_workOrderNumber, value)) return;
-                _workOrderNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _workOrderNumber, value); }
         }
 
         private string _workOrderProcessState;
@@ -259,12 +193,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string WorkOrderProcessState
         {
             get { return _workOrderProcessState; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_workOrderProcessState, value)) return;
-                _workOrderProcessState = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _workOrderProcessState, value); }
         }
 
         private string _workOrderScanned;
@@ -272,19 +201,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string WorkOrderScanned
         {
             get { return _workOrderScanned; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_workOrderScanned, value)) return;
-                _workOrderScanned = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _workOrderScanned, value); }
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
@@ -24,19 +23,14 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int StateId { get; set; }
     }
 
-    public class CourtItem : INotifyPropertyChanged
+    public class CourtItem : PropertyChangedItem
     {
         private string _courtCode;
 
         public string CourtCode
         {
             get { return _courtCode; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_courtCode, value)) return;
-                _courtCode = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _courtCode, value); }
         }
 
         private int _courtId;
@@ -44,12 +38,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int CourtId
         {
             get { return _courtId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_courtId, value)) return;
-                _courtId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _courtId, value); }
         }
 
         private bool _isActive;
@@ -57,12 +46,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public bool IsActive
         {
             get { return _isActive; }
-            set
-            {
-                if (EqualityComparer<bool>.Default.Equals(_isActive, value)) return;
-                _isActive = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _isActive, value); }
         }
 
         private string _name;
@@ -70,12 +54,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string Name
         {
             get { return _name; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_name, value)) return;
-                _name = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _name, value); }
         }
 
         private bool _showInList;
@@ -83,12 +62,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public bool ShowInList
         {
             get { return _showInList; }
-            set
-            {
-                if (EqualityComparer<bool>.Default.Equals(_showInList, value)) return;
-                _showInList = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _showInList, value); }
         }
 
         private int _stateId;
@@ -96,19 +70,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int StateId
         {
             get { return _stateId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_stateId, value)) return;
-                _stateId = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _stateId, value); }
         }
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
@@ -375,7 +374,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ZipCode { get; set; }
     }
 
-    public class SecurityClientProfileDetailItem : INotifyPropertyChanged
+    public class SecurityClientProfileDetailItem : PropertyChangedItem
     {
         private byte[] _dataVersion;
 
@@ -383,12 +382,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public byte[] DataVersion
         {
             get { return _dataVersion; }
-            set
-            {
-                if (EqualityComparer<byte[]>.Default.Equals(_dataVersion, value)) return;
-                _dataVersion = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _dataVersion, value); }
         }
 
         private bool _isDefaultOperatingState;
@@ -396,12 +390,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public bool IsDefaultOperatingState
         {
             get { return _isDefaultOperatingState; }
-            set
-            {
-                if (EqualityComparer<bool>.Default.Equals(_isDefaultOperatingState, value)) return;
-                _isDefaultOperatingState = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _isDefaultOperatingState, value); }
         }
 
         private string _licenseNumber;
@@ -409,12 +398,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string LicenseNumber
         {
             get { return _licenseNumber; }
-            set
-            {
-                if (EqualityComparer<string>.Default.Equals(_licenseNumber, value)) return;
-                _licenseNumber = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _licenseNumber, value); }
         }
 
         private int? _operatingStateId;
@@ -422,12 +406,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int? OperatingStateId
         {
             get { return _operatingStateId; }
-            set
-            {
-                if (EqualityComparer<int?>.Default.Equals(_operatingStateId, value)) return;
-                _operatingStateId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _operatingStateId, value); }
         }
 
         private int _securityClientId;
@@ -435,12 +414,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int SecurityClientId
         {
             get { return _securityClientId; }
-            set
-            {
-                if (EqualityComparer<int>.Default.Equals(_securityClientId, value)) return;
-                _securityClientId = value;
-                RaisePropertyChanged();
-            }
+            set { Set(ref _securityClientId, value); }
         }
 
         private int? _securityClientProfileId;
@@ -448,19 +422,7 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int? SecurityClientProfileId
         {
             get { return _securityClientProfileId; }
-            set
-            {
-                if (EqualityComparer<int?>.Default.Equals(_securityClientProfileId, value)) return;
-                _securityClientProfileId = value;
-                RaisePropertyChanged();
-            }
-        }
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+            set { Set(ref _securityClientProfileId, value); }
         }
     }
 }
