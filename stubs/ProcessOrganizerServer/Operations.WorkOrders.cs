@@ -44,11 +44,16 @@ namespace ProcessOrganizerServer
 
         #region Work orders
 
-        /// <summary>The work order (WorkOrderItem): {"Value": found, "Out": [the order]}.</summary>
+        /// <summary>
+        /// The work order (WorkOrderItem): {"Value": found, "Out": [the order]}. Its operating state may be changed
+        /// (CanEditOperatingStateId) while no person has a service recorded.
+        /// </summary>
         [Operation]
         public JObject Load(JObject workOrder, int securityClientId, int workOrderId)
         {
             var stored = Get(Tables.WorkOrders, workOrderId);
+            if (stored != null)
+                stored["CanEditOperatingStateId"] = !Records(Tables.PersonsServed).Any(p => Is(p, "WorkOrderId", workOrderId) && (p.Value<int?>("ServiceTypeId") ?? -1) > 0);
             return OutReply(stored != null, stored ?? workOrder);
         }
 

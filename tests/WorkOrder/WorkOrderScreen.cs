@@ -103,7 +103,8 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
         {
             var item = FormDriver.Field<object>(form, button);
             if (item is CommandBarButton command) command.PerformClick();
-            else ((Button)item).PerformClick();
+            else if (item is Button plain) plain.PerformClick();
+            else MainMenu.MenuTestData.Click((Control)item);
             Application.DoEvents();
         }
     }

@@ -216,6 +216,33 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             }
         }
 
+        [Fact]
+        public void PrintingAWorkOrderPrintsItsStateReportAndClosesTheViewer()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, defendant: "Jane Doe");
+                byte[] printed = null;
+                using (var answers = new ModalAnswers(dialog =>
+                {
+                    if (!(dialog is MelviDex.PDFReportViewer.FrmPdfViewer viewer)) return null;
+                    // The viewer prints and closes itself once the report's PDF is in.
+                    var pdf = FormDriver.Field<Patagames.Pdf.Net.Controls.WinForms.PdfViewer>(viewer, "pdfViewer1");
+                    if (pdf.Document != null) printed = FormDriver.Field<byte[]>(pdf.Document, "_data");
+                    else pdf.DocumentLoaded += (sender, e) => printed = FormDriver.Field<byte[]>(pdf.Document, "_data");
+                    return null;
+                }))
+                using (var form = Open(server, id))
+                {
+                    Click(form, "cmdPrintWO");
+                    Assert.Empty(answers.Messages);
+                }
+
+                var number = LoadFromServer(server, id).WorkOrderNumber;
+                Assert.Contains(Reports.ReportScreens.PdfLines(printed), line => line.StartsWith("WO " + number + " | Acme Bank v. Jane Doe"));
+            }
+        }
+
         private static void FillNewWorkOrder(MelviDex.WorkOrder.FrmWorkOrder form)
         {
             Pick(form, "ddlLawFirm", "Baker & Lowe LLP");
