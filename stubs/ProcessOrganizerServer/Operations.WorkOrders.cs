@@ -53,7 +53,7 @@ namespace ProcessOrganizerServer
         {
             var stored = Get(Tables.WorkOrders, workOrderId);
             if (stored != null)
-                stored["CanEditOperatingStateId"] = !Records(Tables.PersonsServed).Any(p => Is(p, "WorkOrderId", workOrderId) && (p.Value<int?>("ServiceTypeId") ?? -1) > 0);
+                stored["CanEditOperatingStateId"] = !Records(Tables.PersonsServed).Any(p => Is(p, "WorkOrderId", workOrderId) && HasService(p));
             return OutReply(stored != null, stored ?? workOrder);
         }
 
@@ -423,7 +423,7 @@ namespace ProcessOrganizerServer
             var workOrder = FindRecord(Tables.WorkOrders, workOrderId);
             if (workOrder == null) return;
             var served = Records(Tables.PersonsServed).Where(p => Is(p, "WorkOrderId", workOrderId)).ToList();
-            var allServed = served.Count > 0 && served.All(p => (p.Value<int?>("ServiceTypeId") ?? -1) > 0);
+            var allServed = served.Count > 0 && served.All(HasService);
             var state = (workOrder.Value<string>("WorkOrderProcessState") ?? "").ToUpperInvariant();
             string next = null;
             if (allServed && (state == "FIELD" || state == "OFFICE")) next = "COMPLETE";
@@ -433,6 +433,9 @@ namespace ProcessOrganizerServer
             workOrder["WorkOrderProcessStateDate"] = Now();
             Store.MarkChanged();
         }
+
+        /// <summary>Whether a person served has a service recorded (a service type).</summary>
+        private static bool HasService(JObject personServed) => (personServed.Value<int?>("ServiceTypeId") ?? -1) > 0;
 
         #endregion
     }

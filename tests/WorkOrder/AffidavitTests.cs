@@ -20,12 +20,7 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             using (var server = new TestServer())
             {
                 var id = CreateWorkOrder(server, defendant: "Jane Doe", state: "FIELD");
-                PersonServedList served = null;
-                Assert.True(WorkOrders(server).LoadPersonServed(ref served, 1, id));
-                served.PersonServed[0].Name = "Jane Doe";
-                served.PersonServed[0].ServiceTypeId = 29;
-                served.PersonServed[0].ServiceDate = DateTime.Today.ToString("yyyy-MM-dd");
-                Assert.Equal(ProcessOrganizerErrorCode.Success, WorkOrders(server).SavePersonServed(ref served, id));
+                RecordService(server, id, "Jane Doe");
 
                 string[] people = null;
                 int pages = 0;

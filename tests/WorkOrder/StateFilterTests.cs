@@ -55,11 +55,7 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             using (var server = new TestServer())
             {
                 var id = CreateWorkOrder(server, state: "FIELD");
-                PersonServedList served = null;
-                Assert.True(WorkOrders(server).LoadPersonServed(ref served, 1, id));
-                served.PersonServed[0].ServiceTypeId = 29;
-                served.PersonServed[0].ServiceDate = DateTime.Today.ToString("yyyy-MM-dd");
-                Assert.Equal(ProcessOrganizerErrorCode.Success, WorkOrders(server).SavePersonServed(ref served, id));
+                RecordService(server, id);
                 var opened = false;
                 using (var answers = new ModalAnswers(dialog => { opened |= dialog is FrmFilterOperatingStates; return null; }))
                 using (var form = Open(server, id))
