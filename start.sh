@@ -22,6 +22,9 @@ for zone in "Pacific Standard Time=America/Los_Angeles" "Mountain Standard Time=
     [ -f "data/zoneinfo/${zone%%=*}" ] || cp "/usr/share/zoneinfo/${zone#*=}" "data/zoneinfo/${zone%%=*}" 2>/dev/null || true
 done
 export TZDIR=$PWD/data/zoneinfo
+# The program is made for US companies; under a C/POSIX locale Mono's culture is the invariant one and amounts
+# read "¤80.00". Mono knows en-US without the system's locale data.
+case "${LANG:-C}" in C | C.* | POSIX) export LANG=en_US.UTF-8 ;; esac
 mono "$server_dir/ProcessOrganizerServer.exe" --port 8731 --data data &
 server=$!
 trap 'kill $server 2>/dev/null || true' EXIT

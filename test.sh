@@ -15,6 +15,8 @@ out=tests/bin/Debug/net48
 runner=$out/xunit.console.exe
 tests=$out/RenneTro.ProcessOrganizer.Tests.dll
 export MONO_IOMAP=all
+# As start.sh: a C/POSIX locale gives the invariant culture ("¤80.00"); the program is made for US companies.
+case "${LANG:-C}" in C | C.* | POSIX) export LANG=en_US.UTF-8 ;; esac
 if [ $# -gt 0 ]; then
     exec mono "$runner" "$tests" -noappdomain "$@"
 fi

@@ -146,6 +146,7 @@ namespace RenneTro.ProcessOrganizer
                 Application.Run(loginwindow);
             }
 
+            MbApplication.MSplashform?.Close();
             // A new splash covers loading user settings and notices. The finally block below
             // closes it on every path out of the try.
             MbApplication.MSplashform = new Splash();

@@ -139,5 +139,31 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
                 detail.Dispose();
             }
         }
+
+        [Fact]
+        public void AProcessServerLeftOnTheBlankOperatingStateIsMarkedAndNotSaved()
+        {
+            using (var server = new TestServer())
+            {
+                TestSession.SignIn(server);
+                var detail = new FrmMainUserProfileDetail();
+                detail.Show();
+                Field<MbguiTextBox>(detail, "txtFirstName").Text = "No";
+                Field<MbguiTextBox>(detail, "txtLastName").Text = "State";
+                Field<MbguiTextBox>(detail, "txtSignatureLine").Text = "No State";
+                Field<MbguiTextBox>(detail, "txtServerType").Text = "Private";
+                Field<MbguiMaskedEditBox>(detail, "txtEmail").Text = "nostate@renne.test";
+                var operating = Field<MbguiDropDownList>(detail, "ddlOperatingStateDefault");
+                operating.SelectedIndex = operating.FindStringExact("");
+                TickRole(detail, "Process Server");
+
+                var messages = Answering(() => Click(detail, "cmdSave"));
+
+                Assert.Equal(new[] { "Client Validation: The fields marked in red need to be filled prior to a save.  Please complete the form before saving." }, messages);
+                Assert.EndsWith("*", Field<RadLabel>(detail, "lblOperatingState").Text);
+                Assert.Empty(Lookup(server).SearchUserProfiles("No State", true, true, true, true, true, true, 0).ProcessServers);
+                detail.Dispose();
+            }
+        }
     }
 }

@@ -29,9 +29,9 @@ namespace RenneTro.ProcessOrganizer.Tests.LorriTia
         }
 
         [Fact]
-        public void MissingOrUnknownNamesAreUnknownStatus()
+        public void MissingNameIsNewAndUnknownNameIsUnknownStatus()
         {
-            Assert.Equal(State.UnknownStatus, MbWorkOrderProcessState.TranslateStringToWorkOrderProcessState(null));
+            Assert.Equal(State.New, MbWorkOrderProcessState.TranslateStringToWorkOrderProcessState(null));
             Assert.Equal(State.UnknownStatus, MbWorkOrderProcessState.TranslateStringToWorkOrderProcessState("SHIPPED"));
             Assert.NotEqual(State.UnknownStatus, State.Init);
         }

@@ -70,6 +70,7 @@ namespace RenneTro.ProcessOrganizer.Tests.MainMenu
                 var opened = new List<string>();
                 string company = null, notices = null;
                 bool? maintenance = null;
+                var splashesBehindMenu = -1;
                 var seen = new ModalAnswers[1];
 
                 RunMain(form =>
@@ -91,7 +92,7 @@ namespace RenneTro.ProcessOrganizer.Tests.MainMenu
                             company = FormDriver.Field<RadLabel>(form, "lblCompany").Text;
                             maintenance = FormDriver.Field<RadButton>(form, "btnMaintenance").Enabled;
                             notices = FormDriver.Field<RadLabel>(form, "lblNoticeInformation").Text;
-                            form.BeginInvoke((Action)form.Close);
+                            form.BeginInvoke((Action)(() => { splashesBehindMenu = Application.OpenForms.OfType<Splash>().Count(); form.Close(); }));
                             return null;
                         default:
                             return null;
@@ -104,6 +105,7 @@ namespace RenneTro.ProcessOrganizer.Tests.MainMenu
                 Assert.Equal("Renne Process Service", company);
                 Assert.False(maintenance);
                 Assert.Equal("1 System Notices", notices);
+                Assert.Equal(0, splashesBehindMenu);
                 Assert.Empty(seen[0].Messages);
             }
         }

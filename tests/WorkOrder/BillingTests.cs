@@ -32,6 +32,7 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                     Application.DoEvents();
 
                     Assert.Equal(115m, Convert.ToDecimal(FormDriver.Field<RadMaskedEditBox>(form, "txtSAFinalAmount").Value));
+                    Assert.Equal("$75.00", grid.Rows[0].Cells["ChargeAmount"].FormattedValue);
                     Click(form, "cmdSave");
                 }
 

@@ -243,6 +243,27 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             }
         }
 
+        [Fact]
+        public void ANewWorkOrderWithOnlyADefendantAsksForTheRequiredFieldsAndIsNotStored()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                using (var form = Open(server))
+                {
+                    Click(form, "cmdNew");
+                    Type(form, "txtDefendant", "John Smith");
+                    Click(form, "cmdSave");
+
+                    Assert.Contains(answers.Messages, m => m.StartsWith("Save Error: The work order is in a state where field values are required"));
+                    Assert.Equal("Client*", FormDriver.Field<RadLabel>(form, "lblLawfirm").Text);
+                    Assert.Equal(System.Drawing.Color.Red, FormDriver.Field<RadLabel>(form, "lblLawfirm").ForeColor);
+                    Assert.Null(FormDriver.Field<WorkOrderItem>(form, "_mInstanceWorkOrder").WorkOrderId);
+                }
+                Assert.Equal(-1, WorkOrders(server).ValidateWorkOrderNumber(10001));
+            }
+        }
+
         private static void FillNewWorkOrder(MelviDex.WorkOrder.FrmWorkOrder form)
         {
             Pick(form, "ddlLawFirm", "Baker & Lowe LLP");

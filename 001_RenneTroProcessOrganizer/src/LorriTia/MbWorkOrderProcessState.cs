@@ -66,10 +66,12 @@ namespace RenneTro.ProcessOrganizer.LorriTia
         }
 
         /// <summary>
-        /// Reads a stored state name, in any case; a missing or unknown name gives UnknownStatus.
+        /// Reads a stored state name, in any case; a missing name (an order not yet saved) gives New,
+        /// an unknown name UnknownStatus.
         /// </summary>
         public static ProcessState TranslateStringToWorkOrderProcessState(string state)
         {
+            if (string.IsNullOrWhiteSpace(state)) return ProcessState.New;
             var match = StateNames.FirstOrDefault(s => s.Value.Equals(state?.Trim(), StringComparison.OrdinalIgnoreCase));
             return match.Value == null ? ProcessState.UnknownStatus : match.Key;
         }

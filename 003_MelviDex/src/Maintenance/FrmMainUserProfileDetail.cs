@@ -941,7 +941,7 @@ namespace MelviDex.Maintenance {
                 : txtCompanyName.Text.Trim().Length > 0;
             return bNames && txtSignatureLine.Text.Trim().Length > 0 && txtServerType.Text.Trim().Length > 0 &&
                    txtAffidavit.Text.Trim().Length > 0 && !string.IsNullOrWhiteSpace(txtEmail.Text) &&
-                   ddlOperatingStateDefault.SelectedItem != null &&
+                   ddlOperatingStateDefault.SelectedItem?.Value != null &&
                    lbRole.Items.Any(s => (s.DataBoundItem as MbguiRoleObject)?.IsAvailable == true);
         }
 
