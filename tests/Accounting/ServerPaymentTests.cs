@@ -146,5 +146,18 @@ namespace RenneTro.ProcessOrganizer.Tests.Accounting
                 }
             }
         }
+
+        [Fact]
+        public void TypedMilesShowTheCalculatedMileageAmount()
+        {
+            using (var server = new TestServer())
+            using (var form = Open(server, () => new FrmServerPayments()))
+            {
+                Field<MbguiMaskedEditBox>(form, "txtMileage").Text = "120";
+
+                var rate = (double)MelviDex.MbApplication.MSecurityClient.MileageRate.Value;
+                Assert.Equal($"{120 * rate:c}", Field<RadLabel>(form, "lblCalculatedMileageAmount").Text);
+            }
+        }
     }
 }

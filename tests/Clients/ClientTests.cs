@@ -212,5 +212,28 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
                 Assert.Equal("The client code DUNN is already used by another client.", status.PropertyBag["ERRORMSG"]);
             }
         }
+
+        [Fact]
+        public void AClientWithItsOwnPenaltyPercentIsSavedAndClosed()
+        {
+            using (var server = new TestServer())
+            {
+                TestSession.SignIn(server);
+                using (var detail = new FrmMaintClientDetail())
+                {
+                    Assert.True(detail.LoadClient(1));
+                    var messages = WithDialog<FrmMaintClientDetail>(() => detail.ShowDialog(), shown =>
+                    {
+                        Field<MbguiTextBox>(shown, "txtCity").Text = "Pflugerville";
+                        Click(shown, "cmdSaveAndClose");
+                    });
+
+                    Assert.Empty(messages);
+                }
+                var saved = Lookup(server).GetLawFirm(1, true);
+                Assert.Equal("Pflugerville", saved.City);
+                Assert.Equal(1.5m, saved.PaymentPenalty);
+            }
+        }
     }
 }

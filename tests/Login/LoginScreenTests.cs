@@ -113,5 +113,19 @@ namespace RenneTro.ProcessOrganizer.Tests.Login
                 Assert.All(seen, dialog => Assert.IsType<FrmEndUserLicenseAgreement>(dialog));
             }
         }
+
+        [Fact]
+        public void LeavingTheUserNameForThePasswordShowsTheColourBehindIt()
+        {
+            using (var server = new TestServer())
+            using (var login = OpenLogin(server))
+            {
+                var userName = Field<MbguiTextBox>(login, "txtUserName");
+                userName.Select();
+                Field<MbguiTextBox>(login, "txtPassword").Select();
+
+                Assert.Equal(userName.Parent.BackColor, userName.BackColor);
+            }
+        }
     }
 }

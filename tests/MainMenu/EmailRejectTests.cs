@@ -91,5 +91,33 @@ namespace RenneTro.ProcessOrganizer.Tests.MainMenu
                 Assert.Equal("REJECTED", MenuTestData.Records(server, "Emails").Single(e => e.Value<int>("EmailId") == 1).Value<string>("Status"));
             }
         }
+
+        [Fact]
+        public void ClosingWithoutSavingKeepsTheRejectTickedForRemoval()
+        {
+            using (var server = new TestServer())
+            {
+                var email = MenuTestData.Add(server, "Emails", "EmailId", MenuTestData.RejectedEmail("first@firm.test")).Single();
+                using (var menu = MainMenuTests.OpenMenu(server))
+                {
+                    ModalAnswers modal;
+                    using (modal = new ModalAnswers(form =>
+                    {
+                        if (form.GetType().Name == "MessageBoxForm") return DialogResult.No;
+                        if (!(form is FrmEmailRejects)) return null;
+                        FormDriver.Field<RadGridView>(form, "gridEmailRejects").Rows[0].Cells["chkClearEmail"].Value = true;
+                        form.BeginInvoke((System.Action)(() => FormDriver.Field<CommandBarButton>(form, "cmdClose").PerformClick()));
+                        return null;
+                    }))
+                    {
+                        MenuTestData.Click(FormDriver.Field<PictureBox>(menu, "iconEmailNotify"));
+                    }
+
+                    Assert.Equal(new[] { "Save Validation: You have made some changes to the email data.  Do you want to save those changes?" }, modal.Messages);
+                    Assert.Equal("REJECTED", MenuTestData.Records(server, "Emails").Single(e => e.Value<int>("EmailId") == email.Value<int>("EmailId")).Value<string>("Status"));
+                    menu.Close();
+                }
+            }
+        }
     }
 }

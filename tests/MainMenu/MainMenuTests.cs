@@ -196,5 +196,16 @@ namespace RenneTro.ProcessOrganizer.Tests.MainMenu
                 }
             }
         }
+
+        [Fact]
+        public void AMenuButtonsMarkedUpCaptionShowsAsText()
+        {
+            using (var server = new TestServer())
+            using (var menu = OpenMenu(server))
+            {
+                Assert.Equal("Assign Unattached\nDocument", FormDriver.Field<RadButton>(menu, "btnAssignUnAttached").Text);
+                menu.Close();
+            }
+        }
     }
 }

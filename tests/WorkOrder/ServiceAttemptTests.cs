@@ -140,5 +140,31 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 .SelectMany(c => c is MbguiServiceAttempt a ? new[] { a } : c.Controls.OfType<MbguiServiceAttempt>())
                 .Last();
         }
+
+        [Fact]
+        public void OnFirstOpeningThePanelsOfTheServiceTabAreStoredAtTheirDesignedSizes()
+        {
+            var home = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "po-local-" + Guid.NewGuid().ToString("N"));
+            var before = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            try
+            {
+                using (var server = new TestServer())
+                using (var form = Open(server))
+                {
+                    // The designer's sizes, scaled with the form's font as every designed size is.
+                    var scale = new System.Drawing.SizeF(form.CurrentAutoScaleDimensions.Width / 6F, form.CurrentAutoScaleDimensions.Height / 13F);
+                    System.Drawing.Size Designed(int width, int height) => new System.Drawing.Size((int)Math.Round(width * scale.Width), (int)Math.Round(height * scale.Height));
+                    var stored = new MelviDex.PSClasses.MbUserLocal();
+                    Assert.Equal(Designed(470, 600), stored.SaTabServiceInfoPanel);
+                    Assert.Equal(Designed(570, 260), stored.SaTabAttemptInfoPanel);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", before);
+                if (System.IO.Directory.Exists(home)) System.IO.Directory.Delete(home, true);
+            }
+        }
     }
 }

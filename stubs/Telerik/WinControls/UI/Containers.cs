@@ -136,7 +136,8 @@ namespace Telerik.WinControls.UI
     /// <summary>
     /// Lays its split panels out in one line: side by side when Orientation is Vertical (the
     /// default), one under the other when Horizontal. Each panel takes an equal share changed by its
-    /// SizeInfo's AutoSizeScale, or its AbsoluteSize when SizeMode is Absolute.
+    /// SizeInfo's AutoSizeScale, or its AbsoluteSize when SizeMode is Absolute. Until its window is
+    /// created (Telerik's element tree loads then) the panels keep the sizes the designer gave them.
     /// </summary>
     public class RadSplitContainer : Panel, RadControl, ISupportInitialize
     {
@@ -165,7 +166,7 @@ namespace Telerik.WinControls.UI
         {
             base.OnLayout(levent);
             var panels = Controls.OfType<SplitPanel>().Where(p => !p.Collapsed).ToList();
-            if (panels.Count == 0) return;
+            if (panels.Count == 0 || !IsHandleCreated) return;
             var vertical = Orientation == Orientation.Horizontal;
             var client = DisplayRectangle;
             var total = (vertical ? client.Height : client.Width) - SplitterWidth * (panels.Count - 1);
@@ -195,6 +196,12 @@ namespace Telerik.WinControls.UI
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
+            PerformLayout();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
             PerformLayout();
         }
 

@@ -1,12 +1,15 @@
 // Stand-in for Telerik UI for WinForms: the Rad controls, each on the System.Windows.Forms control
 // that does the same job, with the Telerik members the project calls. Themes change nothing here:
 // ThemeName and ThemeClassName are kept as set. RadForm also clicks the tool bar item whose
-// RadShortcut matches a pressed key combination.
+// RadShortcut matches a pressed key combination, and reports a close that setting DialogResult
+// starts as CloseReason.None, as .NET Framework does. A RadButton's text in Telerik's HTML-like
+// markup shows as its text.
 using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Telerik.WinControls.Enumerations;
 
@@ -22,6 +25,7 @@ namespace Telerik.WinControls.UI
     public class RadForm : Form, RadControl, ISupportInitialize
     {
         private RootRadElement _root;
+        private bool _inWmClose;
 
         public string ThemeName { get; set; }
         public RootRadElement RootElement => _root ?? (_root = new RootRadElement(this));
@@ -38,6 +42,31 @@ namespace Telerik.WinControls.UI
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <summary>A close from the window (its close box, Close()) comes as WM_CLOSE.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            var outer = _inWmClose;
+            _inWmClose |= m.Msg == 0x0010;
+            try { base.WndProc(ref m); }
+            finally { _inWmClose = outer; }
+        }
+
+        /// <summary>
+        /// Mono raises FormClosing with UserClosing from the DialogResult setter of a modal form;
+        /// .NET Framework reports CloseReason.None for such a close.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (_inWmClose || !Modal || DialogResult == DialogResult.None || e.CloseReason != CloseReason.UserClosing)
+            {
+                base.OnFormClosing(e);
+                return;
+            }
+            var none = new FormClosingEventArgs(CloseReason.None, e.Cancel);
+            base.OnFormClosing(none);
+            e.Cancel = none.Cancel;
         }
 
         private static RadItem FindShortcutItem(Control control, Keys keyData)
@@ -260,12 +289,18 @@ namespace Telerik.WinControls.UI
             set { _displayStyle = value; base.Text = value == DisplayStyle.Image || value == DisplayStyle.None ? "" : _text; }
         }
 
+        /// <summary>
+        /// Text in Telerik's HTML-like markup ("&lt;html&gt;Assign&lt;br /&gt;Document&lt;/html&gt;") is kept as
+        /// the text it shows (Mono draws Text): a line break or a new paragraph starts a line, other tags are left out.
+        /// </summary>
         public override string Text
         {
             get => _text;
             set
             {
                 _text = value ?? "";
+                if (_text.StartsWith("<html>", StringComparison.OrdinalIgnoreCase))
+                    _text = Regex.Replace(Regex.Replace(_text, @"<br\s*/?>|</p>\s*<p>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", "");
                 base.Text = _displayStyle == DisplayStyle.Image || _displayStyle == DisplayStyle.None ? "" : _text;
             }
         }

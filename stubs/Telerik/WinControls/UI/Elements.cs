@@ -182,10 +182,18 @@ namespace Telerik.WinControls.UI
 
         public override Control ElementTreeControl => _control ?? base.ElementTreeControl;
 
+        /// <summary>A transparent colour shows what is behind the box (the nearest opaque parent's colour), as Telerik draws it.</summary>
         public override Color BackColor
         {
             get => _control?.BackColor ?? base.BackColor;
-            set { if (_control != null) _control.BackColor = value; else base.BackColor = value; }
+            set { if (_control != null) _control.BackColor = value.A < 255 ? Behind(_control) : value; else base.BackColor = value; }
+        }
+
+        private static Color Behind(Control control)
+        {
+            var parent = control.Parent;
+            while (parent != null && parent.BackColor.A < 255) parent = parent.Parent;
+            return parent?.BackColor ?? SystemColors.Window;
         }
 
         public override Color ForeColor

@@ -1,8 +1,11 @@
 // Stand-in for Telerik UI for WinForms: RadMaskedEditBox on MaskedTextBox. A Standard mask is the
 // MaskedTextBox's own mask (# 0 9 digits, literals kept) and Value is the text as TextMaskFormat
 // gives it; a Numeric mask is a .NET number format (F2, N0, P3, D): setting Value shows the number in
-// that format and Value gives back what was set until the text is edited, then the text; EMail,
-// Regex and no mask take free text and Value is the text.
+// that format and Value gives back what was set until the text is edited, then the text; a percent
+// mask (P) holds a double, as the screens unbox it: the number set, or the edited text's number
+// divided by 100 (null when it has none). EMail, Regex and no mask take free text and Value is the
+// text. A text typed or set raises ValueChanging, with the new text already in place (so Cancel
+// can't stop it), then ValueChanged.
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -83,6 +86,7 @@ namespace Telerik.WinControls.UI
                     return base.Text;
                 }
                 if (_maskType == MaskType.Numeric && _valueSet) return _value;
+                if (_maskType == MaskType.Numeric && Percent) return TextPercent();
                 return base.Text;
             }
             set
@@ -95,7 +99,7 @@ namespace Telerik.WinControls.UI
                 {
                     if (_maskType == MaskType.Numeric)
                     {
-                        _value = value;
+                        _value = Percent && value != null ? Convert.ToDouble(value, CultureInfo.CurrentCulture) : value;
                         _valueSet = value != null;
                         base.Text = FormatNumber(value);
                     }
@@ -137,10 +141,20 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        private bool Percent => _mask.StartsWith("P", StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>The fraction a percent box's text shows ("150.000 %" is 1.5), or null when it holds no number.</summary>
+        private object TextPercent()
+        {
+            var format = CultureInfo.CurrentCulture.NumberFormat;
+            return double.TryParse(base.Text.Replace(format.PercentSymbol, ""), NumberStyles.Any, format, out var number) ? number / 100 : (object)null;
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
             if (_settingText) return;
+            ValueChanging?.Invoke(this, new CancelEventArgs());
             _valueSet = false;
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }
