@@ -148,5 +148,22 @@ namespace RenneTro.ProcessOrganizer.Tests.Accounting
                 Assert.Empty(AccountingApi(server).ListPayments(null, null, null, null, null, "CHK-3"));
             }
         }
+
+        [Fact]
+        public void SearchingAgainAfterScrollingToTheAmountReceivedKeepsTheList()
+        {
+            using (var server = new TestServer())
+            using (var form = PaymentsFor(server, "200"))
+            {
+                var grid = (DataGridView)Field<RadGridView>(form, "gvSearchResults");
+                grid.CurrentCell = grid.Rows[0].Cells["AmountReceived"];
+                Application.DoEvents();
+
+                Click(form, "btnSearch");
+                form.Refresh();
+
+                Assert.Equal(new[] { 10102, 10103 }, Rows<AccountingOpenWorkOrderItem>(form).Select(r => r.WorkOrderNumber));
+            }
+        }
     }
 }

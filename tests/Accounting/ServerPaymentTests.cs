@@ -146,5 +146,23 @@ namespace RenneTro.ProcessOrganizer.Tests.Accounting
                 }
             }
         }
+
+        [Fact]
+        public void TickingOneWorkOrderPaysOnlyThatOne()
+        {
+            using (var server = new TestServer())
+            using (var form = Open(server, () => new FrmServerPayments()))
+            {
+                Pick(form, "ddlProcessServer", "Sam Server");
+                Click(form, "btnSearch");
+                ClickCell(form, Rows<AccountingOpenServerPaymentItem>(form).Single(r => r.WorkOrderNumber == 10103), "Pay");
+                Field<MbguiTextBox>(form, "txtReference").Text = "PS-7007";
+
+                var messages = Click(form, "btnGeneratePaymentOnly");
+
+                Assert.Empty(messages);
+                Assert.Equal(new[] { 10102 }, OpenServerCharges(server).Keys);
+            }
+        }
     }
 }

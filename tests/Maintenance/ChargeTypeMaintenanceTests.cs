@@ -159,5 +159,16 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(4, Lookup(server).ListChargeTypes().Count);
             }
         }
+
+        [Fact]
+        public void TheGroupColumnShowsTheTypesGroup()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintChargeTypeList());
+
+                Assert.All(Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults").Rows, r => Assert.Equal("Work Order", r.Cells["Group"].FormattedValue));
+            }
+        }
     }
 }

@@ -166,5 +166,16 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.DoesNotContain(Lookup(server).ListCourts(null), c => c.Name == "Second Harris Court");
             }
         }
+
+        [Fact]
+        public void TheStateColumnShowsTheStatesName()
+        {
+            using (var server = new TestServer())
+            {
+                var list = SearchedList(server);
+
+                Assert.All(Field<RadGridView>(list, "gvSearchResults").Rows, r => Assert.Equal("Texas", r.Cells["State"].FormattedValue));
+            }
+        }
     }
 }

@@ -158,5 +158,39 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(2, Lookup(server).ListProcessServerMapping(standard, null, null).Count);
             }
         }
+
+        /// <summary>Enters the grid's new row and picks a state, a city and a process server in its cells, as the user does.</summary>
+        private static void AddRow(FrmMaintPsMapList list, string city)
+        {
+            Click(list, "cmdNewRecord");
+            var grid = (System.Windows.Forms.DataGridView)Field<RadGridView>(list, "gvSearchResults");
+            var row = grid.NewRowIndex;
+            foreach (var cell in new[] { ("State", "Texas"), ("City", city), ("ProcessServer", "Sam Server") })
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[cell.Item1];
+                grid.BeginEdit(true);
+                if (grid.EditingControl is System.Windows.Forms.ComboBox box) box.SelectedIndex = box.FindStringExact(cell.Item2);
+                else grid.EditingControl.Text = cell.Item2;
+                grid.EndEdit();
+            }
+        }
+
+        [Fact]
+        public void TwoRowsAddedOneAfterTheOtherAreSaved()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintPsMapList());
+
+                AddRow(list, "Austin");
+                Assert.Empty(Answering(() => Click(list, "cmdSave")));
+                AddRow(list, "Waco");
+                Assert.Empty(Answering(() => Click(list, "cmdSave")));
+
+                var rows = Lookup(server).ListProcessServerMapping(Profile(server, "Standard").ProcessServerProfileId.Value, null, null);
+                Assert.Equal(new[] { "Austin", "Houston", "Waco" }, rows.Where(r => r.City != null).Select(r => r.City).OrderBy(c => c));
+                Assert.All(rows, r => Assert.Equal((44, 3), (r.StateId.Value, r.ProcessServerId.Value)));
+            }
+        }
     }
 }

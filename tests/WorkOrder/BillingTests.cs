@@ -91,5 +91,59 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 Assert.Equal("INVOICED", LoadFromServer(server, id).WorkOrderProcessState);
             }
         }
+
+        /// <summary>Opens the service tab's billing for editing; its grid.</summary>
+        private static RadGridView EditBilling(Form form)
+        {
+            FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+            Application.DoEvents();
+            Click(form, "cmdEdit");
+            return FormDriver.Field<RadGridView>(form, "gridSABilling");
+        }
+
+        [Fact]
+        public void SavingWhileAChargeIsBeingEditedKeepsTheBillingGrid()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                using (var form = Open(server, id))
+                {
+                    var grid = EditBilling(form);
+                    grid.Rows[0].Cells["ChargeAmount"].Value = 75m;
+                    grid.Rows[1].Cells["ChargeAmount"].BeginEdit();
+
+                    Click(form, "cmdSave");
+
+                    Assert.Equal(3, grid.Rows.Count);
+                    Assert.Equal(new[] { "Charge", "Amount" }, grid.Columns.Select(c => c.Name));
+                }
+                Assert.Empty(answers.Messages);
+            }
+        }
+
+        [Fact]
+        public void AnAmountCellEnteredAgainCanBeLeftForAnotherRow()
+        {
+            using (var server = new TestServer())
+            using (new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                using (var form = Open(server, id))
+                {
+                    var grid = EditBilling(form);
+                    grid.Rows[0].Cells["ChargeAmount"].Value = 80m;
+                    grid.CurrentRow = grid.Rows[0];
+                    typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+                    Assert.True(grid.IsInEditMode);
+
+                    grid.CurrentRow = grid.Rows[1];
+
+                    Assert.Equal(1, grid.CurrentRow.Index);
+                    Assert.Equal(80m, grid.Rows[0].Cells["ChargeAmount"].Value);
+                }
+            }
+        }
     }
 }

@@ -16,6 +16,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Telerik.WinControls.Data;
@@ -374,8 +375,23 @@ namespace Telerik.WinControls.UI
             return _rowInfos.GetValue(row, r => r.IsNewRow ? new GridViewNewRowInfo(this, r) : new GridViewDataRowInfo(this, r));
         }
 
+        /// <summary>
+        /// Mono's DataGridView fails (OnCellLeave, OnPaint) when the columns go under an edit, a current cell or a
+        /// horizontal scroll: the edit ends, the selection (while the current row stands, as Mono's own row removal
+        /// does) and the current cell go and the grid is scrolled back first (Mono keeps its first shown column from
+        /// its scroll bar's Scroll event only).
+        /// </summary>
         internal void ClearColumns()
         {
+            if (!EndEdit()) CancelEdit();
+            ClearSelection();
+            CurrentCell = null;
+            var scrollBar = Controls.OfType<HScrollBar>().FirstOrDefault();
+            if (scrollBar != null)
+            {
+                scrollBar.Value = 0;
+                typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scrollBar, new object[] { new ScrollEventArgs(ScrollEventType.First, 0) });
+            }
             base.Columns.Clear();
         }
 
@@ -404,11 +420,17 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>Mono's flag of a new row being edited (null elsewhere).</summary>
+        private static readonly FieldInfo NewRowEditing = typeof(DataGridView).GetField("new_row_editing", BindingFlags.Instance | BindingFlags.NonPublic);
+
         private void ApplyAllowAddNewRow()
         {
             var allowed = _allowAddNewRow && !base.ReadOnly && (DataView == null ? base.DataSource == null : ((IBindingList)DataView).AllowNew);
             try
             {
+                // Mono's grid stays "editing a new row" when adding is turned off under it (a UserAddedRow handler) and,
+                // adding turned on again, would take the last data row for its new row.
+                if (allowed && !AllowUserToAddRows) NewRowEditing?.SetValue(this, false);
                 AllowUserToAddRows = allowed;
             }
             catch (InvalidOperationException)
@@ -653,6 +675,14 @@ namespace Telerik.WinControls.UI
             CellValueChanged?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
         }
 
+        /// <summary>A column bound to a property path ("ChargeGroup.ChargeGroup", which the DataGridView leaves unbound) reads it through the row's item.</summary>
+        protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
+        {
+            base.OnCellValueNeeded(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(base.Columns[e.ColumnIndex] is GridViewDataColumn column) || !column.FieldName.Contains(".")) return;
+            e.Value = ListBinding.Read(base.Rows[e.RowIndex].DataBoundItem, column.FieldName);
+        }
+
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
@@ -703,6 +733,7 @@ namespace Telerik.WinControls.UI
             if (base.ReadOnly || column.ReadOnly || row.IsNewRow) return;
             if (_disabledCells.Contains(CellKey(rowIndex, columnIndex)) || _hiddenCells.Contains(CellKey(rowIndex, columnIndex))) return;
             var cell = row.Cells[columnIndex];
+            var item = row.DataBoundItem;
             var old = cell.Value is bool on && on || cell.Value is CheckState state && state == CheckState.Checked;
             var changing = new ValueChangingEventArgs(old, !old);
             ValueChanging?.Invoke(this, changing);
@@ -716,6 +747,10 @@ namespace Telerik.WinControls.UI
             {
                 PendingCheckValue = null;
             }
+            // A handler may have rebuilt the rows (ResetBindings): the value goes to the row of the same item.
+            if (item != null) row = base.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ReferenceEquals(r.DataBoundItem, item));
+            if (row == null) return;
+            cell = row.Cells[column.Index];
             cell.Value = !old;
             InvalidateCell(cell);
         }

@@ -1,12 +1,14 @@
 // Stand-in for Telerik UI for WinForms: the grid's columns. Each is a DataGridViewColumn with the
 // cell type that does its job (text, check box, combo box, button); the Telerik names map onto the
 // DataGridView's: FieldName is DataPropertyName, IsVisible is Visible, IsPinned is Frozen,
-// TextAlignment and WrapText are the default cell style's, FormatString ("{0:C}") formats the value.
+// TextAlignment and WrapText are the default cell style's, FormatString ("{0:C}") formats the value (a decimal
+// column reads that text back; a combo box column shows DisplayMember and stores ValueMember).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -246,7 +248,7 @@ namespace Telerik.WinControls.UI
 
     public class GridViewDecimalColumn : GridViewDataColumn
     {
-        public GridViewDecimalColumn()
+        public GridViewDecimalColumn() : base(new GridDecimalCell())
         {
             TextAlignment = ContentAlignment.MiddleRight;
             DataType = typeof(decimal);
@@ -272,6 +274,18 @@ namespace Telerik.WinControls.UI
         public decimal Step { get; set; } = 1;
         public bool ShowUpDownButtons { get; set; } = true;
         public bool ThousandsSeparator { get; set; }
+    }
+
+    /// <summary>A decimal column's cell: the text it shows (its FormatString, "{0:C}" gives "$80.00") is read back as a number.</summary>
+    internal class GridDecimalCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            var type = ValueType == null || ValueType == typeof(object) ? typeof(decimal) : Nullable.GetUnderlyingType(ValueType) ?? ValueType;
+            if (formattedValue is string text && decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var number))
+                return Convert.ChangeType(number, type, CultureInfo.CurrentCulture);
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
     }
 
     public class GridViewDateTimeColumn : GridViewDataColumn
@@ -376,7 +390,7 @@ namespace Telerik.WinControls.UI
     /// <summary>A column whose cells pick from DataSource; DisplayMember is shown, ValueMember stored.</summary>
     public class GridViewComboBoxColumn : GridViewDataColumn
     {
-        public GridViewComboBoxColumn() : base(new DataGridViewComboBoxCell())
+        public GridViewComboBoxColumn() : base(new GridComboBoxCell())
         {
             ((DataGridViewComboBoxCell)CellTemplate).DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
         }
@@ -408,6 +422,17 @@ namespace Telerik.WinControls.UI
             }
             return null;
         }
+
+        /// <summary>The value of a shown text: the ValueMember of the choice whose DisplayMember is the text.</summary>
+        internal object ValueOf(string text)
+        {
+            foreach (var choice in ListBinding.Resolve(DataSource))
+            {
+                if (Convert.ToString(ListBinding.Read(choice, DisplayMember)) == text) return ListBinding.Read(choice, ValueMember);
+            }
+            return null;
+        }
+
         public string DisplayMember { get => Template.DisplayMember; set => Template.DisplayMember = value; }
         public string ValueMember { get => Template.ValueMember; set => Template.ValueMember = value; }
         public RadDropDownStyle DropDownStyle { get; set; } = RadDropDownStyle.DropDownList;
@@ -415,6 +440,31 @@ namespace Telerik.WinControls.UI
         public bool SyncSelectionWithText { get; set; }
         public bool DisplayMemberSort { get; set; }
         public SortStyle SortStyle { get; set; }
+    }
+
+    /// <summary>
+    /// A combo box column's cell. Mono's shows the value itself and takes the chosen text as the value: this one
+    /// shows the column's DisplayTextOf the value, starts its editor on that choice and stores the ValueOf the text chosen.
+    /// </summary>
+    internal class GridComboBoxCell : DataGridViewComboBoxCell
+    {
+        private GridViewComboBoxColumn Column => DataSource == null ? null : OwningColumn as GridViewComboBoxColumn;
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            return base.GetFormattedValue(Column == null ? value : Column.DisplayTextOf(value), rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (Column != null && DataGridView.EditingControl is ComboBox box) box.SelectedIndex = box.FindStringExact(Convert.ToString(initialFormattedValue));
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            return Column == null ? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter) : Column.ValueOf(formattedValue as string);
+        }
     }
 
     public class GridViewLookUpColumn : GridViewComboBoxColumn
