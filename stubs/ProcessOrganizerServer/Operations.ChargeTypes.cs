@@ -1,7 +1,8 @@
 // A stand-in for the company's Process Organizer server (not the real server): the company's charge types in their
 // groups (RalsaRex reads them, MbMaintenance saves them, their active flag, their sort order within a group, their
 // default amounts and the amounts of one client or process server). A charge type keeps its ChargeGroup {ChargeGroupCode, ChargeGroup} and its default amounts
-// (DefaultChargeAmount, DefaultMileageChargeAmount), as Operations.WorkOrders.cs reads them.
+// (DefaultChargeAmount, DefaultMileageChargeAmount), as Operations.WorkOrders.cs reads them, with their own data version
+// (AmountsDataVersion), so that a change of the type's name or active flag leaves an amount read before it current.
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -47,7 +48,7 @@ namespace ProcessOrganizerServer
                 ["SortOrder"] = t["SortOrder"],
                 ["UseAppDefault"] = false,
                 ["UseAppDefaultMileage"] = false,
-                ["DataVersion"] = t["DataVersion"]
+                ["DataVersion"] = t["AmountsDataVersion"]
             }));
         }
 
@@ -135,7 +136,7 @@ namespace ProcessOrganizerServer
                 var isDefault = DataStore.IsNull(row["ClientId"]) && DataStore.IsNull(row["ProcessServerId"]);
                 var stored = isDefault ? type : DataStore.IsEmptyId(row["PrimaryId"]) ? null : FindRecord(Tables.ChargeTypeCharges, row["PrimaryId"]);
                 if (!isDefault && !DataStore.IsEmptyId(row["PrimaryId"]) && stored == null) return OutReply(ErrorCodes.Fail, charges);
-                if (stored != null && !DataStore.SameVersion(row["DataVersion"], stored["DataVersion"])) return OutReply(ErrorCodes.Concurrency, charges);
+                if (stored != null && !DataStore.SameVersion(row["DataVersion"], stored[isDefault ? "AmountsDataVersion" : "DataVersion"])) return OutReply(ErrorCodes.Concurrency, charges);
             }
             var answer = new JArray();
             foreach (var source in rows)
@@ -147,8 +148,9 @@ namespace ProcessOrganizerServer
                     type["DefaultChargeAmount"] = row["Charge"] ?? 0;
                     type["DefaultMileageChargeAmount"] = row["MileageCharge"] ?? 0;
                     Store.Touch(Tables.ChargeTypes, type);
+                    type["AmountsDataVersion"] = type["DataVersion"];
                     row["PrimaryId"] = type["ChargeTypeId"];
-                    row["DataVersion"] = type["DataVersion"];
+                    row["DataVersion"] = type["AmountsDataVersion"];
                 }
                 else
                 {

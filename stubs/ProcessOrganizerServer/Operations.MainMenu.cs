@@ -138,13 +138,16 @@ namespace ProcessOrganizerServer
             }));
         }
 
-        /// <summary>The comparisons a search field can use (MbSearchOperators: SearchOperator numbers and their names).</summary>
+        /// <summary>
+        /// The comparisons a search field can use (MbSearchOperators: SearchOperator numbers and their names), None (no
+        /// name) first: the operator of a criteria row left unused.
+        /// </summary>
         [Operation]
         public JArray GetOperators()
         {
             var operators = new[]
             {
-                (1, "Equals"), (2, "Not Equals"), (3, "Contains"), (4, "Does Not Contain"), (5, "Starts With"),
+                (0, ""), (1, "Equals"), (2, "Not Equals"), (3, "Contains"), (4, "Does Not Contain"), (5, "Starts With"),
                 (6, "Greater Than"), (7, "Less Than"), (8, "Is Empty"), (9, "Is Not Empty")
             };
             return new JArray(operators.Select(o => new JObject { ["OperatorValue"] = o.Item1, ["DisplayOperator"] = o.Item2 }));

@@ -39,9 +39,10 @@ namespace ProcessOrganizerServer
         }
 
         /// <summary>
-        /// Approves an active pre-job of the caller's company: a new work order (state NEW, the next work order
-        /// number, the defendant as its person to serve) is made from it and the pre-job is closed (inactive, with that WorkOrderId). The answer's
-        /// PrimaryUniqueId is the work order's id; a missing or already processed pre-job answers Fail.
+        /// Approves an active pre-job of the caller's company: a new work order (the defendant as its person to serve) is
+        /// made from it, stored as the work order screen stores a new one (SaveWoAll: in the OFFICE, the next work order
+        /// number), and the pre-job is closed (inactive, with that WorkOrderId). The answer's PrimaryUniqueId is the
+        /// work order's id; a missing or already processed pre-job answers Fail.
         /// </summary>
         [Operation]
         public JObject SavePreJobAsWorkOrder(int preJobId)
@@ -50,13 +51,9 @@ namespace ProcessOrganizerServer
             var preJob = FindRecord(Tables.PreJobs, preJobId);
             if (preJob == null || !(preJob.Value<bool?>("IsActive") ?? true)) return SaveStatus(ErrorCodes.Fail, null);
 
-            var numbers = Records(Tables.WorkOrders).Select(w => w.Value<int?>("WorkOrderNumber") ?? 0).ToList();
             var workOrder = new JObject
             {
                 ["WorkOrderId"] = 0,
-                ["WorkOrderNumber"] = numbers.Count == 0 ? FirstWorkOrderNumber : Math.Max(numbers.Max() + 1, FirstWorkOrderNumber),
-                ["WorkOrderProcessState"] = "NEW",
-                ["WorkOrderProcessStateDate"] = Now(),
                 ["ReceivedDate"] = DateTime.Today.ToString("yyyy-MM-dd"),
                 ["PreJobId"] = preJobId
             };
@@ -66,24 +63,19 @@ namespace ProcessOrganizerServer
             }
             workOrder["Address"] = preJob["Address"]?.DeepClone() ?? JValue.CreateNull();
             workOrder["AddressAdditional"] = preJob["AddressSuite"]?.DeepClone() ?? JValue.CreateNull();
-
-            var saved = Save(Tables.WorkOrders, workOrder);
-            if (!saved.IsSuccess) return SaveStatus(saved.Code, null);
+            var persons = new JArray();
             if (!string.IsNullOrWhiteSpace(preJob.Value<string>("Defendant")))
             {
-                Save(Tables.PersonsToServe, new JObject
-                {
-                    ["PersonToServeId"] = null,
-                    ["WorkOrderId"] = saved.Record["WorkOrderId"],
-                    ["Name"] = preJob["Defendant"],
-                    ["IsDefendant"] = true,
-                    ["PositionOrder"] = 1
-                });
+                persons.Add(new JObject { ["Name"] = preJob["Defendant"], ["FirmIdentifier"] = "", ["IsDefendant"] = true, ["PositionOrder"] = 10 });
             }
+
+            var saved = SaveWoAll(new JObject { ["WorkOrder"] = workOrder, ["PersonToServeLst"] = new JObject { ["PersonToServe"] = persons } });
+            if (saved.Value<string>("Value") != ErrorCodes.Success) return SaveStatus(saved.Value<string>("Value"), null);
+            var workOrderId = saved["Out"][0]["WorkOrder"]["WorkOrderId"];
             preJob["IsActive"] = false;
-            preJob["WorkOrderId"] = saved.Record["WorkOrderId"];
+            preJob["WorkOrderId"] = workOrderId;
             Store.Touch(Tables.PreJobs, preJob);
-            return SaveStatus(ErrorCodes.Success, saved.Record["WorkOrderId"]);
+            return SaveStatus(ErrorCodes.Success, workOrderId);
         }
 
         /// <summary>

@@ -16,7 +16,8 @@ namespace ProcessOrganizerServer
 
         /// <summary>
         /// A page (from 0) of the process types whose name or code contains the text, active ones only unless asked:
-        /// ProcessTypeSearchResults {ProcessTypes: [{ProcessTypeId, Name, ProcessCode, ValidationGroup, IsActive}], TotalRecords, MaxRecords}.
+        /// ProcessTypeSearchResults {ProcessTypes: [{ProcessTypeId, Name, Code (its
+        /// ProcessCode), ValidationGroup, IsActive}], TotalRecords, MaxRecords}.
         /// </summary>
         [Operation]
         public JObject SearchProcessType(string name, bool includeInactive, int page)
@@ -24,7 +25,14 @@ namespace ProcessOrganizerServer
             var rows = Sort(Records(Tables.ProcessTypes)
                 .Where(r => includeInactive || (r.Value<bool?>("IsActive") ?? true))
                 .Where(r => Contains(r, "Name", name) || Contains(r, "ProcessCode", name)), "Name")
-                .Select(r => Project(r, "ProcessTypeId", "Name", "ProcessCode", "ValidationGroup", "IsActive"));
+                .Select(r => new JObject
+                {
+                    ["ProcessTypeId"] = r["ProcessTypeId"],
+                    ["Name"] = r["Name"],
+                    ["Code"] = r["ProcessCode"],
+                    ["ValidationGroup"] = r["ValidationGroup"],
+                    ["IsActive"] = r["IsActive"]
+                });
             return Page(rows, "ProcessTypes", page);
         }
 

@@ -22,7 +22,7 @@ namespace ProcessOrganizerServer
 
         /// <summary>
         /// A page (from 0) of states whose name or abbreviation contains the text, active ones only unless asked:
-        /// StateSearchResults {States: [{StateId, Description, IsActive}], TotalRecords, MaxRecords}.
+        /// StateSearchResults {States: [{StateId, Description, StateAbbr, Country, IsActive}], TotalRecords, MaxRecords}.
         /// </summary>
         [Operation]
         public JObject SearchState(string searchText, bool includeInactive, int page)
@@ -35,6 +35,8 @@ namespace ProcessOrganizerServer
                 {
                     ["StateId"] = r["StateId"],
                     ["Description"] = r.Value<string>("StateAbbr") + " - " + r.Value<string>("StateName"),
+                    ["StateAbbr"] = r["StateAbbr"],
+                    ["Country"] = r["Country"],
                     ["IsActive"] = r["IsActive"]
                 });
             return Page(rows, "States", page);

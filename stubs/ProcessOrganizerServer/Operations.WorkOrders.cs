@@ -28,7 +28,7 @@ namespace ProcessOrganizerServer
         [Operation]
         public JArray ListWorkOrderServeAttributes()
         {
-            return Project(Sort(Records(Tables.WorkOrderServeAttributes), "Name"), "ServeAttributeId", "Name", "IsActive");
+            return Project(Sort(Records(Tables.WorkOrderServeAttributes), "Name"), "ServeAttributeId", "Name", "IsActive", "DisplayToClient");
         }
 
         /// <summary>The plaintiffs named on the client's work orders, each once, by name.</summary>

@@ -116,5 +116,18 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void TheCompanysPhoneNumbersReadRightInTheirMasks()
+        {
+            using (var server = new TestServer())
+            {
+                var form = Open(server, () => new FrmMaintCompany());
+
+                Assert.Equal("(555) 010-0001 x _____", Field<MbguiMaskedEditBox>(form, "txtPhone").MaskedTextProvider.ToDisplayString());
+                Assert.Equal("(555) 020-0001", Field<MbguiMaskedEditBox>(form, "txtFax").MaskedTextProvider.ToDisplayString());
+                form.Dispose();
+            }
+        }
     }
 }

@@ -112,5 +112,32 @@ namespace RenneTro.ProcessOrganizer.Tests.MainMenu
                 Assert.Single(MenuTestData.Records(server, "WorkOrders"), w => w.Value<string>("CaseNumber") == "PJ-1");
             }
         }
+
+        [Fact]
+        public void AnApprovedPreJobsWorkOrderOpensFromTheSearch()
+        {
+            using (var server = new TestServer())
+            using (var form = OpenList(server))
+            {
+                Select(form, "PJ-1");
+                MenuTestData.ClosingEveryWindow(() => FormDriver.Field<RadButton>(form, "btnApprovePreJob").PerformClick());
+                var number = MenuTestData.Records(server, "WorkOrders").Single(w => w.Value<string>("CaseNumber") == "PJ-1").Value<string>("WorkOrderNumber");
+
+                using (var answers = new ModalAnswers(dialog =>
+                {
+                    if (!(dialog is MelviDex.WorkOrder.FrmSearchWorkOrder search)) return null;
+                    FormDriver.Field<Control>(search, "txtValueToFind1").Text = number;
+                    FormDriver.Field<RadButton>(search, "btnSearch").PerformClick();
+                    return null;
+                }))
+                using (var workOrder = WorkOrder.WorkOrderScreen.Open(server))
+                {
+                    WorkOrder.WorkOrderScreen.Click(workOrder, "cmdFind");
+
+                    Assert.Empty(answers.Messages);
+                    Assert.Equal("Jane Roe", FormDriver.Field<Control>(workOrder, "txtDefendant").Text);
+                }
+            }
+        }
     }
 }

@@ -57,5 +57,34 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(85m, Lookup(server).ListChargeTypesByClient(2).Single(c => c.ChargeName == "Service fee").Charge);
             }
         }
+
+        [Fact]
+        public void ASecondChangeIsMarkedAndSavedAndClosingAsksToSaveTheNext()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintChargeList(FrmMaintChargeList.ChargeFormMode.Client, 2));
+                Click(list, "cmdEditMapping");
+                var grid = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults");
+                Telerik.WinControls.UI.GridViewCellInfo Rush(string column) => grid.Rows.Single(r => ((ChargeTypeCharge)r.DataBoundItem).ChargeName == "Rush fee").Cells[column];
+                ChargeTypeCharge Saved() => Lookup(server).ListChargeTypesByClient(2).Single(c => c.ChargeName == "Rush fee");
+                Rush("Use App Default").Value = false;
+                Rush("Amount").Value = 52.25m;
+                Assert.Empty(Answering(() => Click(list, "cmdSave")));
+
+                Rush("Amount").Value = 60m;
+                Assert.Equal(Telerik.WinControls.ElementVisibility.Visible, Field<Telerik.WinControls.UI.RadLabelElement>(list, "lblEditStatus").Visibility);
+                Assert.Empty(Answering(() => Click(list, "cmdSave")));
+                Assert.Equal(60m, Saved().Charge);
+
+                Rush("Use App Default").Value = true;
+                using (var answers = new ModalAnswers(f => f.Text == "Save Required" ? System.Windows.Forms.DialogResult.Yes : (System.Windows.Forms.DialogResult?)null))
+                {
+                    list.Close();
+                    Assert.StartsWith("Save Required: Charge/Payment type data has been changed", answers.Messages.Single());
+                }
+                Assert.True(Saved().UseAppDefault);
+            }
+        }
     }
 }

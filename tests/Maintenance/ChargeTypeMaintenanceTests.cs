@@ -159,5 +159,20 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(4, Lookup(server).ListChargeTypes().Count);
             }
         }
+
+        [Fact]
+        public void AnAmountChangedInTheGridIsSaved()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintChargeTypeList());
+                var rush = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults").Rows.Single(r => ((ChargeTypeCharge)r.DataBoundItem).ChargeName == "Rush fee");
+
+                rush.Cells["Amount"].Value = 55.50m;
+                Assert.Equal(55.50m, Lookup(server).ListChargeTypesByApplication().Single(c => c.ChargeName == "Rush fee").Charge);
+                rush.Cells["Amount"].Value = 60m;
+                Assert.Equal(60m, Lookup(server).ListChargeTypesByApplication().Single(c => c.ChargeName == "Rush fee").Charge);
+            }
+        }
     }
 }

@@ -154,5 +154,18 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(5, Lookup(server).ListDocumentTypes().Count);
             }
         }
+
+        [Fact]
+        public void TheListShowsEachTypesScannerCodeAndFlags()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintDocumentTypeList());
+
+                var rows = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults").Rows;
+                Assert.Equal(new[] { "Affidavit of Service|A|False|True", "Complaint|C|True|False", "Photograph|P|False|False", "Summons|S|True|True", "Work Order|W|True|False" },
+                    rows.Select(r => string.Join("|", new[] { "DocumentType", "ScannerCode", "IsProcessServerBatch", "IsClientPortal" }.Select(c => r.Cells[c].Value))));
+            }
+        }
     }
 }

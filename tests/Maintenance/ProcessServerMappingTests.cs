@@ -158,5 +158,21 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(2, Lookup(server).ListProcessServerMapping(standard, null, null).Count);
             }
         }
+
+        [Fact]
+        public void ACityChangedInTheGridIsSaved()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintPsMapList());
+                Click(list, "cmdEditMapping");
+
+                Field<RadGridView>(list, "gvSearchResults").Rows.Single(r => ((ProcessServerMapItem)r.DataBoundItem).City == "Houston").Cells["City"].Value = "Houston Heights";
+                Assert.Empty(Answering(() => Click(list, "cmdSave")));
+
+                var rows = Lookup(server).ListProcessServerMapping(Profile(server, "Standard").ProcessServerProfileId.Value, null, null);
+                Assert.Equal(new[] { null, "Houston Heights" }, rows.Select(r => r.City).OrderBy(c => c));
+            }
+        }
     }
 }

@@ -175,5 +175,18 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(3, Lookup(server).ListProcessTypes().Count);
             }
         }
+
+        [Fact]
+        public void TheListShowsEachTypesCodeAndValidation()
+        {
+            using (var server = new TestServer())
+            {
+                var list = SearchedList(server);
+
+                var rows = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults").Rows;
+                Assert.Equal(new[] { "Subpoena|SUBPOENA|STANDARD", "Summons and Complaint|SUMMONS|STANDARD" },
+                    rows.Select(r => string.Join("|", new[] { "Name", "ProcessCode", "Validation" }.Select(c => r.Cells[c].Value))));
+            }
+        }
     }
 }

@@ -167,5 +167,17 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal("Gate Guard", Attribute(server, "Gate Guard").Name);
             }
         }
+
+        [Fact]
+        public void TheListShowsWhetherEachAttributeIsShownToClients()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintWorkOrderServeAttributeList());
+
+                var rows = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults").Rows;
+                Assert.Equal(new[] { "Gate Guard|False", "Military Inquiry|True" }, rows.Select(r => r.Cells["Name"].Value + "|" + r.Cells["DisplayToClient"].Value));
+            }
+        }
     }
 }

@@ -172,5 +172,19 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.False(Field<Telerik.WinControls.UI.CommandBarButton>(edited, "cmdSave").Enabled);
             }
         }
+
+        [Fact]
+        public void TheListShowsEachStatesAbbreviationAndCountry()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintStateList());
+                Field<MbguiTextBox>(list, "txtSearchCriteria").Text = "Tex";
+                Click(list, "btnSearch");
+
+                var row = Field<RadGridView>(list, "gvSearchResults").Rows.Single();
+                Assert.Equal("TX - Texas|TX|US", string.Join("|", new[] { "Description", "StateAbbr", "Country" }.Select(c => row.Cells[c].Value)));
+            }
+        }
     }
 }

@@ -145,5 +145,17 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(3, Lookup(server).ListWorkOrderAttributes().Count);
             }
         }
+
+        [Fact]
+        public void TheListShowsEachAttributesCode()
+        {
+            using (var server = new TestServer())
+            {
+                var list = SearchedList(server);
+
+                var rows = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults").Rows;
+                Assert.Equal(new[] { "RUSH|Rush", "STAKEOUT|Stakeout", "WEEKEND|Weekend Service" }, rows.Select(r => r.Cells["Code"].Value + "|" + r.Cells["Name"].Value));
+            }
+        }
     }
 }

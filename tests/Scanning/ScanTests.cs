@@ -69,5 +69,33 @@ namespace RenneTro.ProcessOrganizer.Tests.Scanning
                 Assert.Equal(type.IsAffidavit, form.WasAffidavitScanned);
             }
         }
+
+        [Fact]
+        public void ASeedOrdersPagesAreScannedForItsPersonToServeFromTheAttachmentsTab()
+        {
+            using (var setup = new ScanningSetup())
+            {
+                var scanner = setup.SubFolder("scanner");
+                setup.WritePng(scanner, "1.png", null);
+                Environment.SetEnvironmentVariable(ScanningSetup.ScannerFolderVariable, scanner);
+                var workOrderId = setup.WorkOrderId(ScanningSetup.FirstWorkOrderNumber);
+                var form = setup.Open(() => new MelviDex.WorkOrder.FrmWorkOrder(workOrderId));
+                ScanningSetup.Field<RadPageView>(form, "radPageViewMain").SelectedPage = ScanningSetup.Field<RadPageViewPage>(form, "radPageViewPageAttachments");
+
+                var messages = ScanningSetup.WithDialog<FrmScanAttachment>(() => ScanningSetup.Click(form, "btnATNewAttachment"), scan =>
+                {
+                    var types = ScanningSetup.Field<MbguiDropDownList>(scan, "ddlDocumentTypes");
+                    types.SelectedIndex = types.Items.IndexOf(types.Items.First(i => i.Text == "Summons"));
+                    ScanningSetup.Click(scan, "btnScanImport");
+                    ScanningSetup.Click(scan, "cmdCloseForm");
+                });
+
+                Assert.Empty(messages);
+                var scanned = Assert.Single(setup.Api.ListAttachmentsForWorkOrder(workOrderId));
+                PersonToServeList people = null;
+                Assert.True(setup.WorkOrders.LoadPts(ref people, 1, workOrderId));
+                Assert.Equal("John Doe", people.PersonToServe.Single(p => p.PersonToServeId == scanned.PersonToServeId).Name);
+            }
+        }
     }
 }

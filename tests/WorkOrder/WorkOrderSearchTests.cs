@@ -44,5 +44,35 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 }
             }
         }
+
+        [Fact]
+        public void FindOpensAgainWithTheLastCriteria()
+        {
+            using (var server = new TestServer())
+            {
+                var numbers = new System.Collections.Generic.Queue<string>(new[] { "10045", "10046", null });
+                var restored = new System.Collections.Generic.List<string>();
+                using (new ModalAnswers(dialog =>
+                {
+                    if (!(dialog is FrmSearchWorkOrder search)) return null;
+                    restored.Add(FormDriver.Field<Control>(search, "txtValueToFind1").Text);
+                    var number = numbers.Dequeue();
+                    if (number == null) return DialogResult.Cancel;
+                    Type(search, "txtValueToFind1", number);
+                    FormDriver.Field<RadButton>(search, "btnSearch").PerformClick();
+                    return null;
+                }))
+                using (var form = Open(server))
+                {
+                    Click(form, "cmdFind");
+                    Click(form, "cmdFind");
+                    Assert.Equal("Jane Roe", FormDriver.Field<MbguiTextBox>(form, "txtDefendant").Text);
+                    Click(form, "cmdFind");
+
+                    Assert.Equal(new[] { "", "10045", "10046" }, restored);
+                    Assert.False(form.IsDisposed);
+                }
+            }
+        }
     }
 }

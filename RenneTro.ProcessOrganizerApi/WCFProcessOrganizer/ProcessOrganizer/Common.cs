@@ -131,9 +131,13 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
     public class StateSearchItem
     {
+        public string Country { get; set; }
+
         public string Description { get; set; }
 
         public bool IsActive { get; set; }
+
+        public string StateAbbr { get; set; }
 
         public int StateId { get; set; }
     }

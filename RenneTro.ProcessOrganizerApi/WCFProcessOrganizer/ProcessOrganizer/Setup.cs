@@ -122,7 +122,13 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
         public bool IsAffidavit { get; set; }
 
+        public bool IsClientPortal { get; set; }
+
+        public bool IsProcessServerBatch { get; set; }
+
         public bool IsUserEditable { get; set; }
+
+        public string ScannerCode { get; set; }
 
         public int DocumentTypeId { get; set; }
 
@@ -158,11 +164,15 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
     public class ProcessTypeSearchItem
     {
+        public string Code { get; set; }
+
         public bool IsActive { get; set; }
 
         public string Name { get; set; }
 
         public int ProcessTypeId { get; set; }
+
+        public string ValidationGroup { get; set; }
     }
 
     public class ProcessTypeSearchResults
@@ -201,38 +211,128 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public int ChargeTypeId { get; set; }
     }
 
-    public class ChargeTypeCharge
+    public class ChargeTypeCharge : PropertyChangedItem
     {
-        public decimal? Charge { get; set; }
+        private decimal? _charge;
 
-        public string ChargeCode { get; set; }
+        public decimal? Charge
+        {
+            get { return _charge; }
+            set { Set(ref _charge, value); }
+        }
 
-        public ChargeGroupItem ChargeGroup { get; set; }
+        private string _chargeCode;
 
-        public string ChargeName { get; set; }
+        public string ChargeCode
+        {
+            get { return _chargeCode; }
+            set { Set(ref _chargeCode, value); }
+        }
 
-        public int ChargeTypeId { get; set; }
+        private ChargeGroupItem _chargeGroup;
 
-        public int? ClientId { get; set; }
+        public ChargeGroupItem ChargeGroup
+        {
+            get { return _chargeGroup; }
+            set { Set(ref _chargeGroup, value); }
+        }
+
+        private string _chargeName;
+
+        public string ChargeName
+        {
+            get { return _chargeName; }
+            set { Set(ref _chargeName, value); }
+        }
+
+        private int _chargeTypeId;
+
+        public int ChargeTypeId
+        {
+            get { return _chargeTypeId; }
+            set { Set(ref _chargeTypeId, value); }
+        }
+
+        private int? _clientId;
+
+        public int? ClientId
+        {
+            get { return _clientId; }
+            set { Set(ref _clientId, value); }
+        }
+
+        private byte[] _dataVersion;
 
         [JsonConverter(typeof(DataVersionConverter))]
-        public byte[] DataVersion { get; set; }
+        public byte[] DataVersion
+        {
+            get { return _dataVersion; }
+            set { Set(ref _dataVersion, value); }
+        }
 
-        public bool IsActive { get; set; }
+        private bool _isActive;
 
-        public decimal? MileageCharge { get; set; }
+        public bool IsActive
+        {
+            get { return _isActive; }
+            set { Set(ref _isActive, value); }
+        }
 
-        public int? PrimaryId { get; set; }
+        private decimal? _mileageCharge;
 
-        public int? ProcessServerId { get; set; }
+        public decimal? MileageCharge
+        {
+            get { return _mileageCharge; }
+            set { Set(ref _mileageCharge, value); }
+        }
 
-        public int RecordId { get; set; }
+        private int? _primaryId;
 
-        public int SortOrder { get; set; }
+        public int? PrimaryId
+        {
+            get { return _primaryId; }
+            set { Set(ref _primaryId, value); }
+        }
 
-        public bool UseAppDefault { get; set; }
+        private int? _processServerId;
 
-        public bool UseAppDefaultMileage { get; set; }
+        public int? ProcessServerId
+        {
+            get { return _processServerId; }
+            set { Set(ref _processServerId, value); }
+        }
+
+        private int _recordId;
+
+        public int RecordId
+        {
+            get { return _recordId; }
+            set { Set(ref _recordId, value); }
+        }
+
+        private int _sortOrder;
+
+        public int SortOrder
+        {
+            get { return _sortOrder; }
+            set { Set(ref _sortOrder, value); }
+        }
+
+        private bool _useAppDefault;
+
+        public bool UseAppDefault
+        {
+            get { return _useAppDefault; }
+            set { Set(ref _useAppDefault, value); }
+        }
+
+        private bool _useAppDefaultMileage;
+
+        public bool UseAppDefaultMileage
+        {
+            get { return _useAppDefaultMileage; }
+            set { Set(ref _useAppDefaultMileage, value); }
+        }
     }
 
     public class ChargeGroupItem
@@ -299,6 +399,8 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
     {
         public int AttributeId { get; set; }
 
+        public string Code { get; set; }
+
         public bool IsActive { get; set; }
 
         public string Name { get; set; }
@@ -329,6 +431,8 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
 
     public class WOServeAttributeItem
     {
+        public bool DisplayToClient { get; set; }
+
         public bool IsActive { get; set; }
 
         public string Name { get; set; }
@@ -350,27 +454,87 @@ namespace RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer
         public string ProfileName { get; set; }
     }
 
-    public class ProcessServerMapItem
+    public class ProcessServerMapItem : PropertyChangedItem
     {
-        public string City { get; set; }
+        private string _city;
 
-        public string County { get; set; }
+        public string City
+        {
+            get { return _city; }
+            set { Set(ref _city, value); }
+        }
+
+        private string _county;
+
+        public string County
+        {
+            get { return _county; }
+            set { Set(ref _county, value); }
+        }
+
+        private byte[] _dataVersion;
 
         [JsonConverter(typeof(DataVersionConverter))]
-        public byte[] DataVersion { get; set; }
+        public byte[] DataVersion
+        {
+            get { return _dataVersion; }
+            set { Set(ref _dataVersion, value); }
+        }
 
-        public int? MappingId { get; set; }
+        private int? _mappingId;
 
-        public string Name { get; set; }
+        public int? MappingId
+        {
+            get { return _mappingId; }
+            set { Set(ref _mappingId, value); }
+        }
 
-        public int? ProcessServerId { get; set; }
+        private string _name;
 
-        public int ProcessServerProfileId { get; set; }
+        public string Name
+        {
+            get { return _name; }
+            set { Set(ref _name, value); }
+        }
 
-        public int? StateId { get; set; }
+        private int? _processServerId;
 
-        public string StateName { get; set; }
+        public int? ProcessServerId
+        {
+            get { return _processServerId; }
+            set { Set(ref _processServerId, value); }
+        }
 
-        public string ZipCode { get; set; }
+        private int _processServerProfileId;
+
+        public int ProcessServerProfileId
+        {
+            get { return _processServerProfileId; }
+            set { Set(ref _processServerProfileId, value); }
+        }
+
+        private int? _stateId;
+
+        public int? StateId
+        {
+            get { return _stateId; }
+            set { Set(ref _stateId, value); }
+        }
+
+        private string _stateName;
+
+        public string StateName
+        {
+            get { return _stateName; }
+            set { Set(ref _stateName, value); }
+        }
+
+        private string _zipCode;
+
+        public string ZipCode
+        {
+            get { return _zipCode; }
+            set { Set(ref _zipCode, value); }
+        }
     }
 }
