@@ -183,5 +183,40 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 }
             }
         }
+
+        [Fact]
+        public void AnImportedPhotoIsShownByItsRealTypeAndTurnedWithTheImageToolbar()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                // A PNG under a PDF's name: the import reads the file's real type (Magick.NET).
+                var file = Path.Combine(server.DataFolder, "front-door.pdf");
+                using (var bitmap = new Bitmap(40, 30)) bitmap.Save(file, ImageFormat.Png);
+                using (var answers = new ModalAnswers(dialog =>
+                {
+                    if (!(dialog is MelviDex.Scanning.FrmFileAttachment attach)) return null;
+                    FormDriver.Field<Control>(attach, "txtFilename").Text = file;
+                    FormDriver.Field<RadButton>(attach, "btnFileImport").PerformClick();
+                    return null;
+                }))
+                using (var form = Open(server, id))
+                {
+                    ShowAttachmentsTab(form);
+                    Click(form, "cmdEdit");
+                    Click(form, "btnATImport");
+                    Click(form, "btnATView");
+
+                    var picture = FormDriver.Field<PictureBox>(form, "picImageViewer");
+                    Assert.True(picture.Visible);
+                    Assert.Equal(new Size(40, 30), picture.Image.Size);
+                    FormDriver.Field<ToolStripButton>(FormDriver.Field<object>(form, "poImageToolbar1"), "rotateRight").PerformClick();
+                    Assert.Equal(new Size(30, 40), picture.Image.Size);
+                    Assert.Empty(answers.Messages);
+                }
+                var saved = new RalsaRex("admin", "admin123", 1, server.ApiUri).ListAttachmentsForWorkOrder(id).Single();
+                Assert.Equal("image/png", saved.MimeType);
+            }
+        }
     }
 }
