@@ -643,10 +643,10 @@ namespace ProcessOrganizerServer
             return Store.Find(Tables.SecurityClients, CompanyId)?.Value<int?>("InvoiceTerms") ?? 30;
         }
 
-        /// <summary>The client's penalty percentage, or the company's (0 when none).</summary>
+        /// <summary>The client's penalty percentage (its screen stores a fraction), or the company's (0 when none).</summary>
         private decimal ClientPenaltyPercent(JObject firm)
         {
-            if (firm != null && !(firm.Value<bool?>("UseDefaultPenalty") ?? true) && firm.Value<decimal?>("PaymentPenalty") != null) return firm.Value<decimal>("PaymentPenalty");
+            if (firm != null && !(firm.Value<bool?>("UseDefaultPenalty") ?? true) && firm.Value<decimal?>("PaymentPenalty") != null) return firm.Value<decimal>("PaymentPenalty") * 100m;
             return Store.Find(Tables.SecurityClients, CompanyId)?.Value<decimal?>("PaymentPercentage") ?? 0m;
         }
 

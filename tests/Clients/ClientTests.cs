@@ -222,17 +222,20 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
                 using (var detail = new FrmMaintClientDetail())
                 {
                     Assert.True(detail.LoadClient(1));
+                    string penalty = null;
                     var messages = WithDialog<FrmMaintClientDetail>(() => detail.ShowDialog(), shown =>
                     {
+                        penalty = Field<MbguiMaskedEditBox>(shown, "txtPenaltyPercent").Text;
                         Field<MbguiTextBox>(shown, "txtCity").Text = "Pflugerville";
                         Click(shown, "cmdSaveAndClose");
                     });
 
                     Assert.Empty(messages);
+                    Assert.Equal("1.500 %", penalty);
                 }
                 var saved = Lookup(server).GetLawFirm(1, true);
                 Assert.Equal("Pflugerville", saved.City);
-                Assert.Equal(1.5m, saved.PaymentPenalty);
+                Assert.Equal(0.015m, saved.PaymentPenalty);
             }
         }
     }

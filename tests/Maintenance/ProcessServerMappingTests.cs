@@ -194,6 +194,22 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
         }
 
         [Fact]
+        public void TwoRowsFilledOneAfterTheOtherAndSavedOnceAreBothStored()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintPsMapList());
+
+                AddRow(list, "Austin");
+                AddRow(list, "Tulsa");
+                Assert.Empty(Answering(() => Click(list, "cmdSave")));
+
+                var rows = Lookup(server).ListProcessServerMapping(Profile(server, "Standard").ProcessServerProfileId.Value, null, null);
+                Assert.Equal(new[] { "Austin", "Houston", "Tulsa" }, rows.Where(r => r.City != null).Select(r => r.City).OrderBy(c => c));
+            }
+        }
+
+        [Fact]
         public void ACityChangedInTheGridIsSaved()
         {
             using (var server = new TestServer())

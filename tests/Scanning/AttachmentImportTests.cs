@@ -11,11 +11,14 @@ namespace RenneTro.ProcessOrganizer.Tests.Scanning
     /// <summary>Importing a folder of files (FrmFileBatch) and assigning the load's attachments (FrmAttachmentResults).</summary>
     public class AttachmentImportTests
     {
-        /// <summary>Fills the row of the attachment titled so with the work order number and assigns; gives the rows' status.</summary>
+        /// <summary>Types the work order number into the row's cell, as the user does, and assigns; gives the rows' status.</summary>
         internal static List<string> AssignAndClose(FrmAttachmentResults results, int row, int workOrderNumber)
         {
             var grid = ScanningSetup.Field<RadGridView>(results, "gvAttachments");
-            grid.Rows[row].Cells["WorkOrderNumber"].Value = workOrderNumber;
+            var cells = (System.Windows.Forms.DataGridView)grid;
+            cells.CurrentCell = cells.Rows[row].Cells["WorkOrderNumber"];
+            cells.BeginEdit(true);
+            cells.EditingControl.Text = workOrderNumber.ToString();
             ScanningSetup.Click(results, "btnAssign");
             var statuses = grid.Rows.Select(r => ((FrmAttachmentResults.AttachmentRow)r.DataBoundItem).Status).ToList();
             ScanningSetup.Click(results, "btnClose");

@@ -184,15 +184,24 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             }
         }
 
+        private static PictureBox ViewAndTurn(Form form)
+        {
+            Click(form, "btnATView");
+            var picture = FormDriver.Field<PictureBox>(form, "picImageViewer");
+            Assert.True(picture.Visible);
+            FormDriver.Field<ToolStripButton>(FormDriver.Field<object>(form, "poImageToolbar1"), "rotateRight").PerformClick();
+            return picture;
+        }
+
         [Fact]
-        public void AnImportedPhotoIsShownByItsRealTypeAndTurnedWithTheImageToolbar()
+        public void AnImportedJpegIsShownByItsRealTypeTurnedSavedAndTurnedAgainWhenReopened()
         {
             using (var server = new TestServer())
             {
                 var id = CreateWorkOrder(server, state: "FIELD");
-                // A PNG under a PDF's name: the import reads the file's real type (Magick.NET).
+                // A JPEG (24-bit) under a PDF's name: the import reads the file's real type (Magick.NET).
                 var file = Path.Combine(server.DataFolder, "front-door.pdf");
-                using (var bitmap = new Bitmap(40, 30)) bitmap.Save(file, ImageFormat.Png);
+                using (var bitmap = new Bitmap(40, 30)) bitmap.Save(file, ImageFormat.Jpeg);
                 using (var answers = new ModalAnswers(dialog =>
                 {
                     if (!(dialog is MelviDex.Scanning.FrmFileAttachment attach)) return null;
@@ -200,22 +209,27 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                     FormDriver.Field<RadButton>(attach, "btnFileImport").PerformClick();
                     return null;
                 }))
-                using (var form = Open(server, id))
                 {
-                    ShowAttachmentsTab(form);
-                    Click(form, "cmdEdit");
-                    Click(form, "btnATImport");
-                    Click(form, "btnATView");
+                    using (var form = Open(server, id))
+                    {
+                        ShowAttachmentsTab(form);
+                        Click(form, "cmdEdit");
+                        Click(form, "btnATImport");
 
-                    var picture = FormDriver.Field<PictureBox>(form, "picImageViewer");
-                    Assert.True(picture.Visible);
-                    Assert.Equal(new Size(40, 30), picture.Image.Size);
-                    FormDriver.Field<ToolStripButton>(FormDriver.Field<object>(form, "poImageToolbar1"), "rotateRight").PerformClick();
-                    Assert.Equal(new Size(30, 40), picture.Image.Size);
+                        Assert.Equal(new Size(30, 40), ViewAndTurn(form).Image.Size);
+                        FormDriver.Field<Control>(form, "txtATNotes").Text = "Turned upright";
+                        Click(form, "cmdSave");
+                    }
+                    using (var form = Open(server, id))
+                    {
+                        ShowAttachmentsTab(form);
+
+                        Assert.Equal(new Size(40, 30), ViewAndTurn(form).Image.Size);
+                    }
                     Assert.Empty(answers.Messages);
                 }
                 var saved = new RalsaRex("admin", "admin123", 1, server.ApiUri).ListAttachmentsForWorkOrder(id).Single();
-                Assert.Equal("image/png", saved.MimeType);
+                Assert.Equal("image/jpeg", saved.MimeType);
             }
         }
     }

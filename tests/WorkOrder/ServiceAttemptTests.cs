@@ -63,6 +63,30 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
         }
 
         [Fact]
+        public void AnAttemptOnASeedOrdersServiceTabIsSavedBeforeAnyWorkOrderTabSave()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                const int seedOrder = 4; // 10102, served, invoiced
+                using (var form = Open(server, seedOrder))
+                {
+                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+                    Click(form, "cmdEdit");
+                    var first = FormDriver.Field<MbguiServiceAttempt>(form, "ucServiceAttempt1");
+                    first.CalendarDate = new DateTime(2026, 10, 27);
+                    first.TimeValue = "05:20 PM";
+                    first.ServiceAttemptNotes = "Nobody home.";
+                    Click(form, "cmdSave");
+                }
+
+                Assert.Empty(answers.Messages);
+                Assert.Equal("Nobody home.", ServedOnServer(server, seedOrder).Attempts.Single().AttemptNotes);
+            }
+        }
+
+        [Fact]
         public void AServiceCopiedFromOnePersonIsPastedOnTheOther()
         {
             using (var server = new TestServer())

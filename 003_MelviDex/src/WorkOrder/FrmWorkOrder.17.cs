@@ -275,11 +275,11 @@ namespace MelviDex.WorkOrder
 								{
 									if (attachment.MimeType.Contains("heic") || MagickFormatInfo.Create(img.Format).MimeType.Contains("heic"))
 									{
-										picImageViewer.Image = new Bitmap(new MemoryStream(img.ToByteArray(MagickFormat.Jpeg)));
+										picImageViewer.Image = new Bitmap(Image.FromStream(new MemoryStream(img.ToByteArray(MagickFormat.Jpeg))));
 									}
 									else
 									{
-										picImageViewer.Image = Image.FromStream(_msImage);
+										picImageViewer.Image = new Bitmap(Image.FromStream(_msImage));
 									}
 								}
 

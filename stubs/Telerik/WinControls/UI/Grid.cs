@@ -57,6 +57,7 @@ namespace Telerik.WinControls.UI
         private bool _allowAddNewRow = true;
         private bool _allowEditRow = true;
         private GridViewRowInfo _lastCurrentRow;
+        private bool _addingRow;
         private IGridBehavior _gridBehavior;
         private GridTableElement _tableElement;
 
@@ -431,6 +432,8 @@ namespace Telerik.WinControls.UI
                 // Mono's grid stays "editing a new row" when adding is turned off under it (a UserAddedRow handler) and,
                 // adding turned on again, would take the last data row for its new row.
                 if (allowed && !AllowUserToAddRows) NewRowEditing?.SetValue(this, false);
+                // The row the user added stays an ordinary row of the list (the new item is committed).
+                if (!allowed && DataView != null) DataView.EndNew(DataView.Count - 1);
                 AllowUserToAddRows = allowed;
             }
             catch (InvalidOperationException)
@@ -825,7 +828,12 @@ namespace Telerik.WinControls.UI
 
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            base.OnUserAddedRow(e);
+            // Entered from the last data row, Mono's grid cancels its new row while it takes it away and enters the row
+            // of the item being added as a new row again: the row is added once.
+            if (_addingRow) return;
+            _addingRow = true;
+            try { base.OnUserAddedRow(e); }
+            finally { _addingRow = false; }
             var index = e.Row.Index - 1;
             var row = index >= 0 && index < base.Rows.Count ? RowInfoFor(base.Rows[index]) : RowInfoFor(e.Row);
             var adding = new GridViewRowCancelEventArgs(row);

@@ -276,16 +276,22 @@ namespace Telerik.WinControls.UI
         public bool ThousandsSeparator { get; set; }
     }
 
-    /// <summary>A decimal column's cell: the text it shows (its FormatString, "{0:C}" gives "$80.00") is read back as a number.</summary>
+    /// <summary>
+    /// A decimal column's cell: the text it shows (its FormatString, "{0:C}" gives "$80.00") is read back as a number,
+    /// of the cell's type or, where that is object, of the bound property's type (an int? column gets an int).
+    /// </summary>
     internal class GridDecimalCell : DataGridViewTextBoxCell
     {
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
-            var type = ValueType == null || ValueType == typeof(object) ? typeof(decimal) : Nullable.GetUnderlyingType(ValueType) ?? ValueType;
+            var type = ValueType == null || ValueType == typeof(object) ? BoundType() ?? typeof(decimal) : ValueType;
+            type = Nullable.GetUnderlyingType(type) ?? type;
             if (formattedValue is string text && decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var number))
                 return Convert.ChangeType(number, type, CultureInfo.CurrentCulture);
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
+
+        private Type BoundType() => (DataGridView as RadGridView)?.DataView?.GetItemProperties(null).Find(OwningColumn?.DataPropertyName ?? "", true)?.PropertyType;
     }
 
     public class GridViewDateTimeColumn : GridViewDataColumn
