@@ -134,6 +134,44 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             }
         }
 
+        [Fact]
+        public void AfterAFindOfTheOrderItsServiceTabShowsTheServiceAndStaysOpen()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                var number = LoadFromServer(server, id).WorkOrderNumber.ToString();
+                using (var answers = new ModalAnswers(dialog =>
+                {
+                    if (!(dialog is MelviDex.WorkOrder.FrmSearchWorkOrder search)) return null;
+                    Type(search, "txtValueToFind1", number);
+                    FormDriver.Field<RadButton>(search, "btnSearch").PerformClick();
+                    return null;
+                }))
+                using (var form = Open(server, id))
+                {
+                    var pages = FormDriver.Field<RadPageView>(form, "radPageViewMain");
+                    pages.SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+                    Click(form, "cmdEdit");
+                    Pick(form, "ddlSAServiceType", "Personal");
+                    Type(form, "txtSAPersonServed", "Jane Doe");
+                    FormDriver.Field<MbguiDateTimeUc>(form, "dtpSADateServed").CalendarDate = DateTime.Today.AddDays(-1);
+                    Type(form, "txtSADateServedTime", "06:30 PM");
+                    Click(form, "cmdSave");
+                    pages.SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageWO");
+                    Application.DoEvents();
+                    Click(form, "cmdFind");
+                    pages.SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+
+                    Assert.Empty(answers.Messages);
+                    Assert.False(form.IsDisposed);
+                    Assert.Equal("Jane Doe", FormDriver.Field<Control>(form, "txtSAPersonServed").Text);
+                }
+            }
+        }
+
         private static MbguiServiceAttempt LastAttempt(Form form)
         {
             return FormDriver.Field<TableLayoutPanel>(form, "tlpAttempts").Controls.OfType<Control>()

@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WinForms: RadPageView on TabControl, its pages on TabPage. Changing
-// the page raises SelectedPageChanging (which may cancel) and SelectedPageChanged; a page's Item is
+// the page raises SelectedPageChanging (which may cancel; SelectedPage is still the page being left,
+// though Mono has moved SelectedIndex before Selecting) and SelectedPageChanged; a page's Item is
 // its tab: hiding the item takes the tab away, showing it puts it back in its place. GetChildAt(0)
 // is the strip element, whose StripButtons are kept.
 using System;
@@ -134,6 +135,7 @@ namespace Telerik.WinControls.UI
         private RadPageViewStripElement _strip;
         private RadPageViewPage _defaultPage;
         private bool _suppress;
+        private RadPageViewPage _leaving;
 
         public event RadPageViewCancelEventHandler SelectedPageChanging;
         public event EventHandler SelectedPageChanged;
@@ -163,7 +165,7 @@ namespace Telerik.WinControls.UI
         public RadPageViewPage SelectedPage
         {
             // Mono's SelectedTab throws once the pages are gone (a form closed while it loads); none is selected then.
-            get => SelectedIndex >= 0 && SelectedIndex < TabPages.Count ? SelectedTab as RadPageViewPage : null;
+            get => _leaving ?? (SelectedIndex >= 0 && SelectedIndex < TabPages.Count ? SelectedTab as RadPageViewPage : null);
             set { if (value != null && TabPages.Contains(value)) SelectedTab = value; }
         }
 
@@ -222,12 +224,18 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        protected override void OnDeselecting(TabControlCancelEventArgs e)
+        {
+            base.OnDeselecting(e);
+            _leaving = e.TabPage as RadPageViewPage;
+        }
+
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
-            if (e.Cancel || _suppress) return;
+            if (e.Cancel || _suppress) { _leaving = null; return; }
             var args = new RadPageViewCancelEventArgs(e.TabPage as RadPageViewPage);
-            SelectedPageChanging?.Invoke(this, args);
+            try { SelectedPageChanging?.Invoke(this, args); } finally { _leaving = null; }
             e.Cancel = args.Cancel;
         }
 
