@@ -227,7 +227,7 @@ namespace Telerik.WinControls.UI
         protected override void OnDeselecting(TabControlCancelEventArgs e)
         {
             base.OnDeselecting(e);
-            _leaving = e.TabPage as RadPageViewPage;
+            _leaving = e.Cancel ? null : e.TabPage as RadPageViewPage;
         }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
