@@ -49,6 +49,16 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             return attachment.AttachmentId;
         }
 
+        /// <summary>Answers the file attachment dialog: the file's path, what <paramref name="fill"/> adds, then Import.</summary>
+        private static ModalAnswers AnsweringTheImportWith(string file, Action<Form> fill = null) => new ModalAnswers(dialog =>
+        {
+            if (!(dialog is MelviDex.Scanning.FrmFileAttachment attach)) return null;
+            FormDriver.Field<Control>(attach, "txtFilename").Text = file;
+            fill?.Invoke(attach);
+            FormDriver.Field<RadButton>(attach, "btnFileImport").PerformClick();
+            return null;
+        });
+
         private static void ShowAttachmentsTab(Form form)
         {
             FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageAttachments");
@@ -85,14 +95,10 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 var id = CreateWorkOrder(server, state: "FIELD");
                 var file = Path.Combine(server.DataFolder, "summons.txt");
                 File.WriteAllText(file, "Summons served on Jane Doe");
-                using (var answers = new ModalAnswers(dialog =>
+                using (var answers = AnsweringTheImportWith(file, attach =>
                 {
-                    if (!(dialog is MelviDex.Scanning.FrmFileAttachment attach)) return null;
-                    FormDriver.Field<Control>(attach, "txtFilename").Text = file;
                     Pick(attach, "ddlDocumentTypes", "Complaint");
                     FormDriver.Field<Control>(attach, "txtTitle").Text = "Served summons";
-                    FormDriver.Field<RadButton>(attach, "btnFileImport").PerformClick();
-                    return null;
                 }))
                 using (var form = Open(server, id))
                 {
@@ -202,13 +208,7 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 // A JPEG (24-bit) under a PDF's name: the import reads the file's real type (Magick.NET).
                 var file = Path.Combine(server.DataFolder, "front-door.pdf");
                 using (var bitmap = new Bitmap(40, 30)) bitmap.Save(file, ImageFormat.Jpeg);
-                using (var answers = new ModalAnswers(dialog =>
-                {
-                    if (!(dialog is MelviDex.Scanning.FrmFileAttachment attach)) return null;
-                    FormDriver.Field<Control>(attach, "txtFilename").Text = file;
-                    FormDriver.Field<RadButton>(attach, "btnFileImport").PerformClick();
-                    return null;
-                }))
+                using (var answers = AnsweringTheImportWith(file))
                 {
                     using (var form = Open(server, id))
                     {
