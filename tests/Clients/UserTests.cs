@@ -22,6 +22,19 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
             roles.Items.Select(i => i.DataBoundItem).OfType<MbguiRoleObject>().Single(r => r.Role.RoleName == roleName).IsAvailable = true;
         }
 
+        /// <summary>Fills a process server's profile: names, signature line, server type, email (left empty when null), operating state and the Process Server role.</summary>
+        private static void FillProcessServer(FrmMainUserProfileDetail detail, string firstName, string lastName, string signatureLine, string email, string operatingState)
+        {
+            Field<MbguiTextBox>(detail, "txtFirstName").Text = firstName;
+            Field<MbguiTextBox>(detail, "txtLastName").Text = lastName;
+            Field<MbguiTextBox>(detail, "txtSignatureLine").Text = signatureLine;
+            Field<MbguiTextBox>(detail, "txtServerType").Text = "Private";
+            if (email != null) Field<MbguiMaskedEditBox>(detail, "txtEmail").Text = email;
+            var operating = Field<MbguiDropDownList>(detail, "ddlOperatingStateDefault");
+            operating.SelectedIndex = operating.FindStringExact(operatingState);
+            TickRole(detail, "Process Server");
+        }
+
         [Fact]
         public void ANewUserGetsItsRolesAndIsDeactivatedFromTheList()
         {
@@ -83,15 +96,8 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
 
                 var messages = WithDialog<FrmMainUserProfileDetail>(() => Click(list, "cmdNewProcessServer"), detail =>
                 {
-                    Field<MbguiTextBox>(detail, "txtFirstName").Text = "Pat";
-                    Field<MbguiTextBox>(detail, "txtLastName").Text = "Process";
-                    Field<MbguiTextBox>(detail, "txtSignatureLine").Text = "Pat Process, PSC 123";
-                    Field<MbguiTextBox>(detail, "txtServerType").Text = "Private";
-                    Field<MbguiMaskedEditBox>(detail, "txtEmail").Text = "pat@renne.test";
-                    var operating = Field<MbguiDropDownList>(detail, "ddlOperatingStateDefault");
-                    operating.SelectedIndex = operating.FindStringExact("Texas");
+                    FillProcessServer(detail, "Pat", "Process", "Pat Process, PSC 123", "pat@renne.test", "Texas");
                     Field<MbguiCheckBox>(detail, "chkOnlineAccess").Checked = true;
-                    TickRole(detail, "Process Server");
                     Click(detail, "cmdSaveAndClose");
                 });
                 Assert.Empty(messages);
@@ -123,13 +129,7 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
                 TestSession.SignIn(server);
                 var detail = new FrmMainUserProfileDetail();
                 detail.Show();
-                Field<MbguiTextBox>(detail, "txtFirstName").Text = "No";
-                Field<MbguiTextBox>(detail, "txtLastName").Text = "Mail";
-                Field<MbguiTextBox>(detail, "txtSignatureLine").Text = "No Mail";
-                Field<MbguiTextBox>(detail, "txtServerType").Text = "Private";
-                var operating = Field<MbguiDropDownList>(detail, "ddlOperatingStateDefault");
-                operating.SelectedIndex = operating.FindStringExact("Texas");
-                TickRole(detail, "Process Server");
+                FillProcessServer(detail, "No", "Mail", "No Mail", null, "Texas");
 
                 var messages = Answering(() => Click(detail, "cmdSave"));
 
@@ -148,14 +148,7 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
                 TestSession.SignIn(server);
                 var detail = new FrmMainUserProfileDetail();
                 detail.Show();
-                Field<MbguiTextBox>(detail, "txtFirstName").Text = "No";
-                Field<MbguiTextBox>(detail, "txtLastName").Text = "State";
-                Field<MbguiTextBox>(detail, "txtSignatureLine").Text = "No State";
-                Field<MbguiTextBox>(detail, "txtServerType").Text = "Private";
-                Field<MbguiMaskedEditBox>(detail, "txtEmail").Text = "nostate@renne.test";
-                var operating = Field<MbguiDropDownList>(detail, "ddlOperatingStateDefault");
-                operating.SelectedIndex = operating.FindStringExact("");
-                TickRole(detail, "Process Server");
+                FillProcessServer(detail, "No", "State", "No State", "nostate@renne.test", "");
 
                 var messages = Answering(() => Click(detail, "cmdSave"));
 
