@@ -24,13 +24,21 @@ fi
 passed=0 failed=0 status=0
 for folder in $(cd tests && ls -d */ | tr -d / | grep -v -x -E 'bin|obj|Support'); do
     log=$(mktemp)
-    timeout 900 mono "$runner" "$tests" -noappdomain -namespace "RenneTro.ProcessOrganizer.Tests.$folder" 2>&1 | tee "$log"
-    code=${PIPESTATUS[0]}
-    [ "$code" = 124 ] && echo "$folder: stopped after 900 s"
-    summary=$(grep -E 'Total: [0-9]+' "$log" | tail -1)
-    total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
-    bad=$(( $(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary") + $(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary") ))
-    if [ -z "$summary" ]; then total=0; bad=1; fi
+    # A process that ends without a summary (seen once: libgdiplus aborting in a font's finalizer, and
+    # Mono's crash reporter then hanging) runs its folder once more; -k kills what ignores the stop.
+    for try in 1 2; do
+        timeout -k 30 900 mono "$runner" "$tests" -noappdomain -namespace "RenneTro.ProcessOrganizer.Tests.$folder" 2>&1 | tee "$log"
+        code=${PIPESTATUS[0]}
+        [ "$code" = 124 ] || [ "$code" = 137 ] && echo "$folder: stopped after 900 s"
+        summary=$(grep -E 'Total: [0-9]+' "$log" | tail -1)
+        [ -n "$summary" ] && break
+        [ "$try" = 1 ] && echo "$folder: ended without a summary (exit $code); running it again"
+    done
+    total=1 bad=1
+    if [ -n "$summary" ]; then
+        total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
+        bad=$(( $(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary") + $(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary") ))
+    fi
     passed=$((passed + total - bad)); failed=$((failed + bad))
     [ "$code" != 0 ] && status=1
     rm -f "$log"
