@@ -56,8 +56,8 @@ namespace ProcessOrganizerServer
             if (!withDocument && isNew) return new SaveOutcome(ErrorCodes.Fail, null);
             if (!withDocument)
             {
-                values.Remove("RawData");
-                values.Remove("FileSize");
+                // The stored document and what describes it (its type, extension and load) stay as they are.
+                foreach (var property in new[] { "RawData", "FileSize", "MimeType", "FileExtension", "LoadBy", "LoadId" }) values.Remove(property);
             }
             else
             {

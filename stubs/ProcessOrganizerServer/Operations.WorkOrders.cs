@@ -269,7 +269,8 @@ namespace ProcessOrganizerServer
 
         /// <summary>
         /// Saves the work order's charges (WorkOrderCharge[], one per charge type): a line with no amount removes the
-        /// charge; a stale DataVersion of a charge answers the concurrency code and changes nothing. Out: the lines as stored.
+        /// charge; a line with no charge type (the screen's empty server pay entry) is no charge and stores nothing; a
+        /// stale DataVersion of a charge answers the concurrency code and changes nothing. Out: the lines as stored.
         /// </summary>
         [Operation]
         public JObject SaveWorkOrderCharges(int workOrderId, JArray charges)
@@ -290,7 +291,7 @@ namespace ProcessOrganizerServer
             foreach (var line in sent)
             {
                 var charge = stored.FirstOrDefault(c => Is(c, "ChargeTypeId", line["ChargeTypeId"]));
-                if (DataStore.IsNull(line["ChargeAmount"]))
+                if (DataStore.IsNull(line["ChargeAmount"]) || DataStore.IsNull(line["ChargeTypeId"]))
                 {
                     if (charge != null) Store.Remove(Tables.WorkOrderCharges, charge["WorkOrderChargeId"]);
                     var cleared = (JObject)line.DeepClone();

@@ -185,5 +185,26 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
                 Assert.Equal(60m, Lookup(server).ListChargeTypesByApplication().Single(c => c.ChargeName == "Rush fee").Charge);
             }
         }
+
+        [Fact]
+        public void ATypedAmountIsKeptWithinTheColumnsLimitsAndDecimals()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintChargeTypeList());
+                var grid = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults");
+                decimal? Typed(string text)
+                {
+                    grid.Rows.Single(r => ((ChargeTypeCharge)r.DataBoundItem).ChargeName == "Rush fee").Cells["Amount"].BeginEdit();
+                    grid.EditingControl.Text = text;
+                    grid.EndEdit();
+                    return Lookup(server).ListChargeTypesByApplication().Single(c => c.ChargeName == "Rush fee").Charge;
+                }
+
+                Assert.Equal(9999m, Typed("12345.678"));
+                Assert.Equal(0m, Typed("-5"));
+                Assert.Equal(12.35m, Typed("12.345"));
+            }
+        }
     }
 }

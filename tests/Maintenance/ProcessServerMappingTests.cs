@@ -159,19 +159,39 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
             }
         }
 
-        /// <summary>Enters the grid's new row and picks a state, a city and a process server in its cells, as the user does.</summary>
+        /// <summary>Enters the grid's new row and picks a state, a city (none when null) and a process server in its cells, as the user does.</summary>
         private static void AddRow(FrmMaintPsMapList list, string city)
         {
             Click(list, "cmdNewRecord");
             var grid = (System.Windows.Forms.DataGridView)Field<RadGridView>(list, "gvSearchResults");
             var row = grid.NewRowIndex;
-            foreach (var cell in new[] { ("State", "Texas"), ("City", city), ("ProcessServer", "Sam Server") })
+            foreach (var cell in new[] { ("State", "Texas"), ("City", city), ("ProcessServer", "Sam Server") }.Where(c => c.Item2 != null))
             {
                 grid.CurrentCell = grid.Rows[row].Cells[cell.Item1];
                 grid.BeginEdit(true);
                 if (grid.EditingControl is System.Windows.Forms.ComboBox box) box.SelectedIndex = box.FindStringExact(cell.Item2);
                 else grid.EditingControl.Text = cell.Item2;
                 grid.EndEdit();
+            }
+        }
+
+        [Fact]
+        public void AnAddedRowWithoutCityOrZipIsMarkedRedWhenItsSaveIsRefused()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintPsMapList());
+                AddRow(list, null);
+
+                Assert.StartsWith("SAVE PSMAP ERROR: Some of the data is invalid", Answering(() => Click(list, "cmdSave")).Single());
+
+                var grid = (System.Windows.Forms.DataGridView)Field<RadGridView>(list, "gvSearchResults");
+                var row = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => !r.IsNewRow && ((ProcessServerMapItem)r.DataBoundItem).MappingId == null).Index;
+                grid.Refresh();
+                var formatting = new System.Windows.Forms.DataGridViewCellFormattingEventArgs(0, row, null, typeof(string), new System.Windows.Forms.DataGridViewCellStyle());
+                typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellFormatting", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                    null, new[] { typeof(System.Windows.Forms.DataGridViewCellFormattingEventArgs) }, null).Invoke(grid, new object[] { formatting });
+                Assert.Equal(System.Drawing.Color.Red, formatting.CellStyle.BackColor);
             }
         }
 

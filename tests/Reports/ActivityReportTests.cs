@@ -24,21 +24,21 @@ namespace RenneTro.ProcessOrganizer.Tests.Reports
                 ReportScreens.AddRecords(server, "WorkOrders", new { WorkOrderId = 903, WorkOrderNumber = 903, SecurityClientId = 2, ProcessServerId = ReportScreens.SamServer, LastServiceDate = "2026-11-11", WorkOrderProcessState = "PROCESSED" });
                 using (var form = ReportScreens.Open(server, () => new FrmActivityReport()))
                 {
-                    ReportScreens.Date(form, "dtStartDate", new DateTime(2026, 11, 1));
-                    ReportScreens.Date(form, "dtEndDate", new DateTime(2026, 11, 30));
+                    ReportScreens.Date(form, "dtStartDate", new DateTime(2026, 10, 1));
+                    ReportScreens.Date(form, "dtEndDate", new DateTime(2026, 12, 31));
                     ReportScreens.Pick(form, "ddlProcessServer", "Sam Server");
                     ReportScreens.Check(form, "chkIncludeAttempts");
 
                     var report = ReportScreens.Click(form, "cmdGenerate").Single;
 
                     Assert.Equal("3", report.Value("process_server_id"));
-                    Assert.Equal(new DateTime(2026, 11, 1).ToShortDateString(), report.Value("start_date"));
-                    Assert.Equal(new DateTime(2026, 11, 30).ToShortDateString(), report.Value("end_date"));
+                    Assert.Equal(new DateTime(2026, 10, 1).ToShortDateString(), report.Value("start_date"));
+                    Assert.Equal(new DateTime(2026, 12, 31).ToShortDateString(), report.Value("end_date"));
                     Assert.Equal("True", report.Value("include_attempts"));
                     Assert.Equal("False", report.Value("include_gps"));
                     Assert.Equal("Activity Report", report.Lines[0]);
-                    Assert.Single(report.WorkOrders);
-                    Assert.StartsWith("WO 900 |", report.WorkOrders[0]);
+                    // The seed's orders 10101-10104 were served by Sam Server in October to December.
+                    Assert.Equal(new[] { "900", "10101", "10102", "10103", "10104" }, report.WorkOrders.Select(w => w.Split(' ')[1]).OrderBy(n => n.Length).ThenBy(n => n));
                 }
             }
         }

@@ -65,6 +65,12 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             Application.DoEvents();
         }
 
+        private static void SelectFirstAttachment(Form form)
+        {
+            ShowAttachmentsTab(form);
+            FormDriver.Field<RadListControl>(form, "lbATAttachments").SelectedIndex = 0;
+        }
+
         [Fact]
         public void AnAttachedPdfIsViewedWithItsPages()
         {
@@ -75,8 +81,7 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 AttachPdf(server, id, 3);
                 using (var form = Open(server, id))
                 {
-                    ShowAttachmentsTab(form);
-                    FormDriver.Field<RadListControl>(form, "lbATAttachments").SelectedIndex = 0;
+                    SelectFirstAttachment(form);
                     Click(form, "btnATView");
 
                     var viewer = FormDriver.Field<Patagames.Pdf.Net.Controls.WinForms.PdfViewer>(form, "pdfViewer1");
@@ -84,6 +89,35 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                     Assert.Equal(3, viewer.Document.Pages.Count);
                 }
                 Assert.Empty(answers.Messages);
+            }
+        }
+
+        [Fact]
+        public void AnAttachmentWhoseTitleAndNotesWereSavedIsStillViewed()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                AttachPdf(server, id, 2);
+                using (var form = Open(server, id))
+                {
+                    SelectFirstAttachment(form);
+                    Click(form, "cmdEdit");
+                    FormDriver.Field<Control>(form, "txtATTitle").Text = "Summons, served copy";
+                    FormDriver.Field<Control>(form, "txtATNotes").Text = "Left with the clerk";
+                    Click(form, "cmdSave");
+                }
+                using (var form = Open(server, id))
+                {
+                    SelectFirstAttachment(form);
+                    Click(form, "btnATView");
+
+                    Assert.Equal(2, FormDriver.Field<Patagames.Pdf.Net.Controls.WinForms.PdfViewer>(form, "pdfViewer1").Document.Pages.Count);
+                }
+                Assert.Empty(answers.Messages);
+                var saved = new RalsaRex("admin", "admin123", 1, server.ApiUri).ListAttachmentsForWorkOrder(id).Single();
+                Assert.Equal(("Summons, served copy", "Left with the clerk", "application/pdf"), (saved.Title, saved.Notes, saved.MimeType));
             }
         }
 

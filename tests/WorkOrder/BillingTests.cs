@@ -34,13 +34,19 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                     Assert.Equal(115m, Convert.ToDecimal(FormDriver.Field<RadMaskedEditBox>(form, "txtSAFinalAmount").Value));
                     Assert.Equal("$75.00", grid.Rows[0].Cells["ChargeAmount"].FormattedValue);
                     Click(form, "cmdSave");
+                    // A second save stores the changed charge and nothing more (the empty server pay entry is no charge).
+                    Click(form, "cmdEdit");
+                    grid.Rows[0].Cells["ChargeAmount"].Value = 80m;
+                    Click(form, "cmdSave");
                 }
 
                 Assert.Empty(answers.Messages);
                 WorkOrderPaymentStatus status;
                 var lines = new RalsaRex("admin", "admin123", 1, server.ApiUri).ListChargeTypesByWorkOrder(id, out status).Where(l => l.IsCurrent);
-                Assert.Equal(new[] { "1:75", "3:40" }, lines.Select(l => l.ChargeTypeId + ":" + l.ChargeAmount.Value.ToString("0")));
+                Assert.Equal(new[] { "1:80", "3:40" }, lines.Select(l => l.ChargeTypeId + ":" + l.ChargeAmount.Value.ToString("0")));
                 Assert.False(status.IsInvoiced);
+                var stored = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(server.DataFile))["WorkOrderCharges"].Where(c => (int)c["WorkOrderId"] == id);
+                Assert.Equal(new[] { "1", "3" }, stored.Select(c => (string)c["ChargeTypeId"]));
             }
         }
 
@@ -122,6 +128,54 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 }
                 Assert.Empty(answers.Messages);
             }
+        }
+
+        /// <summary>
+        /// On invoiced 10103 (seed id 5) the first amount is typed over and the cell left for the next row; the billing
+        /// warning gets the answer given, then the order is saved. The warnings seen and the stored amount of that charge.
+        /// </summary>
+        private static Tuple<string[], decimal?> ChangeAnInvoicedAmount(DialogResult answer, Action<RadGridView> afterLeaving = null)
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers(dialog => dialog.GetType().Name == "MessageBoxForm" ? answer : (DialogResult?)null))
+            {
+                using (var form = Open(server, 5))
+                {
+                    var grid = EditBilling(form);
+                    grid.Rows[0].Cells["ChargeAmount"].BeginEdit();
+                    grid.EditingControl.Text = "77";
+                    grid.CurrentRow = grid.Rows[1];
+                    Application.DoEvents();
+                    afterLeaving?.Invoke(grid);
+                    Click(form, "cmdSave");
+                }
+                WorkOrderPaymentStatus status;
+                var lines = new RalsaRex("admin", "admin123", 1, server.ApiUri).ListChargeTypesByWorkOrder(5, out status);
+                return Tuple.Create(answers.Messages.ToArray(), lines.Single(l => l.IsCurrent && l.ChargeTypeId == 1).ChargeAmount);
+            }
+        }
+
+        [Fact]
+        public void AnInvoicedOrdersWarningAnsweredNoPutsBackTheAmountsAndALaterSaveWorks()
+        {
+            var seen = ChangeAnInvoicedAmount(DialogResult.No, grid =>
+            {
+                Assert.Equal(150m, grid.Rows[0].Cells["ChargeAmount"].Value);
+                Assert.False(grid.IsInEditMode);
+                Assert.Equal(1, grid.CurrentRow.Index);
+            });
+            Assert.NotEmpty(seen.Item1);
+            Assert.All(seen.Item1, m => Assert.StartsWith("BILLING WARNING", m));
+            Assert.Equal(150m, seen.Item2);
+        }
+
+        [Fact]
+        public void AnInvoicedOrdersWarningAnsweredYesKeepsTheNewAmount()
+        {
+            var seen = ChangeAnInvoicedAmount(DialogResult.Yes);
+            Assert.Single(seen.Item1);
+            Assert.StartsWith("BILLING WARNING", seen.Item1[0]);
+            Assert.Equal(77m, seen.Item2);
         }
 
         [Fact]

@@ -74,5 +74,30 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 }
             }
         }
+
+        [Fact]
+        public void ASeedOrderFoundAfterAnotherShowsItsOwnContactAndTheWindowCloses()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers(dialog =>
+            {
+                if (!(dialog is FrmSearchWorkOrder search)) return null;
+                Type(search, "txtValueToFind1", "10045");
+                FormDriver.Field<RadButton>(search, "btnSearch").PerformClick();
+                return null;
+            }))
+            {
+                var form = Open(server, 3);
+                Click(form, "cmdFind");
+                Assert.Equal("John Doe", FormDriver.Field<MbguiTextBox>(form, "txtDefendant").Text);
+                Assert.Equal("Baker & Lowe LLP", Shown(form, "ddlLawFirm"));
+                Assert.Equal("Lena Lowe", Shown(form, "ddlContact"));
+
+                Click(form, "cmdCloseForm");
+
+                Assert.True(form.IsDisposed);
+                Assert.Empty(answers.Messages);
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MelviDex.WorkOrder;
@@ -261,6 +262,41 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                     Assert.Null(FormDriver.Field<WorkOrderItem>(form, "_mInstanceWorkOrder").WorkOrderId);
                 }
                 Assert.Equal(-1, WorkOrders(server).ValidateWorkOrderNumber(10001));
+            }
+        }
+
+        [Fact]
+        public void ATabChangeCancelledAtSaveNeededKeepsTheWorkOrderPageAndRepaintsTheStrip()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                using (var form = Open(server, id))
+                {
+                    var pages = FormDriver.Field<RadPageView>(form, "radPageViewMain");
+                    Click(form, "cmdEdit");
+                    Type(form, "txtPlaintiff", "Acme Bank of Texas");
+                    var strip = pages.RectangleToScreen(Rectangle.Union(pages.GetTabRect(0), pages.GetTabRect(1)));
+                    byte[] Shown()
+                    {
+                        Application.DoEvents();
+                        using (var image = new Bitmap(strip.Width, strip.Height))
+                        using (var stream = new System.IO.MemoryStream())
+                        {
+                            using (var graphics = Graphics.FromImage(image)) graphics.CopyFromScreen(strip.Location, Point.Empty, strip.Size);
+                            image.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                            return stream.ToArray();
+                        }
+                    }
+                    var before = Shown();
+                    using (var answers = new ModalAnswers(dialog => dialog.GetType().Name == "MessageBoxForm" ? DialogResult.Cancel : (DialogResult?)null))
+                    {
+                        pages.SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                        Assert.StartsWith("Save Needed", answers.Messages.Single());
+                    }
+                    Assert.Same(FormDriver.Field<RadPageViewPage>(form, "radPageViewPageWO"), pages.SelectedPage);
+                    Assert.Equal(before, Shown());
+                }
             }
         }
 

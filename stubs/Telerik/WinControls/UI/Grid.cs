@@ -60,6 +60,8 @@ namespace Telerik.WinControls.UI
         private bool _addingRow;
         private IGridBehavior _gridBehavior;
         private GridTableElement _tableElement;
+        private int _columnRebuilds;
+        private bool _committing;
 
         public RadGridView()
         {
@@ -303,7 +305,8 @@ namespace Telerik.WinControls.UI
                 var cell = column >= 0 && value.BaseRow.Cells[column].Visible ? value.BaseRow.Cells[column]
                     : value.BaseRow.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
                 if (cell != null) CurrentCell = cell;
-                value.BaseRow.Selected = true;
+                // A commit of the cell being left may have bound the rows anew: a row that went is not selected.
+                if (value.BaseRow.DataGridView == this) value.BaseRow.Selected = true;
             }
         }
 
@@ -370,21 +373,24 @@ namespace Telerik.WinControls.UI
 
         public void Refresh(bool all) => Invalidate();
 
-        /// <summary>The row info that stands for a DataGridView row (one per row).</summary>
+        /// <summary>The row info that stands for a DataGridView row (one per row; Mono's new row, once the user has added it, a data row's).</summary>
         internal GridViewRowInfo RowInfoFor(DataGridViewRow row)
         {
+            if (_rowInfos.TryGetValue(row, out var info) && info is GridViewNewRowInfo && !row.IsNewRow) _rowInfos.Remove(row);
             return _rowInfos.GetValue(row, r => r.IsNewRow ? new GridViewNewRowInfo(this, r) : new GridViewDataRowInfo(this, r));
         }
 
         /// <summary>
         /// Mono's DataGridView fails (OnCellLeave, OnPaint) when the columns go under an edit, a current cell or a
-        /// horizontal scroll: the edit ends, the selection (while the current row stands, as Mono's own row removal
-        /// does) and the current cell go and the grid is scrolled back first (Mono keeps its first shown column from
-        /// its scroll bar's Scroll event only).
+        /// horizontal scroll: the edit ends (given up when the columns go while the grid commits it, so it is not
+        /// committed again), the selection (while the current row stands, as Mono's own row removal does) and the
+        /// current cell go and the grid is scrolled back first (Mono keeps its first shown column from its scroll
+        /// bar's Scroll event only).
         /// </summary>
         internal void ClearColumns()
         {
-            if (!EndEdit()) CancelEdit();
+            _columnRebuilds++;
+            if (_committing || !EndEdit()) CancelEdit();
             ClearSelection();
             CurrentCell = null;
             var scrollBar = Controls.OfType<HScrollBar>().FirstOrDefault();
@@ -803,6 +809,31 @@ namespace Telerik.WinControls.UI
             {
                 return formatted;
             }
+        }
+
+        /// <summary>
+        /// Leaving a cell being edited commits it first. When a handler of that commit built the columns anew, the
+        /// rows Mono looked the new cell up in are gone: the grid goes to the cell at that place of the new rows, or,
+        /// where there is none, stays on the cell the rebuild left current.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            var cell = CurrentCell;
+            if (cell != null && IsCurrentCellInEditMode && (cell.ColumnIndex != columnIndex || cell.RowIndex != rowIndex))
+            {
+                var rebuilds = _columnRebuilds;
+                _committing = true;
+                try
+                {
+                    if (!EndEdit()) return false;
+                }
+                finally
+                {
+                    _committing = false;
+                }
+                if (rebuilds != _columnRebuilds && (columnIndex >= base.Columns.Count || rowIndex >= base.Rows.Count)) return false;
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)

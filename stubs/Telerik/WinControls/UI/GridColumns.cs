@@ -278,6 +278,7 @@ namespace Telerik.WinControls.UI
 
     /// <summary>
     /// A decimal column's cell: the text it shows (its FormatString, "{0:C}" gives "$80.00") is read back as a number,
+    /// kept within the column's Minimum and Maximum and rounded to its DecimalPlaces, as the decimal editor keeps it,
     /// of the cell's type or, where that is object, of the bound property's type (an int? column gets an int).
     /// </summary>
     internal class GridDecimalCell : DataGridViewTextBoxCell
@@ -287,7 +288,11 @@ namespace Telerik.WinControls.UI
             var type = ValueType == null || ValueType == typeof(object) ? BoundType() ?? typeof(decimal) : ValueType;
             type = Nullable.GetUnderlyingType(type) ?? type;
             if (formattedValue is string text && decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var number))
+            {
+                if (OwningColumn is GridViewDecimalColumn column)
+                    number = Math.Round(Math.Min(column.Maximum, Math.Max(column.Minimum, number)), Math.Min(28, Math.Max(0, column.DecimalPlaces)), MidpointRounding.AwayFromZero);
                 return Convert.ChangeType(number, type, CultureInfo.CurrentCulture);
+            }
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
 

@@ -237,6 +237,9 @@ namespace Telerik.WinControls.UI
             var args = new RadPageViewCancelEventArgs(e.TabPage as RadPageViewPage);
             try { SelectedPageChanging?.Invoke(this, args); } finally { _leaving = null; }
             e.Cancel = args.Cancel;
+            // Mono puts the kept tab back without painting the strip, which a dialog of the handler had painted with the
+            // new tab selected.
+            if (e.Cancel) Invalidate();
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
