@@ -87,15 +87,17 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 return null;
             }))
             {
-                var form = Open(server, 3);
-                Click(form, "cmdFind");
-                Assert.Equal("John Doe", FormDriver.Field<MbguiTextBox>(form, "txtDefendant").Text);
-                Assert.Equal("Baker & Lowe LLP", Shown(form, "ddlLawFirm"));
-                Assert.Equal("Lena Lowe", Shown(form, "ddlContact"));
+                using (var form = Open(server, 3))
+                {
+                    Click(form, "cmdFind");
+                    Assert.Equal("John Doe", FormDriver.Field<MbguiTextBox>(form, "txtDefendant").Text);
+                    Assert.Equal("Baker & Lowe LLP", Shown(form, "ddlLawFirm"));
+                    Assert.Equal("Lena Lowe", Shown(form, "ddlContact"));
 
-                Click(form, "cmdCloseForm");
+                    Click(form, "cmdCloseForm");
 
-                Assert.True(form.IsDisposed);
+                    Assert.True(form.IsDisposed);
+                }
                 Assert.Empty(answers.Messages);
             }
         }

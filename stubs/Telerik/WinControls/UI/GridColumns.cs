@@ -290,7 +290,7 @@ namespace Telerik.WinControls.UI
             if (formattedValue is string text && decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var number))
             {
                 if (OwningColumn is GridViewDecimalColumn column)
-                    number = Math.Round(Math.Min(column.Maximum, Math.Max(column.Minimum, number)), Math.Min(28, Math.Max(0, column.DecimalPlaces)), MidpointRounding.AwayFromZero);
+                    number = Math.Round(Math.Min(column.Maximum, Math.Max(column.Minimum, number)), column.DecimalPlaces, MidpointRounding.AwayFromZero);
                 return Convert.ChangeType(number, type, CultureInfo.CurrentCulture);
             }
             return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
