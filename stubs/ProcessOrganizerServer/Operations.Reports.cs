@@ -322,7 +322,7 @@ namespace ProcessOrganizerServer
             IEnumerable<JObject> rows;
             string dateProperty = null;
             if (code.StartsWith("ACTIVITY")) { rows = Records(Tables.WorkOrders); dateProperty = "LastServiceDate"; }
-            else if (code.StartsWith("ANALYSIS")) { rows = Records(Tables.WorkOrders); dateProperty = "ReceivedDate"; }
+            else if (code.StartsWith("ANALYSIS")) { rows = Records(Tables.WorkOrders); dateProperty = "InvoiceDate"; }
             else if (code.StartsWith("MISSINGWORKORDER"))
             {
                 // The work orders whose scanned work order is missing: no attachment of theirs is kept.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using MelviDex.Reports;
 using RenneTro.ProcessOrganizer.Tests.Support;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
@@ -6,18 +7,18 @@ using Xunit;
 
 namespace RenneTro.ProcessOrganizer.Tests.Reports
 {
-    /// <summary>The analysis report: the work received within the dates, for all clients, a client or a process server.</summary>
+    /// <summary>The analysis report: the work invoiced within the dates, for all clients, a client or a process server.</summary>
     public class AnalysisReportTests
     {
         [Fact]
-        public void ByClientListsTheClientsWorkReceivedWithinTheDates()
+        public void ByClientListsTheClientsWorkInvoicedWithinTheDates()
         {
             using (var server = new TestServer())
             {
                 ReportScreens.AddZetaLegal(server);
-                ReportScreens.AddWorkOrder(server, 920, "FIELD", client: ReportScreens.ZetaLegal, received: "2026-11-05");
-                ReportScreens.AddWorkOrder(server, 921, "FIELD", client: ReportScreens.ZetaLegal, received: "2026-12-05");
-                ReportScreens.AddWorkOrder(server, 922, "FIELD", client: 1, received: "2026-11-06");
+                ReportScreens.AddWorkOrder(server, 920, "FIELD", client: ReportScreens.ZetaLegal, received: "2026-12-05", invoiced: "2026-11-05");
+                ReportScreens.AddWorkOrder(server, 921, "FIELD", client: ReportScreens.ZetaLegal, received: "2026-11-05", invoiced: "2026-12-05");
+                ReportScreens.AddWorkOrder(server, 922, "FIELD", client: 1, invoiced: "2026-11-06");
                 using (var form = ReportScreens.Open(server, () => new FrmAnalysisReport()))
                 {
                     ReportScreens.Date(form, "dtStartDate", new DateTime(2026, 11, 1));
@@ -35,21 +36,19 @@ namespace RenneTro.ProcessOrganizer.Tests.Reports
         }
 
         [Fact]
-        public void AllClientsListsTheSeededWorkReceivedWithinTheDates()
+        public void AllClientsListsTheSeededWorkInvoicedWithinTheDates()
         {
             using (var server = new TestServer())
             using (var form = ReportScreens.Open(server, () => new FrmAnalysisReport()))
             {
-                ReportScreens.Date(form, "dtStartDate", new DateTime(2026, 12, 1));
-                ReportScreens.Date(form, "dtEndDate", new DateTime(2026, 12, 2));
+                ReportScreens.Date(form, "dtStartDate", new DateTime(2026, 11, 1));
+                ReportScreens.Date(form, "dtEndDate", new DateTime(2026, 11, 30));
 
                 var report = ReportScreens.Click(form, "cmdGenerate").Single;
 
                 Assert.Equal("Analysis Report - All Clients", report.Lines[0]);
                 Assert.DoesNotContain(report.Configuration.ReportParameters, p => p.ParameterName == "client_id" || p.ParameterName == "process_server_id");
-                Assert.Contains(report.WorkOrders, l => l.StartsWith("WO 10045 |"));
-                Assert.Contains(report.WorkOrders, l => l.StartsWith("WO 10046 |"));
-                Assert.DoesNotContain(report.WorkOrders, l => l.StartsWith("WO 10101 |"));
+                Assert.Equal(new[] { "10102", "10103" }, report.WorkOrders.Select(l => l.Split(' ', '|')[1]).OrderBy(n => n));
             }
         }
 
