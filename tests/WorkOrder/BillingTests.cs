@@ -200,5 +200,34 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 }
             }
         }
+
+        [Fact]
+        public void AnAmountTypedOnEnteringTheGridAndLeftStaysPaintedWithNoEditorLeftOverIt()
+        {
+            using (var server = new TestServer())
+            using (new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                using (var form = Open(server, id))
+                {
+                    var grid = EditBilling(form);
+                    grid.CurrentRow = grid.Rows[0];
+                    grid.Focus();
+                    Application.DoEvents();
+                    Assert.True(grid.IsInEditMode);
+                    grid.EditingControl.Text = "80";
+
+                    grid.CurrentRow = grid.Rows[1];
+                    Application.DoEvents();
+
+                    var left = ((DataGridView)grid).Rows[0].Cells[1];
+                    Assert.Equal(80m, left.Value);
+                    Assert.False(left.IsInEditMode);
+                    Assert.Equal(1, grid.CurrentRow.Index);
+                    Assert.True(grid.IsCurrentCellInEditMode || grid.Controls.OfType<TextBox>().All(c => !c.Visible));
+                    Assert.Equal(80m, Convert.ToDecimal(FormDriver.Field<RadMaskedEditBox>(form, "txtSAFinalAmount").Value));
+                }
+            }
+        }
     }
 }

@@ -62,6 +62,7 @@ namespace Telerik.WinControls.UI
         private GridTableElement _tableElement;
         private int _columnRebuilds;
         private bool _committing;
+        private bool _entered;
 
         public RadGridView()
         {
@@ -717,6 +718,24 @@ namespace Telerik.WinControls.UI
         private void OnEditorTextChanged(object sender, EventArgs e)
         {
             if (IsCurrentCellInEditMode && IsCurrentCellDirty) ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Enter is raised when the focus comes into the grid from outside it. Mono raises it again each time the focus
+        /// moves between the grid and its own editing control (a cell's edit begun or ended), where a handler that begins
+        /// an edit would leave an editing control over a cell that is no longer current.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (_entered) return;
+            _entered = true;
+            base.OnEnter(e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            _entered = false;
+            base.OnLeave(e);
         }
 
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
