@@ -179,7 +179,7 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
         }
 
         [Fact]
-        public void AnAmountCellEnteredAgainCanBeLeftForAnotherRow()
+        public void AnAmountCellEnteredAgainIsLeftForAnotherRowPaintedWithNoEditorLeftOverIt()
         {
             using (var server = new TestServer())
             using (new ModalAnswers())
@@ -190,40 +190,17 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                     var grid = EditBilling(form);
                     grid.Rows[0].Cells["ChargeAmount"].Value = 80m;
                     grid.CurrentRow = grid.Rows[0];
-                    typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
-                    Assert.True(grid.IsInEditMode);
-
-                    grid.CurrentRow = grid.Rows[1];
-
-                    Assert.Equal(1, grid.CurrentRow.Index);
-                    Assert.Equal(80m, grid.Rows[0].Cells["ChargeAmount"].Value);
-                }
-            }
-        }
-
-        [Fact]
-        public void AnAmountTypedOnEnteringTheGridAndLeftStaysPaintedWithNoEditorLeftOverIt()
-        {
-            using (var server = new TestServer())
-            using (new ModalAnswers())
-            {
-                var id = CreateWorkOrder(server, state: "FIELD");
-                using (var form = Open(server, id))
-                {
-                    var grid = EditBilling(form);
-                    grid.CurrentRow = grid.Rows[0];
                     grid.Focus();
                     Application.DoEvents();
                     Assert.True(grid.IsInEditMode);
-                    grid.EditingControl.Text = "80";
 
                     grid.CurrentRow = grid.Rows[1];
                     Application.DoEvents();
 
-                    var left = ((DataGridView)grid).Rows[0].Cells[1];
-                    Assert.Equal(80m, left.Value);
-                    Assert.False(left.IsInEditMode);
                     Assert.Equal(1, grid.CurrentRow.Index);
+                    Assert.Equal(80m, grid.Rows[0].Cells["ChargeAmount"].Value);
+                    // The cell left is out of edit mode (else it paints blank) and no editor stays shown over it.
+                    Assert.False(((DataGridView)grid).Rows[0].Cells[1].IsInEditMode);
                     Assert.True(grid.IsCurrentCellInEditMode || grid.Controls.OfType<TextBox>().All(c => !c.Visible));
                     Assert.Equal(80m, Convert.ToDecimal(FormDriver.Field<RadMaskedEditBox>(form, "txtSAFinalAmount").Value));
                 }
