@@ -23,7 +23,7 @@ namespace RenneTro.ProcessOrganizer.LorriTia
         /// </summary>
         private static readonly RadProperty AttachmentIdProperty =
               RadProperty.Register("AttachmentId", typeof(int), typeof(TelrerelCustomListDataItem),
-                                new RadElementPropertyMetadata(""));
+                                new RadElementPropertyMetadata(0));
         #endregion
 
         #region Properties
