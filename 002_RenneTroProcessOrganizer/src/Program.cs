@@ -65,10 +65,10 @@ namespace RenneTro.ProcessOrganizer
                     var minor = int.Parse(newVersion[1]);
                     var build = int.Parse(newVersion[2]);
                     var revision = int.Parse(newVersion[3]);
-                    publishedBuild = Convert.ToInt32(major.ToString("D2") +
-                                                     minor.ToString("D2") +
-                                                     build.ToString("D2") +
-                                                     revision.ToString("D2"));
+                    int.TryParse(major.ToString("D2") +
+                                 minor.ToString("D2") +
+                                 build.ToString("D2") +
+                                 revision.ToString("D2"), out publishedBuild);
                     publishedVersion = tempVersionCheck;
                 }
 
