@@ -491,8 +491,12 @@ namespace MelviDex.Accounting
             }
             catch (Exception)
             {
-                //clear the grid
+                //clear the grid and its list
+                _mGridData = new BindingList<ExtAccountingOpenWorkOrderItem>();
                 gvSearchResults.DataSource = null;
+                RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                RadMessageBox.Show("Cannot connect to server to retrieve information.  Please try again later or contact you administrator.",
+                                    "PROCESS INVOICES", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
 
             MarkFormClean();
@@ -717,8 +721,8 @@ namespace MelviDex.Accounting
                     _mTotalAmount += s.AmountReceived;
                 }
 
-                // Invariant culture always writes "." as the decimal separator.
-                txtPaymentAmount.Text = _mTotalAmount.ToString(CultureInfo.InvariantCulture);
+                // The current culture matches the parse when the amount is read back.
+                txtPaymentAmount.Text = _mTotalAmount.ToString(CultureInfo.CurrentCulture);
                 lblAmountApplied.Text = string.Format(Resources.CurrencyFormat, _mRunningTotal);
                 lblAmountRemaining.Text = string.Format(Resources.CurrencyFormat, _mTotalAmount - _mRunningTotal);
             }
@@ -1180,6 +1184,7 @@ namespace MelviDex.Accounting
                 }
 
                 //Apply the unassigned amount to the invoices that are not yet selected
+                if (_mAutoMode) _mTotalAmount = amt;
                 var remain = _mTotalAmount - _mRunningTotal;
                 // Walks the rows in the grid's current display order, so after a search the oldest
                 // invoices are paid first unless the user re-sorts. Rows that are already selected
@@ -1290,7 +1295,7 @@ namespace MelviDex.Accounting
             }
 
             _mGridData.ResetBindings();
-            txtPaymentAmount.Text = _mRunningTotal.ToString(CultureInfo.InvariantCulture);
+            txtPaymentAmount.Text = _mRunningTotal.ToString(CultureInfo.CurrentCulture);
             lblAmountApplied.Text = string.Format(Resources.CurrencyFormat, _mRunningTotal);
             lblAmountRemaining.Text = string.Format(Resources.CurrencyFormat, 0);
         }
