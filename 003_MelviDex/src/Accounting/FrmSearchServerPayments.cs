@@ -456,8 +456,12 @@ namespace MelviDex.Accounting
             }
             catch (Exception)
             {
-                // On any failure the grid is left empty and no message is shown.
+                // On any failure the grid and its list are left empty and a message is shown.
+                _mGridData = new BindingList<ExtAccountingServerPaymentItem>();
                 gvSearchResults.DataSource = null;
+                RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                RadMessageBox.Show("Cannot connect to server to retrieve payments.  Please try again later or contact your administrator.",
+                                   "SEARCH FAILED", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
             // The form is marked clean on success and on failure alike.
             MarkFormClean();
@@ -546,7 +550,7 @@ namespace MelviDex.Accounting
 
             var bSelected = false;
             // At least one checked row is required; an empty grid also fails this check.
-            foreach (var ci in _mGridData)
+            foreach (var ci in _mGridData ?? Enumerable.Empty<ExtAccountingServerPaymentItem>())
             {
                 if (ci.ProcessPayment)
                 {
