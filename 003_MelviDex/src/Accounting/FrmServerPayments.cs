@@ -499,6 +499,14 @@ namespace MelviDex.Accounting
             catch (Exception)
             {
                 gvSearchResults.DataSource = null;
+                _mGridData = null;
+                lblAmountApplied.Text = string.Format(Resources.CurrencyFormat, 0);
+                lblServerPaySubTotal.Text = string.Format(Resources.CurrencyFormat, 0);
+                lblMileageSubTotal.Text = string.Format(Resources.CurrencyFormat, 0);
+                RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                RadMessageBox.Show(
+                    "Cannot connect to server to retrieve the server payments.  Please try again later or contact your administrator.",
+                    "SEARCH FAILED", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
             MarkFormClean();
         }
@@ -690,7 +698,7 @@ namespace MelviDex.Accounting
 
             var processServer = false;
             // At least one ticked row must have an amount above zero.
-            foreach (var item in _mGridData)
+            foreach (var item in _mGridData ?? Enumerable.Empty<ExtAccountingOpenServerPaymentItem>())
             {
                 if (item.ProcessPayment && item.TotalAmount > 0.00m)
                 {
