@@ -208,11 +208,11 @@ namespace MelviDex.Affidavit
             {
                 get
                 {
-                    if (IsSoa && Soa?.ClientSOAId != null)
+                    if (IsSoa)
                     {
                         // For a standing order, the list value is its ClientSOAId as text. This is
                         // what a person's DefaultReportCode is compared against.
-                        return Soa.ClientSOAId.Value.ToString();
+                        return Soa?.ClientSOAId?.ToString();
                     }
                     return Reports.ReportCode;
                 }
@@ -497,13 +497,13 @@ namespace MelviDex.Affidavit
                 // Every entry whose value matches the person's DefaultReportCode is selected in
                 // list order. The loop stops at the first state-specific match, so a
                 // state-specific report wins over any later generic one.
-                var updateObjects = lbAffidavits.Items.Where(s => s.Value.Equals(iPerson.DefaultReportCode));
+                var updateObjects = lbAffidavits.Items.Where(s => s.Value != null && s.Value.Equals(iPerson.DefaultReportCode));
                 foreach (var u in updateObjects)
                 {
                     var p = u.DataBoundItem as ExtAffidavitSoa;
                     if (p != null)
                     {
-                        if (p.Reports.IsStateSpecific)
+                        if (p.Reports?.IsStateSpecific == true)
                         {
                             u.Selected = true;
                             return;
