@@ -215,8 +215,10 @@ namespace MelviDex.MainMenu
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Error(MbUtility.Logit("GETDATA", this.GetType().FullName + ": Unable to load email rejects. " + ex.Message, MbApplication.MUser.UserName, MbApplication.MUser.SecurityClientId), ex);
+                MessageBox.Show("Error loading the email rejects.  Please try again or contact the system administrator.", "Load Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
