@@ -693,7 +693,10 @@ namespace MelviDex.MainMenu
                 MbSearch wsSearch = new MbSearch(MbApplication.MUser.UserName, MbApplication.MUser.UserPassword,
                     MbApplication.MUser.SecurityClientId, MbGlobals.Mbserveruri);
                 WorkOrderSearchList wols = wsSearch.SearchWorkOrder(_mWosc, iPage);
-                PopulateGrid(wols);
+                if (wols?.WorkOrderSearchItems != null)
+                {
+                    PopulateGrid(wols);
+                }
             }
         }
 
