@@ -507,8 +507,9 @@ namespace MelviDex.Maintenance {
             // failure.
             if (_mUserProfileInstance.PhotoImage != null) {
                 try {
-                    using (MemoryStream ms = new MemoryStream(_mUserProfileInstance.PhotoImage)) {
-                        picBoxPhoto.Image = Image.FromStream(ms);
+                    using (MemoryStream ms = new MemoryStream(_mUserProfileInstance.PhotoImage))
+                    using (Image img = Image.FromStream(ms)) {
+                        picBoxPhoto.Image = new Bitmap(img);
                     }
                 } catch {
                     bSuccess = false;
@@ -784,7 +785,7 @@ namespace MelviDex.Maintenance {
             }
 
             // Any picture other than the placeholder is encoded as JPEG on every save.
-            if (picBoxPhoto.Image != null && picBoxPhoto.Image != MelviDex.Properties.Resources.PhotoHere) {
+            if (picBoxPhoto.Image != null && _mUserProfileInstance.PhotoImage != null) {
                 try {
                     using (MemoryStream ms = new MemoryStream()) {
                         Bitmap bmp = new Bitmap(picBoxPhoto.Image);
