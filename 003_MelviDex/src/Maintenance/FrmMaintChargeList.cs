@@ -351,6 +351,9 @@ namespace MelviDex.Maintenance
             catch (Exception)
             {
                 gvSearchResults.DataSource = null;
+                _mSearchResults = new BindingList<ChargeTypeCharge>();
+                RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                RadMessageBox.Show("Cannot retrieve the charge type amounts.  Please try again later or contact your administrator.", "CHARGE TYPES", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
             // This runs after an error as well, so a failed search never leaves the form flagged
             // as changed.
