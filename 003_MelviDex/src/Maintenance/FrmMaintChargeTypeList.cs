@@ -123,9 +123,9 @@ namespace MelviDex.Maintenance
                 Width = 100
             };
             gvSearchResults.Columns.Add(txtColCharge);
-            // The mileage column is added only when the selection is past the first entry and its
-            // group code is PROCESSSERVER. Every other case shows the amount column alone.
-            if (ddlLookupType.SelectedIndex > 0)
+            // The mileage column is added only when an entry is selected and its group code is
+            // PROCESSSERVER. Every other case shows the amount column alone.
+            if (ddlLookupType.SelectedIndex >= 0)
             {
                 var chargeGroup = ddlLookupType.Items[ddlLookupType.SelectedIndex].Value as string;
                 if ("PROCESSSERVER".Equals(chargeGroup))
@@ -351,7 +351,9 @@ namespace MelviDex.Maintenance
                                         lTemp.Add(item);
                                     }
                                 }
+                                _mSearchChargeResults.ListChanged -= mSearchChargeResults_ListChanged;
                                 _mSearchChargeResults = lTemp;
+                                _mSearchChargeResults.ListChanged += mSearchChargeResults_ListChanged;
                                 PopulateGridCharge(_mSearchChargeResults);
                                 _mTrackChanges = true;
                             }
@@ -465,7 +467,7 @@ namespace MelviDex.Maintenance
 
         private void BtnSortUpClick(object sender, EventArgs e)
         {
-            if (gvSearchResults.CurrentRow.Index == 0) { return; }
+            if (gvSearchResults.CurrentRow == null || gvSearchResults.CurrentRow.Index == 0) { return; }
             var lItem = gvSearchResults.CurrentRow.DataBoundItem as ChargeTypeCharge;
             try
             {
@@ -503,7 +505,7 @@ namespace MelviDex.Maintenance
 
         private void BtnSortDownClick(object sender, EventArgs e)
         {
-            if (gvSearchResults.CurrentRow.Index == (gvSearchResults.RowCount - 1)) { return; }
+            if (gvSearchResults.CurrentRow == null || gvSearchResults.CurrentRow.Index == (gvSearchResults.RowCount - 1)) { return; }
             var lItem = gvSearchResults.CurrentRow.DataBoundItem as ChargeTypeCharge;
             try
             {
