@@ -294,7 +294,7 @@ namespace MelviDex.Maintenance
             chkUseDefaultTerms.Checked = _mLawFirmInstance.UseDefaultTerms;
             chkUseDefaultPenalty.Checked = _mLawFirmInstance.UseDefaultPenalty;
             txtTerms.Text = _mLawFirmInstance.Terms.ToString();
-            txtPenaltyPercent.Value = _mLawFirmInstance.PaymentPenalty.ToString(CultureInfo.InvariantCulture);
+            txtPenaltyPercent.Value = _mLawFirmInstance.PaymentPenalty.ToString(CultureInfo.CurrentCulture);
 
             // The default radio's label shows the company's notary preference. The N, C and B
             // codes are compared ignoring case.
@@ -469,7 +469,7 @@ namespace MelviDex.Maintenance
                 var state = new StateItem() { StateName = "", StateId = -1, IsActive = true };
                 _mLkupLstStates.Insert(0,state);
                 ddlState.DataSource = null;
-                ddlState.DataSource = _mLkupLstStates.Where(s=>s.IsActive=true).OrderBy(s=>s.StateName);
+                ddlState.DataSource = _mLkupLstStates.Where(s=>s.IsActive==true).OrderBy(s=>s.StateName);
                 ddlState.DisplayMember = "StateName";
                 ddlState.ValueMember = "StateId";
             }
@@ -480,7 +480,7 @@ namespace MelviDex.Maintenance
             bool bReturnCode = false;
             ddlState.DataSource = null;
             ddlState.DataSource = _mLkupLstStates.Where(s => s.IsActive || s.StateId==xFind.StateId);
-            ddlState.DisplayMember = "Name";
+            ddlState.DisplayMember = "StateName";
             ddlState.ValueMember = "StateId";
 
             foreach (RadListDataItem item in ddlState.Items)
@@ -582,9 +582,10 @@ namespace MelviDex.Maintenance
             {
                 // A typed number is used only when IsNumber accepts it. Otherwise the company
                 // default applies exactly as in the checked branch.
-                if (txtTerms.Text.Trim().Length > 0 && IsNumber(txtTerms.Text))
+                int iTerms;
+                if (txtTerms.Text.Trim().Length > 0 && IsNumber(txtTerms.Text) && int.TryParse(txtTerms.Text, out iTerms))
                 {
-                    _mLawFirmInstance.Terms = Convert.ToInt32(txtTerms.Text);
+                    _mLawFirmInstance.Terms = iTerms;
                 }
                 else
                 {
@@ -601,7 +602,7 @@ namespace MelviDex.Maintenance
                     // value of 2 is stored as 0.02.
                     _mLawFirmInstance.PaymentPenalty = (decimal) MbApplication.MSecurityClient.PaymentPercentage / 100;
                     txtPenaltyPercent.Value = (MbApplication.MSecurityClient.PaymentPercentage.Value / 100)
-                        .ToString(CultureInfo.InvariantCulture);
+                        .ToString(CultureInfo.CurrentCulture);
                 }
             }
             else
@@ -619,7 +620,7 @@ namespace MelviDex.Maintenance
                     {
                         _mLawFirmInstance.PaymentPenalty = (decimal) MbApplication.MSecurityClient.PaymentPercentage/100;
                         txtPenaltyPercent.Value = (MbApplication.MSecurityClient.PaymentPercentage.Value/100)
-                            .ToString(CultureInfo.InvariantCulture);
+                            .ToString(CultureInfo.CurrentCulture);
                     }
                 }
             }
@@ -907,7 +908,8 @@ namespace MelviDex.Maintenance
             {
                 bReturnCode = false;
             }
-            if (ddlState.SelectedItem == null)
+            if ((ddlState.SelectedItem == null)||(ddlState.SelectedIndex==-1)||
+                (((StateItem)ddlState.SelectedItem.DataBoundItem).StateId==-1))
             {
                 bReturnCode = false;
             }
