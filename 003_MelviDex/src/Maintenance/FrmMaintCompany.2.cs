@@ -38,11 +38,11 @@ namespace MelviDex.Maintenance
             this.txtPhone.Value = _mSecurityClientInstance.Telephone;
             this.txtZipCode.Text = _mSecurityClientInstance.ZipCode;
             this.txtTaxId.Text = _mSecurityClientInstance.TaxId;
-            // Invariant culture keeps a '.' decimal separator, matching the ".55" default below.
-            this.txtPenaltyPercent.Text = _mSecurityClientInstance.PaymentPercentage?.ToString(System.Globalization.CultureInfo.InvariantCulture) ?? "0";
+            // The current culture matches the parse when the form is saved.
+            this.txtPenaltyPercent.Text = _mSecurityClientInstance.PaymentPercentage?.ToString(System.Globalization.CultureInfo.CurrentCulture) ?? "0";
             this.txtOffset.Text = _mSecurityClientInstance.ServiceDateOffset?.ToString() ?? "0";
             // With no stored rate, .55 is shown.
-            this.txtMileageRate.Text = _mSecurityClientInstance.MileageRate?.ToString(System.Globalization.CultureInfo.InvariantCulture) ?? ".55";
+            this.txtMileageRate.Text = _mSecurityClientInstance.MileageRate?.ToString(System.Globalization.CultureInfo.CurrentCulture) ?? ".55";
             this.txtCompanyType.Text = _mSecurityClientInstance.CompanyType;
 
             // logo
@@ -55,8 +55,9 @@ namespace MelviDex.Maintenance
                 {
                     using (System.IO.MemoryStream ms2 =
                            new System.IO.MemoryStream(_mSecurityClientInstance.Logo))
+                    using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms2))
                     {
-                        picLogo.Image = System.Drawing.Image.FromStream(ms2);
+                        picLogo.Image = new System.Drawing.Bitmap(img);
                     }
                 }
                 else
@@ -190,7 +191,7 @@ namespace MelviDex.Maintenance
             // case-sensitive.
             this.ddlMemoType.SelectedIndex = 0;
 
-            string strType = this.ddlMemoType.SelectedText;
+            string strType = this.ddlMemoType.SelectedItem?.Text ?? "";
 
             if (strType.Equals("Invoice Notes", StringComparison.CurrentCultureIgnoreCase))
             {
@@ -353,7 +354,7 @@ namespace MelviDex.Maintenance
 
             this.ddlState.DataSource = this._mLkupLstStates.Where(s => s.IsActive || xFind.StateId == s.StateId);
 
-            this.ddlState.DisplayMember = "Name";
+            this.ddlState.DisplayMember = "StateName";
             this.ddlState.ValueMember = "StateId";
 
             foreach (RadListDataItem oItem in this.ddlState.Items)
