@@ -96,18 +96,18 @@ namespace MelviDex.Maintenance
                 _mSecurityClientInstance.StateId = ((StateItem)ddlState.SelectedItem.DataBoundItem).StateId;
             var gpsLimit = txtGPSLimit.Text;
             // Blank or non-numeric text takes a fixed default. The default is formatted with the
-            // invariant culture.
-            if (string.IsNullOrWhiteSpace(gpsLimit) || !IsNumber(gpsLimit))
+            // current culture, matching the parse below.
+            if (string.IsNullOrWhiteSpace(gpsLimit) || !IsNumber(gpsLimit) || !decimal.TryParse(gpsLimit, out _))
             {
-                gpsLimit = 201.168.ToString(CultureInfo.InvariantCulture);
+                gpsLimit = 201.168.ToString(CultureInfo.CurrentCulture);
             }
             var gpsAccuracy = txtGPSAccuracyLimit.Text;
-            if (string.IsNullOrWhiteSpace(gpsAccuracy) || !IsNumber(gpsAccuracy))
+            if (string.IsNullOrWhiteSpace(gpsAccuracy) || !IsNumber(gpsAccuracy) || !decimal.TryParse(gpsAccuracy, out _))
             {
-                gpsAccuracy = 100.584.ToString(CultureInfo.InvariantCulture);
+                gpsAccuracy = 100.584.ToString(CultureInfo.CurrentCulture);
             }
             var gpsTime = txtGPSTimeDifference.Text;
-            if (string.IsNullOrWhiteSpace(gpsTime) || !IsNumber(gpsTime))
+            if (string.IsNullOrWhiteSpace(gpsTime) || !IsNumber(gpsTime) || !int.TryParse(gpsTime, out _))
             {
                 gpsTime = 1440.ToString();
             }
