@@ -664,7 +664,7 @@ namespace MelviDex.Maintenance
 			if (Double.TryParse(txtPenaltyPercent.Text, out d))
 			{
 				if (_mSecurityClientInstance.PaymentPercentage != null)
-					_mInvoiceDefaultsPenaltyChanged = (Math.Abs(d - _mSecurityClientInstance.PaymentPercentage.Value) > 1);
+					_mInvoiceDefaultsPenaltyChanged = (Math.Abs(d - _mSecurityClientInstance.PaymentPercentage.Value) > 0);
 				else
 					_mInvoiceDefaultsPenaltyChanged = true;
 			}
