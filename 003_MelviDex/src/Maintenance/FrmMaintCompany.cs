@@ -226,7 +226,7 @@ namespace MelviDex.Maintenance
             TimeZoneInfo.FindSystemTimeZoneById("Alaskan Standard Time")
             };
             ddlTimezone.DataSource = timeZones;
-            ddlTimezone.DataMember = "DisplayName";
+            ddlTimezone.DisplayMember = "DisplayName";
             ddlTimezone.ValueMember = "Id";
             
             _mScProcess = new MbSecurityClient(MbApplication.MUser.UserName, MbApplication.MUser.UserPassword,
