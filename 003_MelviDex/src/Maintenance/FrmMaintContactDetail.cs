@@ -57,8 +57,7 @@ namespace MelviDex.Maintenance
 			get { return _mLawFirmContactInstance != null ? _mLawFirmContactInstance.FirstName + " " + _mLawFirmContactInstance.LastName : null; }
 			set
 				{
-				if (_mLawFirmContactInstance != null)
-					_mContactName = value;
+				_mContactName = value;
 				}
 			}
 
@@ -203,8 +202,11 @@ namespace MelviDex.Maintenance
 				ConfigureForm(_mFormState, true);
 				// Runs after ConfigureForm because its ClearForm replaces the instance; copying
 				// first would lose the firm defaults.
-				CopyFirmInfoToContact();
-				UpdateFormFieldsFromInstance();
+				if (_mFormState == MbFormState.NewRecord)
+					{
+					CopyFirmInfoToContact();
+					UpdateFormFieldsFromInstance();
+					}
 				}
 
 			MarkFormClean();
@@ -263,17 +265,17 @@ namespace MelviDex.Maintenance
 					// Splits the name at the first space: "First Middle Last" gives first name
 					// "First" and last name "Middle Last". A name with no space goes to the first
 					// name only, and a trailing space leaves the last name untouched.
-					if (ContactName != null)
+					if (_mContactName != null)
 						{
-						var inxSpace = ContactName.IndexOf(' ');
+						var inxSpace = _mContactName.IndexOf(' ');
 
 						if (inxSpace == -1)
-							_mLawFirmContactInstance.FirstName = ContactName;
+							_mLawFirmContactInstance.FirstName = _mContactName;
 						else
 							{
-							_mLawFirmContactInstance.FirstName = ContactName.Substring(0, inxSpace);
-							if ((inxSpace + 1) < ContactName.Length)
-								_mLawFirmContactInstance.LastName = ContactName.Substring(inxSpace + 1);
+							_mLawFirmContactInstance.FirstName = _mContactName.Substring(0, inxSpace);
+							if ((inxSpace + 1) < _mContactName.Length)
+								_mLawFirmContactInstance.LastName = _mContactName.Substring(inxSpace + 1);
 							}
 						}
 
