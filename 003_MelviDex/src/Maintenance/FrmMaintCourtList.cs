@@ -254,7 +254,7 @@ namespace MelviDex.Maintenance
                 DoSearch();
                 // When AutoPopulate finds nothing, the detail form opens with the search text as
                 // the court name, and a saved new court is handed straight back to the caller.
-                if (_mSearchResults.TotalRecords == 0)
+                if (_mSearchResults == null || _mSearchResults.TotalRecords == 0)
                 {
                     using (var lFrm = new FrmMaintCourtDetail())
                     {
