@@ -101,7 +101,7 @@ namespace MelviDex.Maintenance
             // again if it is still offered.
             var mCurrentState = ddlStates.SelectedIndex < 0 ? null : ddlStates.Items[ddlStates.SelectedIndex].DataBoundItem as StateItem;
 
-            _mSearchResults = _mMbSearch.ListLookups(MbApplication.MLocalCache);
+            _mSearchResults = _mMbSearch.ListLookups(MbApplication.MLocalCache) ?? new List<LookupItem>();
 
             _mSearchResults = _mIncludeInactives
                 ? _mSearchResults.Where(s => s.LookupType == _mSearchText).ToList()
@@ -152,7 +152,7 @@ namespace MelviDex.Maintenance
 
             // A StateId of -1 on the selected state acts as a wildcard and matches items of every
             // state.
-            _mSearchResults = _mIncludeInactives
+            _mSearchResults = _mSearchResults == null ? null : _mIncludeInactives
                 ? _mSearchResults.Where(s => s.LookupType == _mSearchText && (s.StateId == _mState.StateId || _mState.StateId == -1)).ToList()
                 : _mSearchResults.Where(s => s.LookupType == _mSearchText && (s.StateId == _mState.StateId || _mState.StateId == -1) && s.IsActive).ToList();
 
@@ -472,6 +472,12 @@ namespace MelviDex.Maintenance
             btnSortUp.Enabled = true;
             // The first row cannot move up and the last row cannot move down. With a single row,
             // both buttons are disabled.
+            if (gvSearchResults.CurrentRow == null)
+            {
+                btnSortDown.Enabled = false;
+                btnSortUp.Enabled = false;
+                return;
+            }
             if (gvSearchResults.CurrentRow.Index == 0)
             {
                 btnSortUp.Enabled = false;
@@ -484,7 +490,7 @@ namespace MelviDex.Maintenance
 
         private void BtnSortUpClick(object sender, EventArgs e)
         {
-            if (gvSearchResults.CurrentRow.Index == 0)
+            if (gvSearchResults.CurrentRow == null || gvSearchResults.CurrentRow.Index == 0)
             {
                 return;
             }
@@ -513,7 +519,7 @@ namespace MelviDex.Maintenance
 
         private void BtnSortDownClick(object sender, EventArgs e)
         {
-            if (gvSearchResults.CurrentRow.Index == gvSearchResults.RowCount - 1)
+            if (gvSearchResults.CurrentRow == null || gvSearchResults.CurrentRow.Index == gvSearchResults.RowCount - 1)
             {
                 return;
             }
