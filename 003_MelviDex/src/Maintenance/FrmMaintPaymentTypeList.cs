@@ -146,7 +146,7 @@ namespace MelviDex.Maintenance
             _mSearchPaymentResults = lMbprocessOrg.ListPaymentTypes();
             // Without the checkbox, only active types are kept. For example, 5 types with 2
             // inactive give 3 rows.
-            _mSearchPaymentResults = (!_mIncludeInactives ? _mSearchPaymentResults.Where(s => s.IsActive).ToList() : _mSearchPaymentResults.ToList());
+            _mSearchPaymentResults = _mSearchPaymentResults == null ? null : (!_mIncludeInactives ? _mSearchPaymentResults.Where(s => s.IsActive).ToList() : _mSearchPaymentResults.ToList());
             if (_mSearchPaymentResults != null)
             {
                 // The suffix is only needed when inactive items are kept. Without the checkbox,
@@ -318,7 +318,7 @@ namespace MelviDex.Maintenance
                 MbApplication.MUser.UserPassword,
                 MbApplication.MUser.SecurityClientId, MbGlobals.Mbserveruri);
             _mSearchPaymentResults = lMbprocessOrg.ListPaymentTypes();
-            _mSearchPaymentResults = (!_mIncludeInactives ? _mSearchPaymentResults.Where(s => s.IsActive).ToList() : _mSearchPaymentResults.ToList());
+            _mSearchPaymentResults = _mSearchPaymentResults == null ? null : (!_mIncludeInactives ? _mSearchPaymentResults.Where(s => s.IsActive).ToList() : _mSearchPaymentResults.ToList());
             if (_mSearchPaymentResults != null)
             {
                 if (_mIncludeInactives) DoDatasetUpdatePayment(_mSearchPaymentResults);
