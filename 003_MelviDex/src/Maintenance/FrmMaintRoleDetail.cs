@@ -387,9 +387,11 @@ namespace MelviDex.Maintenance
                     ConfigureForm(MbFormState.ReadonlyRecord);
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 success = false;
+                RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                RadMessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, RadMessageIcon.Error);
             }
 
             return success;
