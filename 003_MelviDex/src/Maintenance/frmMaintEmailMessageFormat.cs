@@ -296,8 +296,8 @@ namespace MelviDex.Maintenance
 
             foreach (var en in _emailList)
             {
-                if (txtEmailSubject.Text.Trim().Length == 0) dataValid = false;
-                if (txtEmailNotes.Text.Trim().Length == 0) dataValid = false;
+                if (string.IsNullOrWhiteSpace(en.EmailSubject)) dataValid = false;
+                if (string.IsNullOrWhiteSpace(en.EmailBody)) dataValid = false;
 
                 if (!dataValid) break;
             }
