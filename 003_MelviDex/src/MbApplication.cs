@@ -158,7 +158,7 @@ namespace MelviDex
                         MUserFullProfile = auser.GetUserProfileByName(MUser.UserName);
                         Logger.Info(MbUtility.Logit("APPLICATION BEGIN", "CONFIGURE USER NAME PROFILE END", "PreLogin"));
 
-                        if (!MUserFullProfile.AllowedOnline)
+                        if (MUserFullProfile != null && !MUserFullProfile.AllowedOnline)
                         {
                             Logger.Error(MbUtility.Logit("USER DENIED", "User does not have access to the application.", MUser.UserName, MUser.SecurityClientId));
                             Cursor.Current = Cursors.Default;
@@ -169,7 +169,8 @@ namespace MelviDex
                     }
                     catch
                     {
-                        //dont do anything
+                        //let the outer handler report the error
+                        throw;
                     }
                 }
                 catch (Exception ex)
