@@ -459,6 +459,11 @@ namespace MelviDex.Reports
                     // client change. Without one, generation stops at the client/contact check.
                     ddlContact.SelectedIndex = -1;
                 }
+                else
+                {
+                    ddlContact.DataSource = null;
+                    ddlContact.SelectedIndex = -1;
+                }
             }
             else
             {
