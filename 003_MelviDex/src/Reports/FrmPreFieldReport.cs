@@ -179,7 +179,7 @@ namespace MelviDex.Reports
 
             //  File Affidavit
             bool? a = null;
-            if (chkFileAffidavit.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
+            if (chkFileAffidavit.Enabled && chkFileAffidavit.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
             {
                 a = true;
             }
@@ -290,8 +290,10 @@ namespace MelviDex.Reports
             }
             catch (Exception exc)
             {
-                // Other load failures are only logged, and the form stays open.
+                // Other load failures are logged, and the form cancels and closes.
                 Logger.Error(MbUtility.Logit("FORMLOAD", GetType().FullName + ": " + exc.Message, MbApplication.MUser.UserName,MbApplication.MUser.SecurityClientId));
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
             finally
             {
