@@ -80,9 +80,10 @@ namespace MelviDex.Scanning
                     var localItm = itm;
                     var stmp = new MbAttachmentObject { AttachmentId = localItm.AttachmentId };
                     // A document type id with no match in q makes Find return null, and the
-                    // DocType read then sends the whole load to the catch below.
-                    var sType = localItm.DocumentTypeId.HasValue ?
-                        q.Find(s => s.DocumentTypeId == localItm.DocumentTypeId).DocType : "Unknown Type";
+                    // attachment is then shown as an unknown type.
+                    var sTypeItm = localItm.DocumentTypeId.HasValue ?
+                        q.Find(s => s.DocumentTypeId == localItm.DocumentTypeId) : null;
+                    var sType = sTypeItm != null ? sTypeItm.DocType : "Unknown Type";
                     // For example, type "Invoice" and title "Scan" show as "Invoice -- Scan".
                     stmp.AttachmentName = sType + " -- " + localItm.Title;
                     // Every attachment starts unticked; the user chooses which to copy.
@@ -271,7 +272,7 @@ namespace MelviDex.Scanning
             // 
             // btnCopyAttachment
             // 
-            this.btnCopyAttachment.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnCopyAttachment.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnCopyAttachment.Location = new System.Drawing.Point(244, 356);
             this.btnCopyAttachment.Name = "btnCopyAttachment";
             this.btnCopyAttachment.Size = new System.Drawing.Size(186, 24);
