@@ -136,14 +136,22 @@ namespace MelviDex.Scanning
             try
             {
                 int nNextLoadId = new RalsaRex(MbApplication.MUser.UserName, MbApplication.MUser.UserPassword, MbApplication.MUser.SecurityClientId, MbGlobals.Mbserveruri).GetAttachmentLoadId();
-                AttachFile(filename, nNextLoadId);
+                if (!AttachFile(filename, nNextLoadId))
+                {
+                    Cursor.Current = Cursors.Default;
+                    RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                    RadMessageBox.Show("The file could not be stored in the system.", "FILE IMPORT", MessageBoxButtons.OK, RadMessageIcon.Error);
+                }
 
                 Cursor.Current = Cursors.Default;
 
             }
-            catch
-
+            catch (Exception ex)
             {
+                Cursor.Current = Cursors.Default;
+                Logger.Error(MbUtility.Logit("ATTAB", GetType().FullName + ": " + ex.Message, MbApplication.MUser.UserName, MbApplication.MUser.SecurityClientId));
+                RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                RadMessageBox.Show("The file could not be imported.", "FILE IMPORT", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
             finally
             {
