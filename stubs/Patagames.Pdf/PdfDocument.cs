@@ -28,7 +28,7 @@ namespace Patagames.Pdf.Net
         }
     }
 
-    public class PdfDocument
+    public class PdfDocument : IDisposable
     {
         private readonly byte[] _data;
 
@@ -101,6 +101,11 @@ namespace Patagames.Pdf.Net
             }
 
             return PdfReader.Open(new MemoryStream(data), PdfDocumentOpenMode.Import);
+        }
+
+        public void Dispose()
+        {
+            Document.Dispose();
         }
     }
 

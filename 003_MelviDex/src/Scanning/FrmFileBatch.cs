@@ -431,20 +431,22 @@ namespace MelviDex.Scanning {
 
             //Try to open the PDF file if it fails, we don't have a valid PDF file and are unable to process it.
             try {
-                PdfDocument doc = PdfDocument.Load(sFilename, null, null);
+                using (PdfDocument doc = PdfDocument.Load(sFilename, null, null)) {
 
-                //Loop via pages and embed only that one page into the document, 
-                //save that PDF document to a memory stream and put it in the collection
-                for (int i = 0; i < doc.Pages.Count; i++) {
-                    PdfDocument destdoc = PdfDocument.CreateNew(null);
-                    // ImportPages takes a 1-based page range, so i = 0 imports "1". For a 3-page
-                    // file this gives "1", "2", "3" and three single-page streams.
-                    destdoc.Pages.ImportPages(doc, string.Format("{0}", i + 1), 0);
+                    //Loop via pages and embed only that one page into the document, 
+                    //save that PDF document to a memory stream and put it in the collection
+                    for (int i = 0; i < doc.Pages.Count; i++) {
+                        using (PdfDocument destdoc = PdfDocument.CreateNew(null)) {
+                            // ImportPages takes a 1-based page range, so i = 0 imports "1". For a 3-page
+                            // file this gives "1", "2", "3" and three single-page streams.
+                            destdoc.Pages.ImportPages(doc, string.Format("{0}", i + 1), 0);
 
-                    MemoryStream ms = new MemoryStream();
-                    destdoc.Save(ms, SaveFlags.Incremental, 0);
+                            MemoryStream ms = new MemoryStream();
+                            destdoc.Save(ms, SaveFlags.Incremental, 0);
 
-                    memstream.Add(ms);
+                            memstream.Add(ms);
+                        }
+                    }
                 }
 
             } catch (Exception ex) {
