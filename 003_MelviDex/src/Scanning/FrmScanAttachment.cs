@@ -357,7 +357,7 @@ namespace MelviDex.Scanning
 
                 Cursor.Current = Cursors.WaitCursor;
                 Enabled = false;
-                var lScannerName = ddlDevices.SelectedValue.ToString();
+                var lScannerName = ddlDevices.SelectedValue?.ToString() ?? string.Empty;
 
                 // The chosen scanner becomes the saved default before the scan starts. It is
                 // persisted by the Save call after the device is configured.
@@ -532,11 +532,11 @@ namespace MelviDex.Scanning
                                         var pageHeightRatio = document.Pages[0].Height.Inch / tmpHeight;
                                         var pageWidthRatio = document.Pages[0].Width.Inch / tmpWidth;
                                         // Scaling happens only when the image is larger than the
-                                        // page in one dimension. The larger of the two ratios is
+                                        // page in one dimension. The smaller of the two ratios is
                                         // applied to both axes. For example, ratios of 1.0 and
-                                        // 0.917 give a scale of 1.0.
+                                        // 0.917 give a scale of 0.917.
                                         if (pageHeightRatio < 1 || pageWidthRatio < 1)
-                                            gfx.ScaleTransform(pageHeightRatio < pageWidthRatio ? pageWidthRatio : pageHeightRatio);
+                                            gfx.ScaleTransform(pageHeightRatio < pageWidthRatio ? pageHeightRatio : pageWidthRatio);
 
                                         gfx.DrawImage(x2Image, 0, 0);
                                     }
@@ -584,7 +584,7 @@ namespace MelviDex.Scanning
 
                 Cursor.Current = Cursors.Default;
             }
-            catch (TwainDeviceManagerException twainDeviceManagerException)
+            catch (Exception twainDeviceManagerException)
             {
                 Enabled = true;
                 // Get the error message.
