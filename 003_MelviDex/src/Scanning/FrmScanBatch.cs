@@ -328,7 +328,7 @@ namespace MelviDex.Scanning
                                         //Enlarge an Image for Portrait mode              
                                         if (pageHeightScale < (double)1 || pageWidthScale < (double)1)
                                         {
-                                            xgraph.ScaleTransform(pageHeightScale < pageWidthScale ? pageWidthScale : pageHeightScale);
+                                            xgraph.ScaleTransform(pageHeightScale < pageWidthScale ? pageHeightScale : pageWidthScale);
                                         }
                                         xgraph.DrawImage(wImage, 0, 0);
 
@@ -371,7 +371,7 @@ namespace MelviDex.Scanning
                 //Finished
              
             }
-            catch (TwainDeviceManagerException ex1)
+            catch (Exception ex1)
             {
                 var msg = ex1.Message;
                 Logger.Error(MbUtility.Logit("GETDATA", GetType().FullName + ": " + msg, MbApplication.MUser.UserName, MbApplication.MUser.SecurityClientId));
