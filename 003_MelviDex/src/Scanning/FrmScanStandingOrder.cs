@@ -454,11 +454,11 @@ namespace MelviDex.Scanning
                                     // scale to display at 72 DPI
                                     var vertScale = pd.Pages[0].Height.Inch / vertInch;
                                     var horzScale = pd.Pages[0].Width.Inch / horzInch;
-                                    // The larger of the two ratios is applied. For example, ratios
-                                    // 0.8 and 0.9 give a scale of 0.9. Ratios of 1 or more leave
+                                    // The smaller of the two ratios is applied. For example, ratios
+                                    // 0.8 and 0.9 give a scale of 0.8. Ratios of 1 or more leave
                                     // the image unscaled.
                                     if (vertScale < 1 || horzScale < 1) // need to scale only if image size > page size
-                                        gr.ScaleTransform(vertScale < horzScale ? horzScale : vertScale);
+                                        gr.ScaleTransform(Math.Min(vertScale, horzScale));
 
                                     // draw the image 
                                     gr.DrawImage(img, 0, 0);
@@ -513,7 +513,7 @@ namespace MelviDex.Scanning
 
                 Cursor.Current = Cursors.Default;
             }
-            catch (TwainDeviceManagerException ex)
+            catch (Exception ex)
             {
                 // Re-enabled here as well because the error box below is shown before the finally
                 // block runs.
@@ -653,9 +653,11 @@ namespace MelviDex.Scanning
                 ddlCourts.DataSource = null;
                 ddlCourts.DisplayMember = "Name";
                 ddlCourts.ValueMember = "CourtId";
-                // This runs after that selection, so its list for defaultStateId replaces whatever
-                // the handler bound. Only active courts are listed.
-                ddlCourts.DataSource = _mListOfCourts.Where(s => s.IsActive && s.StateId == defaultStateId).OrderBy(s => s.Name);
+                // This runs after that selection, so its list for the selected state replaces
+                // whatever the handler bound. Only active courts are listed.
+                var selState = ddlStates.SelectedItem?.DataBoundItem as StateItem;
+                var courtStateId = selState?.StateId ?? defaultStateId;
+                ddlCourts.DataSource = _mListOfCourts.Where(s => s.IsActive && s.StateId == courtStateId).OrderBy(s => s.Name);
             }
             catch (Exception ex)
             {
