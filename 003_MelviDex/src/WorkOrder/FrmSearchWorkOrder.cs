@@ -218,6 +218,7 @@ namespace MelviDex.WorkOrder
                 if (_mSearchConditions != null && _mSearchResults != null)
                 {
                     RestoreSearchCriteria(_mSearchConditions);
+                    _mWosc = _mSearchConditions;
                 
                     PrepareDisplayResults();
                 
@@ -314,6 +315,11 @@ namespace MelviDex.WorkOrder
                             curOperator = odll.Items[odll.SelectedIndex].DataBoundItem as MbSearchOperators;
                         }
                         odll.Enabled = true;
+                        if (_htSearchObjects[odll.Name] is MbguiTextBox t && !t.Enabled)
+                        {
+                            t.Enabled = true;
+                            t.Text = string.Empty;
+                        }
 
                         odll.DataSource = null;
                         odll.DataSource = _mLstOps.OrderBy(s => s.OperatorValue);
@@ -717,7 +723,8 @@ namespace MelviDex.WorkOrder
                 var wsHelper = new MbSearch(MbApplication.MUser.UserName, MbApplication.MUser.UserPassword, MbApplication.MUser.SecurityClientId,  MbGlobals.Mbserveruri);
                 // The fetched page replaces the grid but is not stored in CurrentResults.
                 var lstWosi = wsHelper.SearchWorkOrder(_mWosc, pageNumber);
-                PopulateGrid(lstWosi);
+                if (lstWosi?.WorkOrderSearchItems != null)
+                    PopulateGrid(lstWosi);
             }
         }
         
