@@ -306,12 +306,15 @@ namespace MelviDex.WorkOrder {
                 _mSatabPersonServedItm.SexId = _mSatabCopyBuffer.SexId;
                 // Null flags in the buffer leave the target's own flags unchanged.
                 if (_mSatabCopyBuffer.ServeAttributeFlags != null) {
-                    foreach (WOServeAttributeLinkItem oFlag in _mSatabCopyBuffer.ServeAttributeFlags) {
-                        oFlag.PersonServedId = _mSatabPersonServedItm.PersonServedId;
-                    }
-                    // The same array is assigned, so the flag objects are shared with the buffer,
-                    // and a later paste points them at another person.
-                    _mSatabPersonServedItm.ServeAttributeFlags = _mSatabCopyBuffer.ServeAttributeFlags;
+                    // Each paste gets its own flag objects, so the buffer's flags are not shared
+                    // with any person.
+                    _mSatabPersonServedItm.ServeAttributeFlags = _mSatabCopyBuffer.ServeAttributeFlags
+                        .Select(oFlag => new WOServeAttributeLinkItem {
+                            PersonServedId = _mSatabPersonServedItm.PersonServedId,
+                            ServeAttributeId = oFlag.ServeAttributeId,
+                            WorkOrderId = oFlag.WorkOrderId,
+                            WOServeAttributeLinkId = oFlag.WOServeAttributeLinkId
+                        }).ToArray();
                 }
 
                 List<ServeAttempts> lstServeAttempts = new List<ServeAttempts>();
