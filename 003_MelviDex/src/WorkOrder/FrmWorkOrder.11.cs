@@ -34,14 +34,13 @@ namespace MelviDex.WorkOrder
                         string sDateTime = dtDate.ToShortDateString() + " " + oServAttempt.AttemptTime;
                         // The date part and the typed time are joined using the current culture,
                         // then read as wall-clock time in the order's zone and converted to UTC.
-                        // If the zone id or the time text fails, AttemptDateTime keeps its prior
-                        // value.
+                        // If the zone id or the time text fails, AttemptDateTime is cleared.
                         DateTime dtAttempt = GetUtcTime(DateTime.Parse(sDateTime), timeZone);
                         oServAttempt.AttemptDateTime = dtAttempt;
                     }
                     catch
                     {
-                        //DO NOTHING
+                        oServAttempt.AttemptDateTime = default(DateTime);
                     }
 
                     oServAttempt.AttemptNotes = pOServiceAttempt.ServiceAttemptNotes;
