@@ -85,12 +85,11 @@ namespace MelviDex.WorkOrder
                         stateLookups.Where(s => (s.LookupType.StartsWith("RELATIONSP") && s.IsActive) || (s.LookupType.StartsWith("RELATIONSP") && s.Description.Equals(_mSatabPersonServedItm.Relationship, StringComparison.CurrentCultureIgnoreCase)))
                         .OrderBy(s => s.Description).ToArray()
                         , nameof(LookupItem.Description), nameof(LookupItem.LookupId));
-                    bUpdateWorkOrder = SATab_UpdateFormDropdownFromLookupInstance(_mSatabPersonServedItm?.Relationship, ddlSARelationship);
+                    bResult = SATab_UpdateFormDropdownFromLookupInstance(_mSatabPersonServedItm?.Relationship, ddlSARelationship);
                     // When the stored relationship is still not in the list, it is shown as free
                     // text and not counted as a failure.
-                    if (!bUpdateWorkOrder)
+                    if (!bResult)
                     {
-                        bUpdateWorkOrder = true;
                         ddlSARelationship.Text = _mSatabPersonServedItm?.Relationship;
                     }
                 }
@@ -104,7 +103,7 @@ namespace MelviDex.WorkOrder
                     // Inactive entries are kept only when they are the value already stored, so
                     // old records show their value while new picks come from active entries.
                     LoadDropdown(ddlSABuild, stateLookups.Where(s => (s.LookupType == "BUILD" && s.IsActive) || (s.LookupType == "BUILD" && s.LookupId == _mSatabPersonServedItm.BuildId )).OrderBy(s => s.Description).ToArray(), nameof(LookupItem.Description), nameof(LookupItem.LookupId));
-                    bUpdateWorkOrder = SATab_UpdateFormDropdownFromLookupInstance(_mSatabPersonServedItm.BuildId, ddlSABuild);
+                    bUpdateWorkOrder &= SATab_UpdateFormDropdownFromLookupInstance(_mSatabPersonServedItm.BuildId, ddlSABuild);
                 }
 
                 /********
@@ -114,8 +113,8 @@ namespace MelviDex.WorkOrder
                 if (!bResult)
                 {
                     LoadDropdown(ddlSAHairColor, stateLookups.Where(s => (s.LookupType == "HAIR" && s.IsActive) || (s.LookupType == "HAIR" && s.LookupId == _mSatabPersonServedItm.HairId) ).OrderBy(s => s.Description).ToArray(), nameof(LookupItem.Description), nameof(LookupItem.LookupId));
-                    // From here results are combined with &=, so any lookup that cannot be
-                    // selected makes the method return false.
+                    // Results are combined with &=, so any lookup that cannot be selected makes
+                    // the method return false.
                     bUpdateWorkOrder &= SATab_UpdateFormDropdownFromLookupInstance(_mSatabPersonServedItm.HairId, ddlSAHairColor);
                 }
 
