@@ -244,7 +244,7 @@ namespace MelviDex.WorkOrder
                     var mrkr = new MbGeoPoint {Name = ps.Name, DisplayText = ps.Name};
                     if (ps.LocationTimestamp != null)
                     {
-                        mrkr.DisplaySubText = @"Served On: " + ps.LocationTimestamp.Value.ToShortDateString()
+                        mrkr.DisplaySubText = @"Served On: " + TimeZoneInfo.ConvertTimeFromUtc(ps.LocationTimestamp.Value, TimeZoneInfo.Local).ToShortDateString()
                                               + @" " + TimeZoneInfo.ConvertTimeFromUtc(ps.LocationTimestamp.Value, TimeZoneInfo.Local).ToShortTimeString();
                     }
                     else
@@ -280,7 +280,7 @@ namespace MelviDex.WorkOrder
                     var mrkr = new MbGeoPoint {Name = ps.Name, DisplayText = ps.Name};
                     if (attempt.LocationTimestamp != null)
                     {
-                        mrkr.DisplaySubText = @"Attempt " + attempt.LocationTimestamp.Value.ToShortDateString()
+                        mrkr.DisplaySubText = @"Attempt " + TimeZoneInfo.ConvertTimeFromUtc(attempt.LocationTimestamp.Value, TimeZoneInfo.Local).ToShortDateString()
                                               + @" " + TimeZoneInfo.ConvertTimeFromUtc(attempt.LocationTimestamp.Value, TimeZoneInfo.Local).ToShortTimeString();
                     }
                     else
