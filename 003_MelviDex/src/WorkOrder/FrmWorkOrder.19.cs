@@ -68,7 +68,7 @@ namespace MelviDex.WorkOrder
 
             if (!_mWotabCanAddCourt)
             {
-                ddlContact.LimitToText = true;
+                ddlCourt.LimitToText = true;
             }
 
             ddlSABuild.LimitToText = true;
@@ -96,7 +96,7 @@ namespace MelviDex.WorkOrder
             // below. FindSystemTimeZoneById above throws if any of these Ids is missing on the
             // machine.
             ddlTimezone.DataSource = timezones;
-            ddlTimezone.DataMember = "DisplayName";
+            ddlTimezone.DisplayMember = "DisplayName";
             ddlTimezone.ValueMember = "Id";
 
             var ldi = ddlTimezone.Items.FirstOrDefault(s =>
