@@ -33,8 +33,8 @@ namespace MelviDex.WorkOrder
                 DialogResult dlg = RadMessageBox.Show("You have made some changes to the work order.  Do you want to save before closing?", "Save Work Order", MessageBoxButtons.YesNoCancel, RadMessageIcon.Question);
                 if (dlg == DialogResult.Cancel)
                     return;
-                if (dlg == DialogResult.Yes)
-                    SaveAllTabs();
+                if (dlg == DialogResult.Yes && !SaveAllTabs())
+                    return;
             }
 
             radPageViewMain.SelectedPage = radPageViewPageWO;
