@@ -113,13 +113,9 @@ namespace MelviDex.WorkOrder
                         _mWotabPlaintiffAutocomplete = new AutoCompleteStringCollection();
                         txtPlaintiff.AutoCompleteDataSource = null;
                         _mWotabAutoCompleteForClient = iTimId;
-                        // BackgroundWorker allows only one run at a time, so a busy worker is
-                        // asked to cancel rather than being started again.
-                        if (backgroundWorker1.IsBusy)
-                        {
-                            backgroundWorker1.CancelAsync();
-                        }
-                        else
+                        // BackgroundWorker allows only one run at a time. A busy worker is left to
+                        // finish; its completed handler sees the client changed and looks up again.
+                        if (!backgroundWorker1.IsBusy)
                         {
                             backgroundWorker1.RunWorkerAsync();
                         }
@@ -129,20 +125,21 @@ namespace MelviDex.WorkOrder
         }
         private void BackgroundWorker1DoWork(object sender, DoWorkEventArgs e)
         {
+            var iClientId = _mWotabAutoCompleteForClient;
+            e.Result = iClientId;
             try
             {
-                _mWotabPlaintiffs = _mbLookup.ListPlaintiffsForClient(_mWotabAutoCompleteForClient);
+                _mWotabPlaintiffs = _mbLookup.ListPlaintiffsForClient(iClientId);
             }
             catch
             {
-                // A failed lookup is reported as cancelled, and the completed handler then starts
-                // the lookup again.
-                e.Cancel = true;
+                // A failed lookup leaves no suggestions for this client.
+                _mWotabPlaintiffs = null;
             }
         }
         private void BackgroundWorker1RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            if (!e.Cancelled && Equals(e.Result, _mWotabAutoCompleteForClient))
             {
                 if (_mWotabPlaintiffs != null)
                 {
@@ -196,6 +193,8 @@ namespace MelviDex.WorkOrder
                 // Blank or whitespace-only values are sent as null. State is null when nothing or
                 // the placeholder is selected.
                 int? iState = null;
+                Invoke((MethodInvoker)delegate
+                {
                 if (!string.IsNullOrEmpty(txtCity.Text.Trim()))
                 {
                     sCity = txtCity.Text.Trim();
@@ -211,6 +210,7 @@ namespace MelviDex.WorkOrder
                         iState = stateItem.StateId;
                     }
                 }
+                });
                 _mWotabPsLookup = _mbLookup.FindProcessServer(sCity, sZip, iState);
             }
             catch
@@ -252,13 +252,11 @@ namespace MelviDex.WorkOrder
                 (ddlLawFirm.SelectedItem != null) && 
                 (((LawFirmItem)ddlLawFirm.SelectedItem.DataBoundItem).ClientId != -1))
             {
-                if (backgroundWorker3.IsBusy)
+                // A busy worker is left to finish; its completed handler sees the firm changed and
+                // looks up again.
+                if (!backgroundWorker3.IsBusy)
                 {
-                    backgroundWorker3.CancelAsync();
-                }
-                else
-                {
-                    backgroundWorker3.RunWorkerAsync();
+                    backgroundWorker3.RunWorkerAsync(ddlLawFirm.SelectedItem.DataBoundItem);
                 }
                 UpdateLawFirmContactInfo();
                 ddlContact.Enabled = true;
