@@ -148,9 +148,9 @@ namespace MelviDex.WorkOrder
                 // never shown in this dropdown.
                 ddlContact.DataSource = _mWotabLawFirmContactInfo.Where(s => s.IsActive);
 
-                // The count includes inactive contacts, so the dropdown itself can be empty when
-                // this is true.
-                if (_mWotabLawFirmContactInfo.Count > 0)
+                // Only the bound active contacts are counted, so an index is set only when the
+                // dropdown has items.
+                if (ddlContact.Items.Count > 0)
                 {
                     // select default if one is selected
                     var dataItem = ddlContact.Items.FirstOrDefault(s => ((ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer.LawFirmContactItem)s.DataBoundItem).IsDefault);
@@ -167,11 +167,13 @@ namespace MelviDex.WorkOrder
             ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer.LawFirm firm = null;
 
             string firmDetail = "";
+            // The firm is handed in from the UI thread and handed on to the completed handler.
+            e.Result = e.Argument;
             try
             {
-                if (ddlLawFirm.SelectedItem != null)
+                if (e.Argument != null)
                 {
-                    if (ddlLawFirm.SelectedItem.DataBoundItem is ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer.LawFirmItem selectedItem)
+                    if (e.Argument is ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer.LawFirmItem selectedItem)
                     {
                         firm = _mbLookup.GetLawFirm(selectedItem.ClientId, false);
                         // This firm also drives the invoice shading in the completed handler, so
@@ -202,9 +204,8 @@ namespace MelviDex.WorkOrder
             }
             catch
             {
-                // Marking the work as cancelled is what tells the completed handler to run the
-                // worker again instead of showing the text.
-                e.Cancel = true;
+                // A failed lookup shows no firm details.
+                firmDetail = "";
             }
 
             // This is assigned even when the lookup fails, so the field may hold an empty or
@@ -214,7 +215,7 @@ namespace MelviDex.WorkOrder
 
         private void BackgroundWorker3RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            if (Equals(e.Result, ddlLawFirm.SelectedItem?.DataBoundItem))
             {
                 txtFirmInfo.Text = _mWotabLawFirmInfo;
                 // Text is reset to black first so that a firm shaded red earlier does not leave
@@ -277,11 +278,10 @@ namespace MelviDex.WorkOrder
                     txtFirmInfo.TextBoxElement.ViewElement.BackColor = Color.LightGreen;
                 }
             }
-            else
+            else if (ddlLawFirm.SelectedItem?.DataBoundItem is ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer.LawFirmItem current && current.ClientId != -1)
             {
-                // A cancelled lookup restarts the worker straight away, and it keeps restarting
-                // while the lookup keeps failing.
-                backgroundWorker3.RunWorkerAsync();
+                // The firm changed while the lookup ran, so the firm chosen now is looked up.
+                backgroundWorker3.RunWorkerAsync(current);
             }
         }
 
