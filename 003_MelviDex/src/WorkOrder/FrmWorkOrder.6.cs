@@ -132,7 +132,10 @@ namespace MelviDex.WorkOrder
                 }
             }
             else
+            {
                 _mInstanceWorkOrder.ProcessTypeId = null;
+                _mInstanceWorkOrder.ProcessTypeOther = null;
+            }
 
             _mInstanceWorkOrder.ReturnDate = dtpReturnDate.CalendarDate.HasValue ? MbUtility.Nvls(dtpReturnDate.CalendarDate) : null;
             _mInstanceWorkOrder.ReceivedDate = dtpReceivedDate.CalendarDate.HasValue ? MbUtility.Nvls(dtpReceivedDate.CalendarDate) : null;
