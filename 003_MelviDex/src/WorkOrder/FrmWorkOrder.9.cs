@@ -611,7 +611,7 @@ namespace MelviDex.WorkOrder
 				}
 
 				using (frmMap = new FrmBingMapWF(_mInstanceWorkOrder.Location, geoStatus, this.txtPTSAddress.Text, this.txtCity.Text,
-												 this.ddlState.SelectedText, this.txtZipCode.Text))
+												 this.ddlState.SelectedItem?.Text ?? "", this.txtZipCode.Text))
 				{
 
 					DialogResult result = frmMap.ShowDialog();
