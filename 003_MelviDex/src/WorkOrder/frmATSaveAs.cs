@@ -26,17 +26,20 @@ namespace MelviDex.WorkOrder
 
         private void rbOriginal_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            SaveOptionSelected = "ORIGINAL";
+            if (args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
+                SaveOptionSelected = "ORIGINAL";
         }
 
         private void rbPDFOnly_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            SaveOptionSelected = "PDF";
+            if (args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
+                SaveOptionSelected = "PDF";
         }
 
         private void rbPDFTimeStamp_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            SaveOptionSelected = "PDFTIMESTAMP";
+            if (args.ToggleState == Telerik.WinControls.Enumerations.ToggleState.On)
+                SaveOptionSelected = "PDFTIMESTAMP";
         }
     }
 }
