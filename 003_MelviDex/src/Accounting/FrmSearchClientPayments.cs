@@ -432,9 +432,13 @@ namespace MelviDex.Accounting
             }
             catch (Exception)
             {
-                // Any failure while loading or merging results leaves an empty grid rather than
-                // stale rows.
+                // Any failure while loading or merging results leaves an empty grid and list rather
+                // than stale rows, and is reported.
+                _mSearchResults = new BindingList<ExtAccountingPaymentListItem>();
                 gvSearchResults.DataSource = null;
+                RadMessageBox.SetThemeName(MbApplication.AppTheme);
+                RadMessageBox.Show("Cannot connect to server to retrieve information.  Please try again later or contact you administrator.",
+                    "PROCESS INVOICES", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
 
         }
