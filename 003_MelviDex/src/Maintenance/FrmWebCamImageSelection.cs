@@ -293,7 +293,7 @@ namespace MelviDex.Maintenance
                 {
                     // The camera choice is stored before the mode check, so it is remembered even
                     // when the device is rejected.
-                    MbApplication.MUserLocal.DefaultWebCam = ddlDevice.SelectedText;
+                    MbApplication.MUserLocal.DefaultWebCam = ddlDevice.SelectedItem.Text;
                     if (GetClosestVideoMode(DefaultVideoMaxWidth, DefaultVideoMaxHeight, DefaultVideoMaxDepth, DefaultVideoMinWidth,
                         DefaultVideoMinHeight, DefaultVideoMinDepth))
                     {
