@@ -576,8 +576,8 @@ namespace MelviDex.Reports
 
                 PopulateCourts(null, null, "UNSIGNED");
 
-                // A missing report definition closes the form with Cancel. Errors caught by the
-                // outer handler are only logged, and the form stays open.
+                // A missing report definition closes the form with Cancel, and so do errors caught
+                // by the outer handler.
                 try
                 {
                     _mRptField = _mbLookup.GetApplicationReport("UNSIGNED");
@@ -596,6 +596,8 @@ namespace MelviDex.Reports
             catch (Exception ex)
             {
                 Logger.Error(MbUtility.Logit("FORMLOAD", GetType().FullName + ": " + ex.Message, MbApplication.MUser.UserName, MbApplication.MUser.SecurityClientId));
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
             finally
             {
