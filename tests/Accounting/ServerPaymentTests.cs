@@ -148,6 +148,25 @@ namespace RenneTro.ProcessOrganizer.Tests.Accounting
         }
 
         [Fact]
+        public void PayingOrVoidingBeforeAnySearchSaysNothingIsSelected()
+        {
+            using (var server = new TestServer())
+            {
+                using (var form = Open(server, () => new FrmServerPayments()))
+                {
+                    var message = Assert.Single(Click(form, "btnGeneratePaymentOnly"));
+                    Assert.StartsWith("VALIDATION ERRORS: ", message);
+                    Assert.Contains("There are no work orders selected to apply a payment.", message);
+                }
+                using (var form = Open(server, () => new FrmSearchServerPayments()))
+                {
+                    var message = Assert.Single(Click(form, "btnVoidServerPayment"));
+                    Assert.Equal("VALIDATION ERRORS: There are no payments selected to void.  Please select one or more payments.", message.TrimEnd());
+                }
+            }
+        }
+
+        [Fact]
         public void TypedMilesShowTheCalculatedMileageAmount()
         {
             using (var server = new TestServer())

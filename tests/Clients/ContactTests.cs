@@ -122,6 +122,21 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
         }
 
         [Fact]
+        public void ANewContactOpenedWithoutCreateRightsOnlySaysSo()
+        {
+            using (var server = new TestServer())
+            {
+                TestSession.SignIn(server, "user", "user123");
+                var contact = new FrmMaintContactDetail(4);
+
+                var messages = Answering(() => contact.Show());
+
+                Assert.Equal(new[] { "NEW CLIENT SECURITY: You do not have permission to create a new client contact.  Please contact your manager or supervisor." }, messages);
+                contact.Dispose();
+            }
+        }
+
+        [Fact]
         public void DeactivatingAClientDeactivatesItsContacts()
         {
             using (var server = new TestServer())

@@ -187,6 +187,21 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
         }
 
         [Fact]
+        public void AnAmountChangedInTheGridAfterADeactivationIsSavedOnItsOwnType()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintChargeTypeList());
+                Select<ChargeTypeCharge>(list, c => c.ChargeName == "Affidavit");
+                Click(list, "cmdDeleteRecord");
+                var rush = Field<Telerik.WinControls.UI.RadGridView>(list, "gvSearchResults").Rows.Single(r => ((ChargeTypeCharge)r.DataBoundItem).ChargeName == "Rush fee");
+
+                rush.Cells["Amount"].Value = 55.50m;
+                Assert.Equal(55.50m, Lookup(server).ListChargeTypesByApplication().Single(c => c.ChargeName == "Rush fee").Charge);
+            }
+        }
+
+        [Fact]
         public void ATypedAmountIsKeptWithinTheColumnsLimitsAndDecimals()
         {
             using (var server = new TestServer())

@@ -128,6 +128,38 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
         }
 
         [Fact]
+        public void AServiceFlagPastedOnBothPersonsIsStoredForEachOfThem()
+        {
+            using (var server = new TestServer())
+            using (var answers = new ModalAnswers())
+            {
+                var id = CreateWorkOrder(server, defendant: "John Roe", state: "FIELD", secondPerson: "Mary Roe");
+                using (var form = Open(server, id))
+                {
+                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageSA");
+                    Application.DoEvents();
+                    Click(form, "cmdEdit");
+                    FormDriver.Field<RadListView>(form, "chkServiceFlags").Items.First(i => i.Text == "Gate Guard").CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+                    Click(form, "btnSACopyService");
+                    var persons = FormDriver.Field<RadListControl>(form, "lcSAPersonToServe");
+                    persons.SelectedIndex = 1;
+                    Application.DoEvents();
+                    Click(form, "btnSAPasteService");
+                    persons.SelectedIndex = 0;
+                    Application.DoEvents();
+                    Click(form, "btnSAPasteService");
+                    Click(form, "cmdSave");
+                }
+
+                Assert.Empty(answers.Messages);
+                PersonServedList list = null;
+                Assert.True(WorkOrders(server).LoadPersonServed(ref list, 1, id));
+                Assert.Equal(2, list.PersonServed.Length);
+                Assert.All(list.PersonServed, p => Assert.Equal(p.PersonServedId, p.ServeAttributeFlags.Single(f => f.ServeAttributeId == 2).PersonServedId));
+            }
+        }
+
+        [Fact]
         public void AStandardTextIsInsertedIntoTheAttemptNotes()
         {
             using (var server = new TestServer())

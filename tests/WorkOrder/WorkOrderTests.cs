@@ -266,6 +266,25 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
         }
 
         [Fact]
+        public void ANewWorkOrderAskedForWhileASaveFailsKeepsTheTypedDefendant()
+        {
+            using (var server = new TestServer())
+            using (var answers = AnswerYesTo("Do you want to save"))
+            {
+                using (var form = Open(server))
+                {
+                    Click(form, "cmdNew");
+                    Type(form, "txtDefendant", "John Smith");
+                    Click(form, "cmdNew");
+
+                    Assert.Contains(answers.Messages, m => m.StartsWith("Save Work Order: You have made some changes"));
+                    Assert.Contains(answers.Messages, m => m.StartsWith("Save Error: The work order is in a state where field values are required"));
+                    Assert.Equal("John Smith", FormDriver.Field<Control>(form, "txtDefendant").Text);
+                }
+            }
+        }
+
+        [Fact]
         public void ATabChangeCancelledAtSaveNeededKeepsTheWorkOrderPageAndRepaintsTheStrip()
         {
             using (var server = new TestServer())
