@@ -11,7 +11,7 @@ using RenneTro.ProcessOrganizer;
 using RenneTro.ProcessOrganizer.LorriTia;
 using Telerik.WinControls.UI;
 using ProcessOrganizerApi = RenneTro.ProcessOrganizerApi;
-using DRARIRIX = RenneTro.ProcessOrganizerApi.MBWCFAPI;
+using MBWCFAPI = RenneTro.ProcessOrganizerApi.MBWCFAPI;
 
 namespace MelviDex.WorkOrder
 {
@@ -364,7 +364,7 @@ namespace MelviDex.WorkOrder
             catch (Exception e)
             {
                 // Courts and law firms log their errors. The other loaders only return false.
-                Logger.Error(DRARIRIX.MbUtility.Logit("WOTab_LoadCourts",
+                Logger.Error(MBWCFAPI.MbUtility.Logit("WOTab_LoadCourts",
                     "Error loading courts: " + e.Message,
                     MbApplication.MUser.UserName,
                     MbApplication.MUser.SecurityClientId));
@@ -476,7 +476,7 @@ namespace MelviDex.WorkOrder
             }
             catch (Exception e)
             {
-                Logger.Error(DRARIRIX.MbUtility.Logit("WorkOrderClientLoad",
+                Logger.Error(MBWCFAPI.MbUtility.Logit("WorkOrderClientLoad",
                                     "Error: " + e.Message,
                                     MbApplication.MUser.UserName,
                                     MbApplication.MSecurityClient.SecurityClientId)); // for full tracking
