@@ -3,7 +3,7 @@ namespace MelviDex.Model
     /// <summary>
     /// The GPS log of a process server's day, as the work order screen names it: the logged items
     /// with their activities and events, and the document type contents of their attachments.
-    /// FrmWorkOrder.24.cs imports these nested classes and calls no member of them.
+    /// FrmWorkOrder.FilterPredicates.cs imports these nested classes and calls no member of them.
     /// </summary>
     public class ProcGPSLoggingItem
     {

@@ -1,7 +1,7 @@
 namespace MelviDex.ServedByAffidavit
 {
     /// <summary>
-    /// An image of a served-by affidavit. FrmWorkOrder.18.cs names the class in a using alias and
+    /// An image of a served-by affidavit. FrmWorkOrder.AttachmentFiles.cs names the class in a using alias and
     /// calls no member of it.
     /// </summary>
     public class ImageData

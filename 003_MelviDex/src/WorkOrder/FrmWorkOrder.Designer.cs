@@ -1,5 +1,5 @@
 // The designer body of FrmWorkOrder, written for the first commit's declared controls
-// (FrmWorkOrder.cs) and handlers (FrmWorkOrder.2.cs-.24.cs and the ServiceAttemptTab pieces),
+// (FrmWorkOrder.cs) and handlers (the other FrmWorkOrder.*.cs pieces),
 // which hold no InitializeComponent. Every declared control is created here, laid out on the
 // three pages its name belongs to, and each handler is hooked to the event its name and
 // signature name.
