@@ -47,8 +47,7 @@ namespace ProcessOrganizerServer
             }
             var items = Sort(rows, "WorkOrderNumber").Reverse().Select(w => Project(w, "WorkOrderId", "WorkOrderNumber", "CaseNumber",
                 "FirmNumber", "Plaintiff", "Defendant", "WorkOrderProcessState"));
-            var result = Page(items, "SearchResults", page, OmniBoxPageSize);
-            return result;
+            return Page(items, "SearchResults", page, OmniBoxPageSize);
         }
 
         private static bool MatchesOmniText(JObject workOrder, string text)

@@ -720,12 +720,10 @@ namespace MelviDex.Accounting
                 if (itm.CheckState != ToggleState.On) continue;
                 if (itm.Tag is AccountingRelatedWorkOrderItem longAttach)
                 {
-                    var x = longAttach;
-                    lstAttachIds.Add(x.AttachmentId);
+                    lstAttachIds.Add(longAttach.AttachmentId);
                 }
                 if (!(itm.Tag is PSClasses.AttachmentWithDocumentType shortAttach)) continue;
-                    var y = shortAttach;
-                    lstAttachIds.Add(y.AttachmentId);
+                    lstAttachIds.Add(shortAttach.AttachmentId);
             }
             return lstAttachIds.ToArray();
         }

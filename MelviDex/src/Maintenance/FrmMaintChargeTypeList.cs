@@ -322,7 +322,7 @@ namespace MelviDex.Maintenance
                     if (lItem.ChargeTypeId != null)
                     {
                         var lMbmaint = new MbMaintenance(MbApplication.MUser.UserName, MbApplication.MUser.UserPassword, MbApplication.MUser.SecurityClientId, MbGlobals.Mbserveruri);
-                        var lRetVal = lMbmaint.UpdateChargeTypeActiveFlag((int)lItem.ChargeTypeId, false);
+                        var lRetVal = lMbmaint.UpdateChargeTypeActiveFlag(lItem.ChargeTypeId, false);
                         if (lRetVal == ProcessOrganizerErrorCode.Success)
                         {
                             lItem.IsActive = false;
@@ -399,7 +399,7 @@ namespace MelviDex.Maintenance
             {
                 // When the record cannot be loaded the dialog is not shown and the list is not
                 // reloaded.
-                if (!frmMaint.LoadRecord((int)lItem.ChargeTypeId))
+                if (!frmMaint.LoadRecord(lItem.ChargeTypeId))
                 {
                     RadMessageBox.SetThemeName(MbApplication.AppTheme);
                     RadMessageBox.Show(@"A network timeout occurred.  Please try again.", @"Network Timeout", MessageBoxButtons.OK, RadMessageIcon.Info);
@@ -475,7 +475,7 @@ namespace MelviDex.Maintenance
                 {
                     // The server moves the entry one place up within its charge group. Only the
                     // group code and a step of -1 are sent, not a new position.
-                    if (lItem.ChargeTypeId != null) _lMbmaint.UpdateChargeTypeSortOrder((int)lItem.ChargeTypeId, lItem.ChargeGroup.ChargeGroupCode, - 1);
+                    if (lItem.ChargeTypeId != null) _lMbmaint.UpdateChargeTypeSortOrder(lItem.ChargeTypeId, lItem.ChargeGroup.ChargeGroupCode, - 1);
                 }
                 // The list is reloaded so it shows the order the server stored. The moved entry is
                 // then found again by ChargeTypeId so it stays selected for repeated moves.
@@ -512,7 +512,7 @@ namespace MelviDex.Maintenance
                 if (lItem != null)
                 {
                     // The step is +1 here, the mirror of the sort-up case.
-                    if (lItem.ChargeTypeId != null) _lMbmaint.UpdateChargeTypeSortOrder((int)lItem.ChargeTypeId, lItem.ChargeGroup.ChargeGroupCode, 1);
+                    if (lItem.ChargeTypeId != null) _lMbmaint.UpdateChargeTypeSortOrder(lItem.ChargeTypeId, lItem.ChargeGroup.ChargeGroupCode, 1);
                 }
                 DoSearch();
                 foreach (var t in gvSearchResults.Rows)

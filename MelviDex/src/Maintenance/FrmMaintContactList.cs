@@ -136,8 +136,7 @@ namespace MelviDex.Maintenance
                         // Buttons are labelled from 1 but Tag holds the zero-based page index that
                         // goes straight to the service, so button "1" carries 0, matching the
                         // first search's page 0.
-                        var radButtonElement = new RadToggleButtonElement {Text = i.ToString(), Tag = i - 1};
-                        var lButton = radButtonElement;
+                        var lButton = new RadToggleButtonElement {Text = i.ToString(), Tag = i - 1};
                         lButton.Click += BtnPageClick;
                         sStripPageNumbers.Items.Add(lButton);
 

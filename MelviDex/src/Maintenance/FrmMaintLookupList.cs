@@ -338,7 +338,7 @@ namespace MelviDex.Maintenance
                     var lbMaint = new MbMaintenance(MbApplication.MUser.UserName, MbApplication.MUser.UserPassword, MbApplication.MUser.SecurityClientId, MbGlobals.Mbserveruri);
                     // Deactivating only clears the active flag on the server. The record itself
                     // stays.
-                    var iRet = lbMaint.UpdateLookupActiveFlag((int)lItem.LookupId,false);
+                    var iRet = lbMaint.UpdateLookupActiveFlag(lItem.LookupId,false);
                     if (iRet == ProcessOrganizerErrorCode.NoError)
                     {
                         lItem.IsActive = false;
@@ -410,7 +410,7 @@ namespace MelviDex.Maintenance
                 {
                     using (var frmEdit = new FrmMaintLookupDetail())
                     {
-                        if (!frmEdit.LoadRecord((int)lItem.LookupId))
+                        if (!frmEdit.LoadRecord(lItem.LookupId))
                         {
                             RadMessageBox.SetThemeName(MbApplication.AppTheme);
                             RadMessageBox.Show("A network timeout occurred.  Please try again.", "Network Timeout",
@@ -500,7 +500,7 @@ namespace MelviDex.Maintenance
             {
                 // The server applies the move, -1 for up. The grid is then rebuilt from a fresh
                 // search in the new SortOrder.
-                var lErr = _lMbmaint.UpdateLookupSortOrder((int) lItem.LookupId, lItem.LookupType, -1);
+                var lErr = _lMbmaint.UpdateLookupSortOrder(lItem.LookupId, lItem.LookupType, -1);
                 DoSearch();
                 // Rebinding loses the selection, so the moved row is found again by LookupId and
                 // made current.
@@ -528,7 +528,7 @@ namespace MelviDex.Maintenance
             if (lItem != null && lItem.LookupId != null)
             {
                 // +1 moves the item one place down. The same reselect-by-id step follows.
-                var lErr = _lMbmaint.UpdateLookupSortOrder((int)lItem.LookupId, lItem.LookupType, 1);
+                var lErr = _lMbmaint.UpdateLookupSortOrder(lItem.LookupId, lItem.LookupType, 1);
                 DoSearch();
                 foreach (var r in gvSearchResults.Rows)
                 {

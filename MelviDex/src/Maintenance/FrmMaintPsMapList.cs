@@ -496,8 +496,7 @@ namespace MelviDex.Maintenance
             // skipped. SingleOrDefault throws if two loaded rows share a MappingId.
             foreach (var item in _mChanges)
             {
-                var localIps = item;
-                var ip = _mSearchResults.SingleOrDefault(s => s.MappingId == localIps);
+                var ip = _mSearchResults.SingleOrDefault(s => s.MappingId == item);
                 if (ip != null)
                 {
                     list.Add(ip);

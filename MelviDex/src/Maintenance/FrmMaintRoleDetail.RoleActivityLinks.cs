@@ -280,8 +280,7 @@ namespace MelviDex.Maintenance
                     }
 
 
-                    var actItemNew = DuplicateActivityItem(actItem);
-                    _mRoleItemLink.Add(actItemNew);
+                    _mRoleItemLink.Add(DuplicateActivityItem(actItem));
                 }
             }
 
@@ -294,50 +293,43 @@ namespace MelviDex.Maintenance
                var defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("WO-SEARCH-ALL"));
                 if(defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
 
                 defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-CLIENT"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
 
                 defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-WA"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
 
                 defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-CT"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
 
                 defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-PS"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
 
                 defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-PT"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
 
                 defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-ST"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
             }
 
@@ -346,8 +338,7 @@ namespace MelviDex.Maintenance
                 var defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-LK"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
             }
 
@@ -356,8 +347,7 @@ namespace MelviDex.Maintenance
                 var defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-DT"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
             }
 
@@ -366,8 +356,7 @@ namespace MelviDex.Maintenance
                 var defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-PSMAP"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
             }
 
@@ -376,8 +365,7 @@ namespace MelviDex.Maintenance
                 var defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-CHARGEPAYMENT"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
             }
 
@@ -386,8 +374,7 @@ namespace MelviDex.Maintenance
                 var defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-UR"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
             }
 
@@ -396,8 +383,7 @@ namespace MelviDex.Maintenance
                 var defPerm = _mActivityItems.Find(s => s.ActivityCode.Equals("MAINT-LIST-RO"));
                 if (defPerm != null)
                 {
-                    var newdefPerm = DuplicateActivityItem(defPerm);
-                    _mRoleItemLink.Add(newdefPerm);
+                    _mRoleItemLink.Add(DuplicateActivityItem(defPerm));
                 }
             }
 

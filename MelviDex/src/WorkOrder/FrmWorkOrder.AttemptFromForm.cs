@@ -35,8 +35,7 @@ namespace MelviDex.WorkOrder
                         // The date part and the typed time are joined using the current culture,
                         // then read as wall-clock time in the order's zone and converted to UTC.
                         // If the zone id or the time text fails, AttemptDateTime is cleared.
-                        DateTime dtAttempt = GetUtcTime(DateTime.Parse(sDateTime), timeZone);
-                        oServAttempt.AttemptDateTime = dtAttempt;
+                        oServAttempt.AttemptDateTime = GetUtcTime(DateTime.Parse(sDateTime), timeZone);
                     }
                     catch
                     {
@@ -97,8 +96,7 @@ namespace MelviDex.WorkOrder
                     var timeZone = TimeZoneInfo.FindSystemTimeZoneById(_mInstanceWorkOrder.TimezoneId);
                     var dtDate = MbUtility.Nvldtdef(oServAttempt.AttemptDate);
                     string sDateTime = dtDate.ToShortDateString() + " " + oServAttempt.AttemptTime;
-                    DateTime dtAttempt = GetUtcTime(DateTime.Parse(sDateTime), timeZone);
-                    oServAttempt.AttemptDateTime = dtAttempt;
+                    oServAttempt.AttemptDateTime = GetUtcTime(DateTime.Parse(sDateTime), timeZone);
                 }
                 catch
                 {

@@ -123,7 +123,7 @@ namespace MelviDex.WorkOrder
                 // Paid only when the total is above zero and exactly equals the amount paid. A
                 // zero total with nothing paid stays unpaid. Example: total 150.00 and paid 100.00
                 // leaves the box unchecked with a balance of $50.00.
-                if ((workOrderTotal - (decimal)_mSatabBillingPaystatus.AmountPaid.Value) == (decimal)0 && workOrderTotal > 0)
+                if ((workOrderTotal - _mSatabBillingPaystatus.AmountPaid.Value) == (decimal)0 && workOrderTotal > 0)
                 {
                     chkSAWOInvoicePaid.Checked = true;
                 }
@@ -131,7 +131,7 @@ namespace MelviDex.WorkOrder
                 {
                     chkSAWOInvoicePaid.Checked = false;
                 }
-                lblSARemainingBalance.Text = (workOrderTotal - (decimal)_mSatabBillingPaystatus.AmountPaid.Value).ToString("C");
+                lblSARemainingBalance.Text = (workOrderTotal - _mSatabBillingPaystatus.AmountPaid.Value).ToString("C");
             }
             else
             {
@@ -285,7 +285,7 @@ namespace MelviDex.WorkOrder
                 lblSAServerReferenceNumber.Text = _mSatabBillingPaystatus.ServerReferenceNumber;
                 if (_mSatabBillingPaystatus.AmountPaid != null)
                 {
-                    if ((workOrderTotal - (decimal)_mSatabBillingPaystatus.AmountPaid.Value) == (decimal)0 && workOrderTotal > 0)
+                    if ((workOrderTotal - _mSatabBillingPaystatus.AmountPaid.Value) == (decimal)0 && workOrderTotal > 0)
                     {
                         chkSAWOInvoicePaid.Checked = true;
                     }
@@ -293,7 +293,7 @@ namespace MelviDex.WorkOrder
                     {
                         chkSAWOInvoicePaid.Checked = false;
                     }
-                    lblSARemainingBalance.Text = (workOrderTotal - (decimal)_mSatabBillingPaystatus.AmountPaid.Value).ToString("C");
+                    lblSARemainingBalance.Text = (workOrderTotal - _mSatabBillingPaystatus.AmountPaid.Value).ToString("C");
                 }
                 else
                 {
@@ -343,7 +343,7 @@ namespace MelviDex.WorkOrder
             txtSAFinalAmount.Value = workOrderTotal;
             if (_mSatabBillingPaystatus.AmountPaid != null)
             {
-                if ((workOrderTotal - (decimal)_mSatabBillingPaystatus.AmountPaid.Value) == (decimal)0 && workOrderTotal > 0)
+                if ((workOrderTotal - _mSatabBillingPaystatus.AmountPaid.Value) == (decimal)0 && workOrderTotal > 0)
                 {
                     chkSAWOInvoicePaid.Checked = true;
                 }
@@ -351,7 +351,7 @@ namespace MelviDex.WorkOrder
                 {
                     chkSAWOInvoicePaid.Checked = false;
                 }
-                lblSARemainingBalance.Text = (workOrderTotal - (decimal)_mSatabBillingPaystatus.AmountPaid.Value).ToString("C");
+                lblSARemainingBalance.Text = (workOrderTotal - _mSatabBillingPaystatus.AmountPaid.Value).ToString("C");
             }
             else
             {

@@ -155,8 +155,7 @@ namespace MelviDex.WorkOrder
             else
                 _mInstanceWorkOrder.StateId = null;
 
-            var stSs = MbWorkOrderProcessState.TranslateWorkOrderProcessStateToString(_mWorkOrderProcessState);
-            _mInstanceWorkOrder.WorkOrderProcessState = stSs;
+            _mInstanceWorkOrder.WorkOrderProcessState = MbWorkOrderProcessState.TranslateWorkOrderProcessStateToString(_mWorkOrderProcessState);
             _mInstanceWorkOrder.ZipCode = txtZipCode.Text;
 
             //**** Geocoding block ****

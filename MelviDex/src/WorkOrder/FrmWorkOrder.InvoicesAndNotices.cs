@@ -185,8 +185,7 @@ namespace MelviDex.WorkOrder
         {
             // Populate invoice options.
             var inv = new AccountingInvoiceQueue();
-            var aShortId = PopulateShortForm();
-            inv.AttachmentId = aShortId;
+            inv.AttachmentId = PopulateShortForm();
             // Populate the work order id
             if (_mInstanceWorkOrder.WorkOrderId != null)
                 inv.WorkOrderId = new[] { (int)_mInstanceWorkOrder.WorkOrderId };
@@ -255,8 +254,7 @@ namespace MelviDex.WorkOrder
         {
             // Populate invoice options.
             var inv = new AccountingInvoiceQueue();
-            var aShortId = PopulateShortForm();
-            inv.AttachmentId = aShortId;
+            inv.AttachmentId = PopulateShortForm();
             // Populate the work order id
             if (_mInstanceWorkOrder.WorkOrderId != null)
                 inv.WorkOrderId = new[] { (int)_mInstanceWorkOrder.WorkOrderId };

@@ -68,8 +68,7 @@ namespace RenneTro.ProcessOrganizer.LorriTia
             //checkbox
             if (property.Equals(MbguiRoleDataItem.IsAvailableProperty))
             {
-                bool available = data.IsAvailable;
-                _checkbox.Checked = available;
+                _checkbox.Checked = data.IsAvailable;
             }
 
             //label
@@ -78,8 +77,7 @@ namespace RenneTro.ProcessOrganizer.LorriTia
                 // A null Role leaves the previous description in the label.
                 if (data.Role != null)
                 {
-                    string description = data.Role.Description;
-                    _label.Text = description;                        
+                    _label.Text = data.Role.Description;                        
                 }
             }
 

@@ -58,17 +58,14 @@ namespace RenneTro.ProcessOrganizer.LorriTia
             var _dataItem = (TelrerelCustomListDataItem)Data;
             if (object.Equals(property, TelrerelCustomListDataItem.CopyAttachmentProperty))
             {
-                var _value = _dataItem.CopyAttachment;
-                _chkCopyAttachment.Checked = _value;
+                _chkCopyAttachment.Checked = _dataItem.CopyAttachment;
 
-                var _attachmentName = _dataItem.AttachmentName;
-                _lblAttachmentName.Text = _attachmentName;
+                _lblAttachmentName.Text = _dataItem.AttachmentName;
             }
 
             if (object.Equals(property, TelrerelCustomListDataItem.AttachmentNameProperty))
             {
-                var _attachmentName = _dataItem.AttachmentName;
-                _lblAttachmentName.Text = _attachmentName;
+                _lblAttachmentName.Text = _dataItem.AttachmentName;
             }
 
             // Clears the item's own text so only the label shows the name.
