@@ -43,7 +43,7 @@ namespace ProcessOrganizerServer
         public override string ToString() => Name;
     }
 
-    /// <summary>The record types of the data file. Later issues add theirs here.</summary>
+    /// <summary>The record types of the data file.</summary>
     public static class Tables
     {
         public const string CompanyProperty = "SecurityClientId";

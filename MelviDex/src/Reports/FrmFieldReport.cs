@@ -544,10 +544,10 @@ namespace MelviDex.Reports
             }
             else
             {
-                string xyz = localElement.Text + e.KeyChar.ToString();
+                string typedText = localElement.Text + e.KeyChar.ToString();
                 // A key is swallowed when the text it would produce matches no item, so only
                 // prefixes of list entries can be typed.
-                if (localDdlElement.FindString(xyz) == -1)
+                if (localDdlElement.FindString(typedText) == -1)
                 {
                     e.Handled = true;
                 }

@@ -190,7 +190,7 @@ namespace MelviDex.WorkOrder
             var timeTaken = string.Empty;
             // Only "PDFTIMESTAMP" looks for a photo time and stamps it. "PDF" gives the address
             // page and image alone.
-            var doecr = saveOption.Equals("PDFTIMESTAMP");
+            var stampTime = saveOption.Equals("PDFTIMESTAMP");
             Image tmpImage = null;
             try
             {
@@ -203,7 +203,7 @@ namespace MelviDex.WorkOrder
                     else
                         tmpImage = Image.FromStream(ms);
 
-                    if (doecr)
+                    if (stampTime)
                     {
                         System.Drawing.Imaging.PropertyItem dateTaken = null;
                         try
@@ -323,7 +323,7 @@ namespace MelviDex.WorkOrder
                     gfx.DrawImage(XImage.FromStream(tmpImageStream), 25, yvalue, newWidth, newHeight);
                     // The time goes 50 units below the bottom of the image. It is only drawn when
                     // a timestamp was asked for and parsed.
-                    if (doecr && timeTaken != null) DrawText(gfx, timeTaken ?? "", 25, 50 + yvalue + newHeight);
+                    if (stampTime && timeTaken != null) DrawText(gfx, timeTaken ?? "", 25, 50 + yvalue + newHeight);
                     using (var pdfStream = new MemoryStream())
                     {
                         doc.Save(pdfStream);
