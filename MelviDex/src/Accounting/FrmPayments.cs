@@ -137,7 +137,7 @@ namespace MelviDex.Accounting
             var b = t?.Parent.Parent.Parent as RadDropDownListElement;
 
             if (b == null) return;
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 var s = t.Text + e.KeyChar;
                 if (b.FindString(s) == -1)

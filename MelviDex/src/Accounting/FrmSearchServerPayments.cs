@@ -141,7 +141,7 @@ namespace MelviDex.Accounting
             // backspace clears the text; any other char is rejected if no item matches
             if (ddl != null)
             {
-                if (e.KeyChar != 8)
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     var lookfor = txt.Text + e.KeyChar;
                     if (ddl.FindString(lookfor) == -1)

@@ -194,7 +194,7 @@ namespace MelviDex.Accounting
             var dropDownList = textBox?.Parent.Parent.Parent as RadDropDownListElement;
             if (dropDownList != null)
             {
-                if (e.KeyChar != (char) 8)
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     var strText = textBox.Text + e.KeyChar;
                     var i = dropDownList.FindString(strText);

@@ -635,7 +635,7 @@ namespace MelviDex.MainMenu
     {
       // Enter triggers the search; Handled stops the key reaching the text box. The click handler
       // ignores its EventArgs, so null is passed.
-      if (e.KeyChar == 13)
+      if (e.KeyChar == (char)Keys.Return)
       {
         e.Handled = true;
 

@@ -291,7 +291,7 @@ namespace MelviDex.Maintenance
 		{
 			// Character 8 is backspace, and it clears the whole state text. Any other key is
 			// rejected unless the resulting text is the start of some list entry.
-			if (e.KeyChar != 8)
+			if (e.KeyChar != (char)Keys.Back)
 			{
 				var t = String.Format("{0}{1}", ddlState.Text, e.KeyChar);
 				var i = ddlState.FindString(t);

@@ -120,7 +120,7 @@ namespace MelviDex.Maintenance
 
         private void TxtStateKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 var combinedText = ddlState.Text + e.KeyChar.ToString();
                 if (ddlState.FindString(combinedText) == -1)

@@ -104,7 +104,7 @@ namespace MelviDex.PreJob
             if (ddl != null)
             {
                 // Character 8 is backspace.
-                if (e.KeyChar != (char)8)
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     string newString = txt.Text + e.KeyChar;
                     if (ddl.FindString(newString) == -1)

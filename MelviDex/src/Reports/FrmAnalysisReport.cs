@@ -399,7 +399,7 @@ namespace MelviDex.Reports
             RadDropDownListElement f = (RadDropDownListElement)txt?.Parent.Parent.Parent;
             if (f != null)
             {
-                if (e.KeyChar != (char)8)
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     string s = txt.Text + e.KeyChar;
 

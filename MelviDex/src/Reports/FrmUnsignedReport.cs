@@ -618,7 +618,7 @@ namespace MelviDex.Reports
             var ddl = (RadDropDownListElement)dd?.Parent.Parent.Parent;
             if (ddl == null) return;
             // Character 8 is Backspace. It clears the whole text rather than one character.
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 var searchTest = dd.Text + e.KeyChar;
                 if (ddl.FindString(searchTest) == -1)

@@ -229,7 +229,7 @@ namespace MelviDex.Scanning
             if (rdd == null) return;
             // A key that is not backspace is rejected when the resulting text would match no item.
             // Backspace clears the whole text instead of one character.
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 var text = o.Text + e.KeyChar;
                 if (rdd.FindString(text) == -1)
@@ -690,7 +690,7 @@ namespace MelviDex.Scanning
 
                 // The attachment is passed by ref and may be updated by the service. A result of 0
                 // means success.
-                if ((int)_mbProcess.SaveAttachment(ref attachment) == 0)
+                if (_mbProcess.SaveAttachment(ref attachment) == ProcessOrganizerErrorCode.Success)
                 {
                     lResult = true;
                 }

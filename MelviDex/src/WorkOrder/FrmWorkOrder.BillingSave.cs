@@ -276,7 +276,7 @@ namespace MelviDex.WorkOrder
             // The server returns the saved charges through range, and their DataVersion values are
             // copied back below.
             var errCode = _mbMaintenance.SaveWorkOrderCharges(_mInstanceWorkOrder.WorkOrderId.Value, ref range);
-            if (errCode != 0)
+            if (errCode != ProcessOrganizerErrorCode.Success)
             {
                 if (errCode == ProcessOrganizerErrorCode.VersionUpdated)
                 {
@@ -369,7 +369,7 @@ namespace MelviDex.WorkOrder
                         _mSatabBillingDate.WODataVersion = _mInstanceWorkOrder.DataVersion;
                     }
                     errCode = _mbLookup.SaveWorkOrderBilling(ref _mSatabBillingDate);
-                    if (errCode != 0)
+                    if (errCode != ProcessOrganizerErrorCode.Success)
                     {
                         if (errCode == ProcessOrganizerErrorCode.VersionUpdated)
                         {
@@ -431,8 +431,7 @@ namespace MelviDex.WorkOrder
             var dummyItem = new WorkOrderItem();
             if (_mbWorkOrder.Load(ref dummyItem, ((MbBasePoConnection)MbApplication.MUser).SecurityClientId, workOrderId))
             {
-                var inState = MbWorkOrderProcessState.TranslateStringToWorkOrderProcessState(dummyItem.WorkOrderProcessState);
-                return inState;
+                return MbWorkOrderProcessState.TranslateStringToWorkOrderProcessState(dummyItem.WorkOrderProcessState);
             }
             return MbWorkOrderProcessState.ProcessState.UnknownStatus;
         }

@@ -183,7 +183,7 @@ namespace MelviDex.WorkOrder
                 RawData = buffer
             };
             // Only a return of 0 counts as success.
-            return _mbLookup.SaveAttachment(ref attachment) == 0;
+            return _mbLookup.SaveAttachment(ref attachment) == ProcessOrganizerErrorCode.Success;
 
         }
 

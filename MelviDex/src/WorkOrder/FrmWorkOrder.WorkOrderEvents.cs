@@ -582,7 +582,7 @@ namespace MelviDex.WorkOrder
             // ignored.
             var ddl = txtBox?.Parent.Parent.Parent as RadDropDownListElement;
             if (ddl == null) return;
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (char)Keys.Back)
             {
                 // E.g. text "Ca" plus 'x' gives "Cax". If no item starts with "Cax", the key is
                 // swallowed.
