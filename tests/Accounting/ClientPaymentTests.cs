@@ -52,6 +52,24 @@ namespace RenneTro.ProcessOrganizer.Tests.Accounting
         }
 
         [Fact]
+        public void AutoSelectAfterTickingOneWorkOrderLeavesTheOthersUnpaid()
+        {
+            using (var server = new TestServer())
+            using (var form = Open(server, () => new FrmPayments()))
+            {
+                Pick(form, "ddlClient", "Baker");
+                Click(form, "btnSearch");
+                ClickCell(form, Rows<AccountingOpenWorkOrderItem>(form).Single(r => r.WorkOrderNumber == 10102), "Pay");
+
+                var messages = Click(form, "btnAutoSelect");
+
+                Assert.Empty(messages);
+                Assert.Equal(string.Format(MelviDex.Properties.Resources.CurrencyFormat, 120m), Field<RadLabel>(form, "lblAmountApplied").Text);
+                Assert.Equal(new[] { 120m, 0m }, Rows<ExtAccountingOpenWorkOrderItem>(form).Select(r => r.AmountReceived));
+            }
+        }
+
+        [Fact]
         public void APenaltyPastTheTermsIsPaidWithTheInvoiceWhenIncluded()
         {
             using (var server = new TestServer())

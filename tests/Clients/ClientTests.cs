@@ -109,6 +109,35 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
         }
 
         [Fact]
+        public void ANewClientWithFractionalTermsIsSavedWithTheCompanysTerms()
+        {
+            using (var server = new TestServer())
+            {
+                var list = Open(server, () => new FrmMaintClientList());
+                Search(list, "Acme");
+
+                var messages = WithDialog<FrmMaintClientDetail>(() => Click(list, "cmdNewClient"), detail =>
+                {
+                    Field<MbguiTextBox>(detail, "txtClientCode").Text = "ACME";
+                    Field<MbguiTextBox>(detail, "txtClientName").Text = "Acme Law";
+                    Field<MbguiTextBox>(detail, "txtAddressLine1").Text = "5 Court Street";
+                    Field<MbguiTextBox>(detail, "txtCity").Text = "Austin";
+                    Field<MbguiTextBox>(detail, "txtZipCode").Text = "78701";
+                    Field<MbguiMaskedEditBox>(detail, "txtPhone").Value = "5550400001";
+                    var state = Field<MbguiDropDownList>(detail, "ddlState");
+                    state.SelectedIndex = state.FindStringExact("Texas");
+                    Field<MbguiCheckBox>(detail, "chkUseDefaultTerms").Checked = false;
+                    Field<MbguiMaskedEditBox>(detail, "txtTerms").Text = "1.5";
+                    Click(detail, "cmdSaveAndClose");
+                });
+
+                Assert.Empty(messages);
+                var row = Rows<LawFirmSearchItem>(list).Single();
+                Assert.Equal(30, Lookup(server).GetLawFirm(row.ClientId, true).Terms);
+            }
+        }
+
+        [Fact]
         public void AStandingOrderIsAddedToTheClientFromItsScreen()
         {
             using (var server = new TestServer())

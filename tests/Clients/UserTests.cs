@@ -122,6 +122,25 @@ namespace RenneTro.ProcessOrganizer.Tests.Clients
         }
 
         [Fact]
+        public void AProcessServerSavedWithoutAPhotoKeepsNoPhoto()
+        {
+            using (var server = new TestServer())
+            {
+                TestSession.SignIn(server);
+                var detail = new FrmMainUserProfileDetail();
+                detail.Show();
+                FillProcessServer(detail, "No", "Photo", "No Photo", "nophoto@renne.test", "Texas");
+
+                var messages = Answering(() => Click(detail, "cmdSave"));
+
+                Assert.Empty(messages);
+                var saved = Lookup(server).SearchUserProfiles("No Photo", true, true, true, true, true, true, 0).ProcessServers.Single();
+                Assert.Null(Lookup(server).GetUserProfile(saved.UserProfileId).PhotoImage);
+                detail.Dispose();
+            }
+        }
+
+        [Fact]
         public void AProcessServerWithoutAnEmailIsNotSaved()
         {
             using (var server = new TestServer())

@@ -48,6 +48,29 @@ namespace RenneTro.ProcessOrganizer.Tests.Reports
         }
 
         [Fact]
+        public void AClientWithoutContactsPickedAfterAnotherClientsContactAsksForAContact()
+        {
+            using (var server = new TestServer())
+            {
+                AddInvoices(server);
+                ReportScreens.AddRecords(server, "LawFirms", new { ClientId = 91, ClientCode = "YARROW", Name = "Yarrow Law", IsActive = true, FileAffidavit = false, EmailAddresses = new object[0] });
+                using (var form = ReportScreens.Open(server, () => new FrmPastDueReport()))
+                {
+                    ReportScreens.Enter(form, "txtDaysPastDue", "30");
+                    ReportScreens.Check(form, "rbGroupByClient");
+                    ReportScreens.PickWhere<LawFirmItem>(form, "ddlClient", c => c.ClientId == ReportScreens.ZetaLegal);
+                    ReportScreens.PickWhere<LawFirmContactItem>(form, "ddlContact", c => c.ContactId == ReportScreens.ZetaContact);
+                    ReportScreens.PickWhere<LawFirmItem>(form, "ddlClient", c => c.ClientId == 91);
+
+                    var click = ReportScreens.Click(form, "cmdGenerate");
+
+                    Assert.Empty(click.Reports);
+                    Assert.StartsWith("CLIENT/CONTACT REQUIRED: ", Assert.Single(click.Messages));
+                }
+            }
+        }
+
+        [Fact]
         public void EmailsTheStatementsToTheClientsWithAnAddress()
         {
             using (var server = new TestServer())

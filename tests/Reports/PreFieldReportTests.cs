@@ -31,5 +31,26 @@ namespace RenneTro.ProcessOrganizer.Tests.Reports
                 }
             }
         }
+
+        [Fact]
+        public void ByClientIgnoresTheFileAffidavitBoxTickedForAllClients()
+        {
+            using (var server = new TestServer())
+            {
+                ReportScreens.AddZetaLegal(server);
+                ReportScreens.AddWorkOrder(server, 950, "NEW", client: ReportScreens.ZetaLegal);
+                using (var form = ReportScreens.Open(server, () => new FrmPreFieldReport()))
+                {
+                    ReportScreens.Check(form, "chkFileAffidavit");
+                    ReportScreens.Check(form, "rbPreFieldClient");
+                    ReportScreens.PickWhere<LawFirmItem>(form, "ddlClient", c => c.ClientId == ReportScreens.ZetaLegal);
+
+                    var report = ReportScreens.Click(form, "cmdGenerate").Single;
+
+                    Assert.Null(report.Value("file_affidavit"));
+                    Assert.StartsWith("WO 950 |", Assert.Single(report.WorkOrders));
+                }
+            }
+        }
     }
 }

@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MelviDex.Scanning;
+using Newtonsoft.Json.Linq;
 using RenneTro.ProcessOrganizer.LorriTia;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
@@ -45,6 +47,32 @@ namespace RenneTro.ProcessOrganizer.Tests.Scanning
                 Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open(new System.IO.MemoryStream(saved.Data), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
                 Assert.Equal(saved.Data, ScanningSetup.Field<RadPdfViewer>(form, "pdfViewer").DocumentData);
                 Assert.Empty(setup.Api.ListLawFirmSoa(2));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AUserOperatingInAStateWithoutCourtsIsOfferedTheCourtsOfTheStateShown()
+        {
+            using (var setup = new ScanningSetup())
+            {
+                var data = JObject.Parse(File.ReadAllText(setup.Server.DataFile));
+                data["UserProfiles"].Single(p => (int)p["UserProfileId"] == 1)["OperatingStateId"] = 37;
+                File.WriteAllText(setup.Server.DataFile, data.ToString());
+                var form = setup.Open(() => new FrmStandingOrders(ClientId));
+                string state = null;
+                string[] courts = null;
+
+                var messages = ScanningSetup.WithDialog<FrmScanStandingOrder>(() => ScanningSetup.Click(form, "btnScanNew"), scan =>
+                {
+                    state = ScanningSetup.Field<MbguiDropDownList>(scan, "ddlStates").Text;
+                    courts = ScanningSetup.Field<MbguiDropDownList>(scan, "ddlCourts").Items.Select(i => i.Text).ToArray();
+                    ScanningSetup.Click(scan, "cmdCloseForm");
+                });
+
+                Assert.Empty(messages);
+                Assert.Equal("California", state);
+                Assert.Equal(new[] { "Los Angeles Superior Court" }, courts);
                 form.Close();
             }
         }
