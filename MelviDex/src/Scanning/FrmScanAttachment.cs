@@ -536,7 +536,7 @@ namespace MelviDex.Scanning
                                         // applied to both axes. For example, ratios of 1.0 and
                                         // 0.917 give a scale of 0.917.
                                         if (pageHeightRatio < 1 || pageWidthRatio < 1)
-                                            gfx.ScaleTransform(pageHeightRatio < pageWidthRatio ? pageHeightRatio : pageWidthRatio);
+                                            gfx.ScaleTransform(Math.Min(pageHeightRatio, pageWidthRatio));
 
                                         gfx.DrawImage(x2Image, 0, 0);
                                     }

@@ -328,7 +328,7 @@ namespace MelviDex.Scanning
                                         //Enlarge an Image for Portrait mode              
                                         if (pageHeightScale < (double)1 || pageWidthScale < (double)1)
                                         {
-                                            xgraph.ScaleTransform(pageHeightScale < pageWidthScale ? pageHeightScale : pageWidthScale);
+                                            xgraph.ScaleTransform(Math.Min(pageHeightScale, pageWidthScale));
                                         }
                                         xgraph.DrawImage(wImage, 0, 0);
 
