@@ -1,10 +1,9 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MelviDex.Scanning;
-using Newtonsoft.Json.Linq;
 using RenneTro.ProcessOrganizer.LorriTia;
+using RenneTro.ProcessOrganizer.Tests.Login;
 using RenneTro.ProcessOrganizerApi.MBWCFAPI;
 using RenneTro.ProcessOrganizerApi.WCFProcessOrganizer.ProcessOrganizer;
 using Telerik.WinControls.UI;
@@ -56,9 +55,7 @@ namespace RenneTro.ProcessOrganizer.Tests.Scanning
         {
             using (var setup = new ScanningSetup())
             {
-                var data = JObject.Parse(File.ReadAllText(setup.Server.DataFile));
-                data["UserProfiles"].Single(p => (int)p["UserProfileId"] == 1)["OperatingStateId"] = 37;
-                File.WriteAllText(setup.Server.DataFile, data.ToString());
+                LoginScreens.ChangeData(setup.Server, data => data["UserProfiles"].Single(p => (int)p["UserProfileId"] == 1)["OperatingStateId"] = 37);
                 var form = setup.Open(() => new FrmStandingOrders(ClientId));
                 string state = null;
                 string[] courts = null;
