@@ -160,6 +160,17 @@ namespace RenneTro.ProcessOrganizer.Tests.Maintenance
         }
 
         [Fact]
+        public void ANewFormClosedUntouchedAsksNothing()
+        {
+            using (var server = new TestServer())
+            {
+                var detail = Open(server, () => new FrmMaintProcessTypeDetail());
+
+                Assert.Empty(Answering(detail.Close));
+            }
+        }
+
+        [Fact]
         public void ANameAnotherTypeHasIsRefused()
         {
             using (var server = new TestServer())

@@ -185,8 +185,10 @@ namespace MelviDex.Maintenance
                 // replaces the instance with a new ProcessType, so the instance is never null at
                 // that point.
                 ClearForm();
-                // ClearForm fills the text boxes, and their TextChanged handlers mark the form
-                // dirty while the state is still Noforminit, so the flag is reset here.
+                chkIsActive.Checked = true;
+                // ClearForm fills the text boxes and the active box is ticked, and their change
+                // handlers mark the form dirty while the state is still Noforminit, so the flag
+                // is reset here.
                 MarkFormClean();
                 EnableFields();
 
@@ -198,8 +200,6 @@ namespace MelviDex.Maintenance
                     txtName.Text = _mProcessTypeName;
                     MarkFormAsDirty();
                 }
-
-                chkIsActive.Checked = true;
 
                 // The state is set only at the end, so the MarkFormAsDirty call above still sees
                 // Noforminit and flags a passed-in name as an unsaved change.
