@@ -19,17 +19,21 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
     /// <summary>The attachments tab of FrmWorkOrder.</summary>
     public class AttachmentTabTests
     {
-        private static int AttachPhoto(TestServer server, int workOrderId)
+        /// <summary>A photo (PNG unless a format is given) of the person to serve, if one is given; <paramref name="length"/> cuts its data short.</summary>
+        private static int AttachPhoto(TestServer server, int workOrderId, ImageFormat format = null, int? personToServeId = null, int? length = null)
         {
+            format = format ?? ImageFormat.Png;
             byte[] png;
             using (var bitmap = new Bitmap(40, 30))
             using (var stream = new MemoryStream())
             {
                 using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.SteelBlue);
-                bitmap.Save(stream, ImageFormat.Png);
+                bitmap.Save(stream, format);
                 png = stream.ToArray();
             }
-            var attachment = new Attachment { WorkOrderId = workOrderId, Title = "Front door", MimeType = "image/png", FileExtension = ".png", RawData = png, FileSize = png.Length };
+            if (length != null) Array.Resize(ref png, length.Value);
+            var type = format.Equals(ImageFormat.Gif) ? "gif" : "png";
+            var attachment = new Attachment { WorkOrderId = workOrderId, PersonToServeId = personToServeId, Title = "Front door", MimeType = "image/" + type, FileExtension = "." + type, RawData = png, FileSize = png.Length };
             new RalsaRex("admin", "admin123", 1, server.ApiUri).SaveAttachment(ref attachment);
             return attachment.AttachmentId;
         }
@@ -182,6 +186,46 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             }
         }
 
+        /// <summary>
+        /// Saves the first attachment of the order's attachments tab: the save-as choice is answered with the option's radio
+        /// button, and the save dialog (titled "Save File") is given the target's path and its Save button clicked.
+        /// </summary>
+        private static System.Collections.Generic.List<string> SaveTheFirstAttachment(TestServer server, int workOrderId, string option, string target)
+        {
+            using (var answers = new ModalAnswers(dialog =>
+            {
+                if (dialog is frmATSaveAs saveAs)
+                {
+                    FormDriver.Field<RadRadioButton>(saveAs, option).ToggleState = ToggleState.On;
+                    return DialogResult.OK;
+                }
+                if (dialog.Text != "Save File") return null;
+                var controls = AllControls(dialog).ToList();
+                var name = controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = target;
+                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                return null;
+            }))
+            using (var form = Open(server, workOrderId))
+            {
+                FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageAttachments");
+                Application.DoEvents();
+                FormDriver.Field<RadListControl>(form, "lbATAttachments").SelectedIndex = 0;
+                FormDriver.Field<SaveFileDialog>(form, "saveFileDialog1").FileName = target;
+                Click(form, "btnSaveFile");
+                return answers.Messages;
+            }
+        }
+
+        private static void AssertIsAOnePagePdf(string file)
+        {
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(file), 0, 4));
+            using (var document = PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(1, document.PageCount);
+            }
+        }
+
         [Fact]
         public void APhotoIsSavedAsAPdfWithTheAddressWrittenByPdfSharp()
         {
@@ -190,37 +234,50 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
                 var id = CreateWorkOrder(server, state: "FIELD");
                 AttachPhoto(server, id);
                 var target = Path.Combine(server.DataFolder, "front-door.pdf");
-                using (var answers = new ModalAnswers(dialog =>
-                {
-                    if (dialog is frmATSaveAs saveAs)
-                    {
-                        FormDriver.Field<RadRadioButton>(saveAs, "rbPDFOnly").ToggleState = ToggleState.On;
-                        return DialogResult.OK;
-                    }
-                    // The save dialog (titled "Save File") is given the file name typed and its Save button clicked.
-                    if (dialog.Text != "Save File") return null;
-                    var controls = AllControls(dialog).ToList();
-                    var name = controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    name.Text = target;
-                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                    return null;
-                }))
-                using (var form = Open(server, id))
-                {
-                    FormDriver.Field<RadPageView>(form, "radPageViewMain").SelectedPage = FormDriver.Field<RadPageViewPage>(form, "radPageViewPageAttachments");
-                    Application.DoEvents();
-                    FormDriver.Field<RadListControl>(form, "lbATAttachments").SelectedIndex = 0;
-                    FormDriver.Field<SaveFileDialog>(form, "saveFileDialog1").FileName = target;
-                    Click(form, "btnSaveFile");
-                    Assert.Empty(answers.Messages);
-                }
 
-                var pdf = File.ReadAllBytes(target);
-                Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
-                using (var document = PdfSharp.Pdf.IO.PdfReader.Open(target, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
-                {
-                    Assert.Equal(1, document.PageCount);
-                }
+                Assert.Empty(SaveTheFirstAttachment(server, id, "rbPDFOnly", target));
+
+                AssertIsAOnePagePdf(target);
+            }
+        }
+
+        [Fact]
+        public void AGifOfThePersonServedIsSavedAsAPdfStampedWithTheTimeOfService()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                PersonServedList served = null;
+                Assert.True(WorkOrders(server).LoadPersonServed(ref served, 1, id));
+                var person = served.PersonServed[0];
+                person.ServiceTypeId = 29;
+                person.ServiceDate = DateTime.Today.ToString("yyyy-MM-dd");
+                person.ServiceTime = "10:30 AM";
+                person.ServiceDateTime = DateTime.UtcNow;
+                Assert.Equal(ProcessOrganizerErrorCode.Success, WorkOrders(server).SavePersonServed(ref served, id));
+                // A GIF is read with an indexed palette, which can't be drawn on as it is.
+                AttachPhoto(server, id, ImageFormat.Gif, person.PersonToServeId);
+                var target = Path.Combine(server.DataFolder, "front-door.pdf");
+
+                Assert.Empty(SaveTheFirstAttachment(server, id, "rbPDFTimeStamp", target));
+
+                AssertIsAOnePagePdf(target);
+            }
+        }
+
+        [Fact]
+        public void APhotoThatCannotBeReadIsNotWrittenUnderAPdfsName()
+        {
+            using (var server = new TestServer())
+            {
+                var id = CreateWorkOrder(server, state: "FIELD");
+                AttachPhoto(server, id, length: 20);
+                var target = Path.Combine(server.DataFolder, "front-door.pdf");
+
+                var messages = SaveTheFirstAttachment(server, id, "rbPDFOnly", target);
+
+                Assert.StartsWith("SAVE ATTACHMENT ERROR: ", Assert.Single(messages));
+                Assert.False(File.Exists(target));
             }
         }
 

@@ -104,7 +104,8 @@ namespace MelviDex.WorkOrder
                             isImage = false;
                             // Converts in place: on success the attachment's RawData holds PDF
                             // bytes, so the write below saves the PDF and not the original image.
-                            ConvertImageToPDF(attach, saveAsForm.SaveOptionSelected);
+                            // A failed conversion has shown its error, and nothing is written.
+                            if (!ConvertImageToPDF(attach, saveAsForm.SaveOptionSelected)) return;
                         }
                     }
                 }
@@ -183,7 +184,8 @@ namespace MelviDex.WorkOrder
         ///     Image to PDF conversion for non-provided or those selected by the user.
         /// </summary>
         /// <remarks>   11/4/2023. </remarks>
-        private void ConvertImageToPDF(Attachment lAttach, string saveOption)
+        /// <returns>   True if the attachment now holds the PDF, false if the conversion failed. </returns>
+        private bool ConvertImageToPDF(Attachment lAttach, string saveOption)
         {
             var dTaken = DateTime.MinValue;
             var hasAcquired = false;
@@ -255,6 +257,10 @@ namespace MelviDex.WorkOrder
                                 timeTaken = dTaken.ToString("MM/dd/yyyy hh:mm tt");
                             }
 
+                            // An indexed-colour image (a GIF) can't be drawn on, so its stamp
+                            // goes on a full-colour copy.
+                            if (timeTaken != null && (tmpImage.PixelFormat & System.Drawing.Imaging.PixelFormat.Indexed) != 0)
+                                tmpImage = new Bitmap(tmpImage);
                             if (timeTaken != null)
                             using (var g = Graphics.FromImage(tmpImage))
                             {
@@ -332,6 +338,7 @@ namespace MelviDex.WorkOrder
                         lAttach.RawData = pdfStream.ToArray();
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
@@ -340,6 +347,7 @@ namespace MelviDex.WorkOrder
                 RadMessageBox.SetThemeName(MbApplication.AppTheme);
                 RadMessageBox.Show("A problem occurred when saving the document.  Please try again or contact your administrator.",
                     "SAVE ATTACHMENT ERROR", MessageBoxButtons.OK, RadMessageIcon.Error);
+                return false;
             }
         }
 
