@@ -87,6 +87,24 @@ namespace RenneTro.ProcessOrganizer.Tests.Accounting
         }
 
         [Fact]
+        public void TheAttachmentListLeftEmptyByTheLongFormCanBeUsedAgainOnTheShortForm()
+        {
+            using (var server = new TestServer())
+            using (var form = Open(server, () => new FrmInvoiceWo(WorkOrder10101(), true)))
+            {
+                var attachments = Field<Telerik.WinControls.UI.RadListView>(form, "lvAttachments");
+                Field<MbguiRadioButton>(form, "rbLongFormFirmNumber").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                Application.DoEvents();
+                Assert.False(attachments.Enabled);
+
+                Field<MbguiRadioButton>(form, "rbShortForm").ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                Application.DoEvents();
+
+                Assert.True(attachments.Enabled);
+            }
+        }
+
+        [Fact]
         public void PrintingTheLongFormByCaseNumberRunsTheLongInvoiceOfTheRelatedWorkOrders()
         {
             using (var server = new TestServer())

@@ -230,6 +230,7 @@ namespace MelviDex.Accounting
                     }
                     lvAttachments.Items.Clear();
                     lvAttachments.Groups.Clear();
+                    lvAttachments.Enabled = _mEmailInvoice;
                     string strPreviousDocType = null;
                     ListViewDataItemGroup aGroup = null;
                     // The sort by DocumentType is what makes the grouping below work. A new group
@@ -304,6 +305,7 @@ namespace MelviDex.Accounting
                     var lstOfAttch = _mbAccounting.ListRelatedWorkOrders(strCaseType, nCourtId, strCaseNumber, _mWorkOrderInstance.WorkOrderId.Value);
                     lvAttachments.Items.Clear();
                     lvAttachments.Groups.Clear();
+                    lvAttachments.Enabled = _mEmailInvoice;
                     // The ids come from every related row, including rows that have no attachment,
                     // because the attachment filter is applied only to the list below. An order
                     // without attachments is therefore still invoiced.
@@ -335,7 +337,8 @@ namespace MelviDex.Accounting
                     }
                 }
 
-                // An empty list is disabled and shows a notice instead of empty groups.
+                // An empty list is disabled and shows a notice instead of empty groups. Each fill
+                // of the list enables it again in email mode.
                 if (lvAttachments.Items.Count == 0)
                 {
                     lvAttachments.Enabled = false;
@@ -773,6 +776,7 @@ namespace MelviDex.Accounting
                     }
                     lvAttachments.Items.Clear();
                     lvAttachments.Groups.Clear();
+                    lvAttachments.Enabled = _mEmailInvoice;
                     string strPreviousDocType = null;
                     ListViewDataItemGroup aGroup = null;
                     foreach (var aWorkOrderAttachItem in lstOfAttach.OrderBy(s => s.DocumentType))
