@@ -807,8 +807,8 @@ namespace MelviDex.Maintenance {
                         RoleName = i.Role.RoleName,
                         IsRoleSet = i.IsAvailable
                     };
-                    if (poruI.RoleName.Equals("Process Server") && poruI.IsRoleSet) {
-                        _mUserProfileInstance.IsProcessServer = true;
+                    if (poruI.RoleName.Equals("Process Server")) {
+                        _mUserProfileInstance.IsProcessServer = poruI.IsRoleSet;
                     }
                     dtoLst.Add(poruI);
                 }
