@@ -247,16 +247,13 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             using (var server = new TestServer())
             {
                 var id = CreateWorkOrder(server, state: "FIELD");
-                PersonServedList served = null;
-                Assert.True(WorkOrders(server).LoadPersonServed(ref served, 1, id));
-                var person = served.PersonServed[0];
-                person.ServiceTypeId = 29;
-                person.ServiceDate = DateTime.Today.ToString("yyyy-MM-dd");
-                person.ServiceTime = "10:30 AM";
-                person.ServiceDateTime = DateTime.UtcNow;
-                Assert.Equal(ProcessOrganizerErrorCode.Success, WorkOrders(server).SavePersonServed(ref served, id));
+                var personToServeId = RecordService(server, id, change: p =>
+                {
+                    p.ServiceTime = "10:30 AM";
+                    p.ServiceDateTime = DateTime.UtcNow;
+                });
                 // A GIF is read with an indexed palette, which can't be drawn on as it is.
-                AttachPhoto(server, id, ImageFormat.Gif, person.PersonToServeId);
+                AttachPhoto(server, id, ImageFormat.Gif, personToServeId);
                 var target = Path.Combine(server.DataFolder, "front-door.pdf");
 
                 Assert.Empty(SaveTheFirstAttachment(server, id, "rbPDFTimeStamp", target));

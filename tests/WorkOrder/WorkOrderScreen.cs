@@ -86,15 +86,17 @@ namespace RenneTro.ProcessOrganizer.Tests.WorkOrder
             return all.WorkOrder.WorkOrderId.Value;
         }
 
-        /// <summary>Records a service (type 29, today) for the order's first person served, through the API.</summary>
-        public static void RecordService(TestServer server, int workOrderId, string name = null)
+        /// <summary>Records a service (type 29, today, with what <paramref name="change"/> adds) for the order's first person served, through the API; that person's PersonToServeId.</summary>
+        public static int RecordService(TestServer server, int workOrderId, string name = null, Action<PersonServedItem> change = null)
         {
             PersonServedList served = null;
             Assert.True(WorkOrders(server).LoadPersonServed(ref served, 1, workOrderId));
             if (name != null) served.PersonServed[0].Name = name;
             served.PersonServed[0].ServiceTypeId = 29;
             served.PersonServed[0].ServiceDate = DateTime.Today.ToString("yyyy-MM-dd");
+            change?.Invoke(served.PersonServed[0]);
             Assert.Equal(ProcessOrganizerErrorCode.Success, WorkOrders(server).SavePersonServed(ref served, workOrderId));
+            return served.PersonServed[0].PersonToServeId;
         }
 
         /// <summary>Answers Yes to the message box whose text has the words given.</summary>
